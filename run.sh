@@ -1,0 +1,65 @@
+#!/usr/bin/env bash
+# The suite's one script: ./run.sh test | ncupdate | bulkemail | welletia | servers | build | install
+set -euo pipefail
+ROOT="$(cd "$(dirname "$0")" && pwd)"
+RUN="$ROOT/.run"
+export FTP_ROOT="$RUN/ftp" SMTP_MAILDIR="$RUN/mail"
+RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+
+install() {
+  local need=""
+  for p in mono-complete xvfb sqlite3 openssl python3-pyftpdlib python3-aiosmtpd; do
+    dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
+  done
+  if [ -n "$need" ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
+  fi
+}
+
+build() {
+  dotnet build "$ROOT/WelleTiaSuite.sln" -nologo -v q -clp:ErrorsOnly
+}
+
+start() {  # start NAME COMMAND...: once, in the background, its log in .run/NAME.log
+  local name=$1; shift
+  if [ -f "$RUN/$name.pid" ] && kill -0 "$(cat "$RUN/$name.pid")" 2>/dev/null; then return; fi
+  nohup "$@" >"$RUN/$name.log" 2>&1 &
+  echo $! >"$RUN/$name.pid"
+}
+
+servers() {
+  mkdir -p "$FTP_ROOT" "$SMTP_MAILDIR"
+  start ftp python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -u ncupdate -P ncupdate -d "$FTP_ROOT" -w
+  start smtp python3 "$ROOT/servers/smtp_server.py" "$SMTP_MAILDIR"
+  sleep 2
+}
+
+program() {  # program EXE: runs it from the working folder that holds c:/galvolio/...
+  mkdir -p "$RUN/work"
+  cd "$RUN/work"
+  if [ -n "${DISPLAY:-}" ]; then mono "$ROOT/build/$1"; else xvfb-run -a mono "$ROOT/build/$1"; fi
+}
+
+tests() {
+  local passed=0 failed=0 dll
+  for dll in "$ROOT"/tests/*/bin/*.Tests.dll; do
+    (cd "$(dirname "$dll")" && xvfb-run -a mono "$RUNNER" "$dll" -noshadow -xml "$RUN/$(basename "$dll").xml") || true
+    read -r p f < <(python3 -c "import sys,xml.etree.ElementTree as E; a=E.parse(sys.argv[1]).getroot().find('assembly'); print(a.get('passed'), int(a.get('failed'))+int(a.get('errors') or 0))" "$RUN/$(basename "$dll").xml" 2>/dev/null || echo "0 1")
+    passed=$((passed + p)); failed=$((failed + f))
+  done
+  echo "$passed passed, $failed failed"
+  [ "$failed" -eq 0 ]
+}
+
+mkdir -p "$RUN"
+case "${1:-}" in
+  install) install ;;
+  build) build ;;
+  servers) servers ;;
+  test) install; build; servers; tests ;;
+  ncupdate) servers; program ncUpdate.exe ;;
+  bulkemail) servers; program BulkEmail.exe ;;
+  welletia) servers; program WelleTia.exe ;;
+  *) echo "usage: $0 test|ncupdate|bulkemail|welletia|servers|build|install"; exit 2 ;;
+esac
