@@ -30,9 +30,11 @@ start() {  # start NAME COMMAND...: once, in the background, its log in .run/NAM
 
 servers() {
   mkdir -p "$FTP_ROOT" "$SMTP_MAILDIR"
-  start ftp python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -u ncupdate -P ncupdate -d "$FTP_ROOT" -w
-  start smtp python3 "$ROOT/servers/smtp_server.py" "$SMTP_MAILDIR"
-  sleep 2
+  start ftp /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -u ncupdate -P ncupdate -d "$FTP_ROOT" -w
+  start smtp /usr/bin/python3 "$ROOT/servers/smtp_server.py" "$SMTP_MAILDIR"
+  for port in 2121 2525; do
+    until (echo >"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do sleep 0.2; done
+  done
 }
 
 program() {  # program EXE: runs it from the working folder that holds c:/galvolio/...

@@ -43,7 +43,7 @@ namespace BulkEmail
 
         private void setMainFolder()
         {
-            string sPath = @"c:\galvolio\welletia\welletia.dat";
+            string sPath = @"c:/galvolio/welletia/welletia.dat";
             sDB = Environment.CurrentDirectory;
 
             if (!Gen.FileExists(sPath))
@@ -58,7 +58,7 @@ namespace BulkEmail
 
                 for (int i = 0; i < jLocal.Length; i++)
                 {
-                    if (jLocal[i] == "") jLocal[i] = "0";
+                    if (string.IsNullOrEmpty(jLocal[i])) jLocal[i] = "0";
                 }
 
                 // The folder from jLocal[236] is used only if WelleTia.accdb exists there.
@@ -70,7 +70,7 @@ namespace BulkEmail
                 }
             }
             // The trailing backslash lets openDB append the file name directly.
-            if (Gen.Right(sDB, 1) != @"\") sDB = sDB + @"\";
+            if (Gen.Right(sDB, 1) != "/") sDB = sDB + "/";
         }
 
         private void openDB()
@@ -93,8 +93,8 @@ namespace BulkEmail
         private void loadCSV()
         {
             string sPath, sPath2;
-            sPath = @"C:\Galvolio\Temp\emails.csv";
-            sPath2 = @"C:\Galvolio\Temp\emailmessage.txt";
+            sPath = @"c:/galvolio/temp/emails.csv";
+            sPath2 = @"c:/galvolio/temp/emailmessage.txt";
 
             if (!System.IO.File.Exists(sPath))
             {
@@ -142,6 +142,7 @@ namespace BulkEmail
                     // a value splits that value.
                     gS[i, r].Value = st[i];
                 }
+                if (st.Length > 12) { gS[12, r].Value = st[12]; amountsAvailable = true; }
                 gS.Rows[r].HeaderCell.Value = (r + 1).ToString();
             }
 
@@ -313,7 +314,7 @@ namespace BulkEmail
                         if (sAtt != "")
                         {
                             //multiple attachments
-                            sAtts = sAtt.Split('\r');
+                            sAtts = sAtt.Split(Environment.NewLine[0]);
                             for (int k = 0; k < sAtts.Length; k++)
                             {
                                 sAtt = sAtts[k];
@@ -497,8 +498,8 @@ namespace BulkEmail
                 {
                     string ss;
                     decimal dtotal;
-                    if (gS[9, currRecipient].Value != null)
-                        ss = gS[9, currRecipient].Value.ToString();
+                    if (gS[12, currRecipient].Value != null)
+                        ss = gS[12, currRecipient].Value.ToString();
                     else
                         ss = "0";
                     dtotal = Gen.StrDecimal(ss);
@@ -522,7 +523,7 @@ namespace BulkEmail
                     gS[7, currRecipient].Style.BackColor = System.Drawing.Color.Green;
 
                     //change the attachment names to only the file name only
-                    a = p4.Split('\r');
+                    a = p4.Split(Environment.NewLine[0]);
                     for (int k = 0; k < a.Length; k++)
                     {
                         sOrig = a[k];
