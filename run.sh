@@ -32,7 +32,8 @@ servers() {
   mkdir -p "$FTP_ROOT" "$SMTP_MAILDIR"
   start ftp /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -u ncupdate -P ncupdate -d "$FTP_ROOT" -w
   start smtp /usr/bin/python3 "$ROOT/servers/smtp_server.py" "$SMTP_MAILDIR"
-  for port in 2121 2525; do
+  start licence /usr/bin/python3 "$ROOT/stubs/licence_server.py" 8089
+  for port in 2121 2525 8089; do
     until (echo >"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do sleep 0.2; done
   done
 }

@@ -11,21 +11,13 @@ namespace WelleTia
     public partial class MainForm : Form
     {
 
-        public static string[] jLocal;
 
-        public static string fSQL;  // sql for filtered family set
-        public static string eSQL;  // sql for filtered family set
-        public static string cSQL;  // sql for filtered children set
 
         // counting (universal version)
-        public static int nochildren;
-        public static int nofamilies;
 
         // database copied (read only)
-        public static bool copyDB;
 
         // demonstration mode
-        public static bool isDemo;
 
         // single child edit
         private void ChildEdit(string sCID, DataGridView DGV, string Who, int lRow)

@@ -13,16 +13,6 @@ namespace WelleTia
 {
     public partial class MainForm : Form
     {
-        public static string NewLine = "\r\n";
-        public static string[] jLocal;  //Holds all local config data
-        public static string AppName = "welleTia"; //Application name
-        public static string fSQL;   //SQL to pass to reports
-        public static string eSQL;
-        public static string cSQL;
-        public static int nochildren;
-        public static int nofamilies;
-        public static bool copyDB;
-        public static bool isDemo;
         //=====================================[ EVENT HANDLERS ]=====================================
         private void gClasses_SelectionChanged(object sender, EventArgs e)
         {

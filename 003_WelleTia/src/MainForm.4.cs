@@ -10,9 +10,6 @@ namespace WelleTia
     /// </summary>
     public partial class MainForm : System.Windows.Forms.Form
     {
-        public static string tempFolder;
-        public static string NewLine;
-        public static bool copyDB;
 
         #region send email1
         //**************************** BULK EMAILS - START

@@ -18,12 +18,6 @@ namespace WelleTia
     public partial class MainForm : Form
     {
         //flags
-        public static string NewLine;
-        public static string[] jLocal;
-        public static string fSQL;
-        public static bool copyDB;                  //flag to indicate a copy of databse in use
-        public static bool StockPRO;
-        public static bool subjectsexist;
 
         private void btnCreateStockSystem_Click(object sender, EventArgs e)
         {

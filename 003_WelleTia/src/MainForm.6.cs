@@ -6,7 +6,6 @@ namespace WelleTia
 
     public partial class MainForm : Form
     {
-        public static string nPassword;
 
         private void moveTelhTelWRP1OtherToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -59,9 +58,6 @@ namespace WelleTia
             MessageBox.Show("finish");
         }
 
-        public static bool StockPRO;
-        public static bool subjectsexist;
-        public static string NewLine;
         private void initAllNewFieldsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;

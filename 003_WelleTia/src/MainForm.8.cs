@@ -18,12 +18,12 @@ namespace WelleTia
         /// is created once, when the class is first used.
         /// </summary>
         static public settings jsettings = new settings();
-        static public string galvolioFolder = @"c:\galvolio\";
+        static public string galvolioFolder = @"c:/galvolio/";
         /// <summary>
         /// Sits inside galvolioFolder; change both paths together so the temp folder stays under
         /// the working folder.
         /// </summary>
-        static public string tempFolder = @"c:\galvolio\temp\";
+        static public string tempFolder = @"c:/galvolio/temp/";
         public static string NewLine = Environment.NewLine;
         /// <summary>
         /// Its length matches datSize, 400; keep the two in step if either changes.

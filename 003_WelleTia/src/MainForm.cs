@@ -19,15 +19,74 @@ namespace WelleTia
 {
   public partial class MainForm : Form
   {
-    public static settings jsettings;
-    public static string NewLine;
-    public static string[] jLocal;
-    public static string AppName;
-    public static string nPassword;
-    public static string fSQL;
-    public static int nochildren;
-    public static int nofamilies;
-    public static bool isDemo;
+    public MainForm()
+    {
+      InitializeComponent();
+      Load += MainForm_Load;
+      jCurrentDir = Application.StartupPath + "/";
+      Directory.CreateDirectory(tempFolder);
+      Directory.CreateDirectory(galvolioFolder + "welletia");
+      jDAT = galvolioFolder + "welletia/welletia.dat";
+      if (!File.Exists(jDAT)) File.WriteAllText(jDAT, "");
+      jLocal = File.ReadAllLines(jDAT);
+      Array.Resize(ref jLocal, datSize);
+      for (int i = 0; i < datSize; i++) if (string.IsNullOrEmpty(jLocal[i])) jLocal[i] = "0";
+      // The data folder is slot 236 (ending with a separator) when it holds the database, else the program's folder.
+      jMainDir = File.Exists(jLocal[236] + "WelleTia.accdb") ? jLocal[236] : jCurrentDir;
+      jMainDB = jMainDir + "WelleTia.accdb";
+      fLogo = jMainDir + "Logo.jpg";
+      aFolder = jMainDir + "Attachments/";
+      sDateFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+      if (!DB.DBConn(jMainDB)) MessageBox.Show("Cannot connect to database???", "ERROR");
+    }
+
+    // The checks in order (authorisation code, first users, login, licence); any refusal ends the program.
+    private void MainForm_Load(object sender, EventArgs e)
+    {
+      string lMsg = CheckCode();
+      if (lMsg == "") lMsg = checknewTables();
+      if (lMsg == "" && new Password().ShowDialog() != DialogResult.OK) Environment.Exit(0);
+      if (lMsg == "") lMsg = setSchoolDetails();
+      if (lMsg != "")
+      {
+        MessageBox.Show(lMsg, exitMsgBoxTitle ?? AppName);
+        Environment.Exit(0);
+      }
+      StartMain();
+    }
+
+    // What follows the checks: demo state and counts, title and labels, the grids, the timer.
+    private void StartMain()
+    {
+      isDemo = xPref == "";
+      maxdemoChildren = 20;
+      maxdemoFamilies = 10;
+      OleDbDataReader lDr = DB.DBView("Select count(*) as n from Children");
+      nochildren = lDr.Read() ? Gen.StrInt(lDr["n"].ToString()) : 0;
+      lDr.Close();
+      lDr = DB.DBView("Select count(*) as n from Families where not fAdmin");
+      nofamilies = lDr.Read() ? Gen.StrInt(lDr["n"].ToString()) : 0;
+      lDr.Close();
+      if (isDemo) lblDemo.Text = "DEMO VERSION";
+      lblCurrentUser.Text = "User: " + xUser;
+      this.Text = Application.ProductName + "  {Version: " + Application.ProductVersion.ToString() + "}     [Data file: " + jMainDB + " ]";
+      lblSchool.Text = xSchoolName + " [" + xPref + "]";
+      if (File.Exists(fLogo)) pLogo.Image = Image.FromFile(fLogo);
+      configSN.Checked = jLocal[210] == "0";
+      configNS.Checked = !configSN.Checked;
+
+      InitGrids();
+      FillClassesGrid("Select * from classes order by cInd");
+      Fill_Families(GetSQL());
+      tsFamiliesHeading.Text = sFLT;
+      MySQL = "Select * from children inner join Families on Children.FID = Families.ID where not fAdmin order by CName";
+      cSQL = "(NOT {Families.fAdmin})";
+      sCLT = "All children in the system";
+      tsChildrenHeading.Text = sCLT;
+      FillChildren(MySQL, gChildrenAll);
+      formLoaded = true;
+      myTimer.Enabled = true;
+    }
 
     /// <summary>
     /// Loads the single SchoolDetails row (ID 1) into the form's fields and checks the licence. It

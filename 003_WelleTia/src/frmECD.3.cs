@@ -11,11 +11,6 @@ namespace WelleTia
 {
 	public partial class frmECD : Form
 	{
-        private static string sqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private void btnSubmitReport_Click(object sender, EventArgs e)
         {
             if (txtET.Text == "" | txtAT.Text == "" | txtEF.Text == "" | txtAF.Text == "" | cTeachers.SelectedIndex == -1 | cYear.SelectedIndex == -1 | cQuarter.SelectedIndex == -1)
@@ -134,7 +129,7 @@ namespace WelleTia
                 mySQL = "Insert into riECD (RID, E1,E2,E3,E4,A1,A2,A3,A4,Scale, Ind) Values("+newrID.ToString()+", ";
                 mySQL = mySQL + "'"+sqlText(dr["E1"].ToString())+"', '"+sqlText(dr["E2"].ToString())+"', '"+sqlText(dr["E3"].ToString())+"', '"+sqlText(dr["E4"].ToString())+"', ";
                 mySQL = mySQL + "'"+sqlText(dr["A1"].ToString()) +"', '"+sqlText(dr["A2"].ToString())+"', '"+sqlText(dr["A3"].ToString())+"', '"+sqlText(dr["A4"].ToString())+"', ";
-                mySQL = mySQL + dr["Scale"].ToString()+ ", "+okc.ToString()+")";
+                mySQL = mySQL + Gen.StrInt(dr["Scale"].ToString())+ ", "+okc.ToString()+")";
                 mySQL = DB.DBExec(mySQL);
                 if (mySQL == "") added++;
                 else MessageBox.Show("Item " + (okc + 1).ToString() + MainForm.NewLine + mySQL, "Data Error");
@@ -179,7 +174,7 @@ namespace WelleTia
             if (xText == "") return;
             xText = MainForm.jInput("Update text", "Change Text", xText);
             if (xText == "") return;
-            mySQL = "Update riECD set " + sFields[ix] + " = '" + sqlText(xText) + "' where ID = " + grItems[0, ix2].Value.ToString();
+            mySQL = "Update riECD set " + sFields[ix - 1] + " = '" + sqlText(xText) + "' where ID = " + grItems[0, ix2].Value.ToString();
             mySQL = DB.DBExec(mySQL);
             if (mySQL.Equals("")) grItems[ix, ix2].Value = xText;
             else MessageBox.Show(mySQL, "Data Error");

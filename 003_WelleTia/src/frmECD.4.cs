@@ -540,7 +540,7 @@ namespace WelleTia
             // the file is Attachments\15_101.PDF.
             ind = DB.getLastID("Attachments");
 
-            string localFD = MainForm.jMainDir + "Attachments\\";
+            string localFD = MainForm.jMainDir + "Attachments/";
             if (!Directory.Exists(localFD))
             {
                 Directory.CreateDirectory(localFD);

@@ -185,7 +185,7 @@ namespace WelleTia
                 // and the comparison lowers the status.
                 if (cr.f3.ToLower() == what) crlist.Add(cr);
             }
-            ncSystem.print.printarrearsreport(crlist, img, ss, rName, mtext);
+            print.printarrearsreport(crlist, img, ss, rName, mtext);
 
         }
         // +++++ END ROUTINES ++++
