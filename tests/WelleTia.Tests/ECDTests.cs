@@ -1,0 +1,371 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ncSystem;
+using Xunit;
+
+namespace WelleTia.Tests
+{
+    // frmECD (early childhood development) driven through its controls against a database made
+    // from the schema. A timer answers the dialogs the form opens: an InputBox gets `answer`,
+    // any other dialog `other` (by default Yes); their captions are kept in `shown`.
+    public class ECDTests : IDisposable
+    {
+        readonly string dir;
+        frmECD f;
+        readonly List<string> shown = new List<string>();
+        string answer = "";
+        Action<Form> other;
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public ECDTests()
+        {
+            dir = Path.Combine(Path.GetTempPath(), "ecd_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string db = Path.Combine(dir, "WelleTia.accdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
+            Assert.True(DB.DBConn(db));
+            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
+            MainForm.jData = Enumerable.Repeat("", 50).ToArray();
+            MainForm.jMainDir = dir + "/";
+            MainForm.jMainDB = db;
+            MainForm.jDAT = Path.Combine(dir, "WelleTia.dat");
+            MainForm.sDateFormat = "dd/MM/yyyy";
+            MainForm.tempFolder = dir + "/temp/";
+            timer.Tick += Answer;
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            if (f != null) { f.Close(); f.Dispose(); }
+            timer.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (d == f || !d.Visible || !d.Modal) continue;
+                shown.Add(d.Text);
+                if (d is InputBox) { d.Controls.Find("txtInput", true)[0].Text = answer; d.DialogResult = DialogResult.OK; }
+                else if (other != null) other(d);
+                else d.DialogResult = DialogResult.Yes;
+            }
+        }
+
+        void Open()
+        {
+            f = new frmECD();
+            f.Show();
+            Application.DoEvents();
+        }
+
+        T Get<T>(string name)
+        {
+            return (T)typeof(frmECD).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        // Raises the control's event as a user action would (OnClick, OnDoubleClick ...), so the
+        // handler the designer attached runs.
+        static void Raise(object control, string on, EventArgs args)
+        {
+            control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
+        void Click(string name)
+        {
+            Raise(typeof(frmECD).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f), "OnClick", EventArgs.Empty);
+        }
+
+        static void Exec(string sql, params object[] values)
+        {
+            Assert.Equal("", DB.DBExec(sql, values));
+        }
+
+        // The first row's value of a query "Select <expression> as v from ...".
+        static string Value(string sql)
+        {
+            using (var r = DB.DBView(sql)) return r.Read() ? Gen.CN(r["v"]) : null;
+        }
+
+        void SeedLibrary()
+        {
+            Exec("Insert into ECD (Age, E1, E2, E3, E4, A1, A2, A3, A4) values (5, 'Gross', 'Balance', 'Hop', 'Hops on one leg', 'a1', 'a2', 'a3', 'a4')");
+            Exec("Insert into ECD (Age, E1, E2, E3, E4, A1, A2, A3, A4) values (5, 'Gross', 'Throw', 'Ball', 'Throws a ball', 'a1', 'a2', 'a3', 'a4')");
+            Exec("Insert into ECD (Age, E1, E2, E3, E4, A1, A2, A3, A4) values (4, 'Fine', 'Grip', 'Pencil', 'Holds a pencil', 'a1', 'a2', 'a3', 'a4')");
+        }
+
+        // A family with one child in class 7 and an open report (scale 4) for this year with two items.
+        void SeedReport()
+        {
+            Exec("Insert into Families (ID, FName, RP1, email) values (1, 'Lee', 'Mum', 'mum@example.com')");
+            Exec("Insert into Children (ID, FID, CID, CName, CSName, Birthday, Class) values (5, 1, 7, 'Ann', 'Lee', '2021-03-01', 'Red')");
+            Exec("Insert into rECD (ID, eTitle, aTitle, eFocus, aFocus, Teacher, rYear, Quarter, rOpen, Scale) values (1, 'Term', 'Termyn', 'f', 'f', 'Kim', ?, 1, -1, 4)", DateTime.Today.Year);
+            Exec("Insert into riECD (ID, Ind, RID, E1, E2, E3, E4, A1, A2, A3, A4) values (11, 1, 1, 'Gross', 'Balance', 'Hop', 'Hops', 'a', 'a', 'a', 'a')");
+            Exec("Insert into riECD (ID, Ind, RID, E1, E2, E3, E4, A1, A2, A3, A4) values (12, 2, 1, 'Fine', 'Grip', 'Pencil', 'Holds', 'a', 'a', 'a', 'a')");
+        }
+
+        // The results tab on the seeded report: all years, the report chosen.
+        void ChooseReport()
+        {
+            Get<TabControl>("tabControl1").SelectedIndex = 2;
+            Get<ComboBox>("cYR").SelectedIndex = 0;
+            Click("btnRefreshReportCombo");
+            Get<ComboBox>("cReports").SelectedIndex = 0;
+        }
+
+        [Fact]
+        public void Opens_with_its_controls_and_filters_the_library()
+        {
+            SeedLibrary();
+            Open();
+            var gECD = Get<DataGridView>("gECD");
+            Assert.Equal(6, Get<TabControl>("tabControl1").TabCount);
+            Assert.Equal(3, gECD.RowCount);
+            Assert.Equal(DateTime.Today.Year.ToString(), Get<ComboBox>("cShowYear").Text);
+            var cGroup = Get<ComboBox>("cGroup");
+            cGroup.SelectedIndex = cGroup.Items.IndexOf("Gross");
+            Assert.Equal(2, gECD.RowCount);
+            Get<ComboBox>("cSubGroup").SelectedIndex = 1;
+            Assert.Equal(1, gECD.RowCount);
+            Assert.Equal("Throw", gECD[3, 0].Value);
+            Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void Adds_and_edits_a_library_item()
+        {
+            Open();
+            Click("btnAddECD");
+            Assert.True(Get<Panel>("pECD").Visible);
+            Get<TextBox>("txtAge").Text = "5";
+            for (int i = 1; i <= 4; i++) Get<TextBox>("txtE" + i).Text = "E" + i;
+            Click("btnSubmit");
+            Assert.Equal("E4", Value("Select E4 as v from ECD where Age = 5"));
+
+            Click("btnRefreshItems");
+            var gECD = Get<DataGridView>("gECD");
+            gECD.CurrentCell = gECD[1, 0];
+            Click("btnEditECD");
+            Assert.Equal("E1", Get<TextBox>("txtE1").Text);
+            Get<TextBox>("txtE1").Text = "Changed";
+            Click("btnSubmit");
+            Assert.Equal("Changed", Value("Select E1 as v from ECD"));
+            Assert.Equal("Changed", gECD[2, 0].Value);
+        }
+
+        [Fact]
+        public void Imports_the_library_from_a_workbook()
+        {
+            string fn = Path.Combine(dir, "ecd.xlsx");
+            MakeWorkbook(fn, "Items", new[] { "Age", "E1", "E2", "E3", "E4", "A1", "A2", "A3", "A4" },
+                new object[] { 5, "Gross", "Balance", "Hop", "O'Neil hops", "g", "b", "h", "hop" },
+                new object[] { 4.5, "Fine", "Grip", "Pencil", "Holds", "f", "g", "p", "hold" });
+            Open();
+            Get<TextBox>("txtFN").Text = fn;
+            Get<TextBox>("txtSheet").Text = "Items";
+            Click("btnImportExcelFile");
+            Assert.Contains("FINISH", shown);
+            Assert.Equal("2", Value("Select count(*) as v from ECD"));
+            Assert.Equal("4", Value("Select Scale as v from ECD where E1 = 'Fine'"));
+            Assert.Equal("4.5", Value("Select Age as v from ECD where E1 = 'Fine'"));
+            Assert.Equal("O'Neil hops", Value("Select E4 as v from ECD where E1 = 'Gross'"));
+        }
+
+        [Fact]
+        public void Renames_a_meta_data_value()
+        {
+            SeedLibrary();
+            Open();
+            Click("btnRefreshComboBoxes");
+            var cE2 = Get<ComboBox>("cE2");
+            Get<RadioButton>("radE2").Checked = true;
+            cE2.SelectedIndex = cE2.Items.IndexOf("Throw");
+            Assert.Equal("Throw", Get<TextBox>("txtNewText").Text);
+            Get<TextBox>("txtNewText").Text = "Throwing";
+            Click("button1");
+            Assert.Equal("Throwing", Value("Select E2 as v from ECD where E3 = 'Ball'"));
+            Assert.Equal("Balance", Value("Select E2 as v from ECD where E3 = 'Hop'"));
+        }
+
+        [Fact]
+        public void Sets_up_a_report_from_a_scale_template()
+        {
+            Exec("Insert into Teachers (Teacher) values ('Kim')");
+            Open();
+            // Template 2: scale 3 and its first texts, saved to the local settings.
+            other = d =>
+            {
+                d.Controls["txt0"].Text = "3";
+                d.Controls["txt1"].Text = "Not yet";
+                d.Controls["txt10"].Text = "Nog nie";
+                Raise(d.Controls.OfType<Button>().First(b => b.Text == "Save"), "OnClick", EventArgs.Empty);
+            };
+            Raise(Get<ToolStripMenuItem>("editTemplate2ToolStripMenuItem"), "OnClick", EventArgs.Empty);
+            other = null;
+            Assert.Equal("3", MainForm.jLocal[169]);
+            Assert.Contains("Not yet", File.ReadAllLines(MainForm.jDAT));
+
+            Click("btnAddNewReport");
+            Click("btnT2");
+            Assert.Equal("Not yet", Get<TextBox>("txtS1").Text);
+            Assert.False(Get<TextBox>("txtS4").Enabled);
+            Get<TextBox>("txtET").Text = "Term 2";
+            Get<TextBox>("txtAT").Text = "Termyn 2";
+            Get<TextBox>("txtEF").Text = "Motor";
+            Get<TextBox>("txtAF").Text = "Motories";
+            Get<ComboBox>("cTeachers").SelectedIndex = 0;
+            Get<ComboBox>("cYear").Text = DateTime.Today.Year.ToString();
+            Get<ComboBox>("cQuarter").SelectedIndex = 1;
+            Click("btnSubmitReport");
+            Assert.Contains("Success", shown);
+            Assert.Equal("3|2|Not yet|Nog nie|Kim",
+                Value("Select Scale || '|' || Quarter || '|' || SE1 || '|' || SA1 || '|' || Teacher as v from rECD where eTitle = 'Term 2'"));
+        }
+
+        [Fact]
+        public void Builds_edits_and_copies_the_items_of_a_report()
+        {
+            SeedLibrary();
+            Exec("Insert into rECD (ID, eTitle, aTitle, eFocus, aFocus, Teacher, rYear, Quarter, rOpen, Scale) values (1, 'Term', 'Termyn', 'f', 'f', 'Kim', ?, 1, -1, 4)", DateTime.Today.Year);
+            Open();
+            var gReports = Get<DataGridView>("gReports");
+            var gECD = Get<DataGridView>("gECD");
+            var grItems = Get<DataGridView>("grItems");
+            gReports.Rows[0].Selected = true;
+            Click("btnAddToSelectedReport");
+            Assert.True(Get<Panel>("pRepItems").Visible);
+            gECD.CurrentCell = gECD[1, 2];
+            Raise(gECD, "OnDoubleClick", EventArgs.Empty);
+            gECD.CurrentCell = gECD[1, 0];
+            Raise(gECD, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal(2, Get<ListBox>("lRepItems").Items.Count);
+            Click("btnSubmitNewItemsToSelectedReport");
+            Assert.Equal("2", Value("Select count(*) as v from riECD where RID = 1"));
+            Assert.Equal(2, grItems.RowCount);
+
+            // Edit the E1 cell of the first item: E1 changes, not the column beside it.
+            Application.DoEvents();
+            Rectangle cell = grItems.GetCellDisplayRectangle(2, 0, false);
+            answer = "Motor";
+            Raise(grItems, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, cell.X + 3, cell.Y + 3, 0));
+            Assert.Equal("Motor|Throw", Value("Select E1 || '|' || E2 as v from riECD where Ind = 1"));
+
+            answer = "Copy";
+            Click("btnCopyReport");
+            Assert.Contains("Completed", shown);
+            Assert.Equal("2", Value("Select count(*) as v from riECD where RID = (Select ID from rECD where eTitle = 'Copy')"));
+        }
+
+        [Fact]
+        public void Creates_a_class_report_and_assesses_a_child()
+        {
+            SeedReport();
+            Open();
+            Get<ComboBox>("cClass").SelectedIndex = 0;
+            Get<DataGridView>("gReports").Rows[0].Selected = true;
+            Click("btnCreateClassReport");
+            Assert.Equal("5|1|ANN LEE|1", Value("Select CID || '|' || RID || '|' || cName || '|' || FID as v from cECD"));
+
+            ChooseReport();
+            var g = Get<DataGridView>("gChildren");
+            Assert.Equal(8, g.ColumnCount);
+            Click("btnUpdateScores");
+            Assert.True(Get<Panel>("pUpdate").Visible);
+            g[4, 0].Value = "3";
+            g[5, 0].Value = "7";
+            g[6, 0].Value = "Good";
+            Click("btnUpdateReportData");
+            Assert.Equal("3", Value("Select Result as v from crECD where ci_ID = 11"));
+            Assert.Null(Value("Select Result as v from crECD where ci_ID = 12"));
+            Assert.Equal("Good", Value("Select Remark as v from cECD"));
+            Assert.Equal("False", Value("Select rOpen as v from rECD"));
+
+            // Edit the assessment: one mark, then the remark.
+            answer = "2";
+            Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(4, 0));
+            Assert.Equal("2", Value("Select Result as v from crECD where ci_ID = 11"));
+            g.CurrentCell = g[6, 0];
+            Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(6, 0));
+            Assert.True(Get<Panel>("pRemark").Visible);
+            Get<TextBox>("txtRemark").Text = "Better";
+            Assert.Equal("6 of 255", Get<Label>("lblRemarkCount").Text);
+            Click("btnUpdateRemark");
+            Assert.Equal("Better", Value("Select Remark as v from cECD"));
+        }
+
+        [Fact]
+        public void Prints_and_files_the_results()
+        {
+            SeedReport();
+            Exec("Insert into cECD (ID, CID, RID, Remark, DOB, cName, Quarter, FID) values (21, 5, 1, '', '2021-03-01', 'ANN LEE', '2026-1', 1)");
+            Exec("Insert into crECD (cECD_ID, ci_ID, Result, RID) values (21, 11, 3, 1)");
+            Exec("Insert into crECD (cECD_ID, ci_ID, Result, RID) values (21, 12, 2, 1)");
+            File.WriteAllText(Path.Combine(dir, "ECDResults.rpt"), "");
+            Open();
+            ChooseReport();
+            var g = Get<DataGridView>("gChildren");
+            g.Rows[0].Selected = true;
+            Click("btnCreatePDF");
+            string pdf = g[g.ColumnCount - 1, 0].Value.ToString();
+            Assert.True(File.Exists(pdf));
+            Assert.Contains("{cECD.ID} = 21", File.ReadAllText(pdf));
+            Assert.Equal("mum@example.com", g[g.ColumnCount - 1, 0].ToolTipText);
+
+            Click("btnAttachments");
+            Assert.True(File.Exists(Path.Combine(dir, "Attachments", "1_1.PDF")));
+            Assert.Equal("1", Value("Select FID as v from Attachments"));
+
+            int before = shown.Count;
+            Click("btnPrintReport");
+            Assert.Equal(before + 1, shown.Count);
+
+        }
+
+        // The plainest .xlsx: one sheet of inline strings and numbers.
+        static void MakeWorkbook(string fn, string sheet, params object[][] rows)
+        {
+            using (ZipArchive z = ZipFile.Open(fn, ZipArchiveMode.Create))
+            {
+                Action<string, string> part = (name, xml) =>
+                {
+                    using (var w = new StreamWriter(z.CreateEntry(name).Open())) w.Write(xml);
+                };
+                part("[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\">" +
+                    "<Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>" +
+                    "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/>" +
+                    "<Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                part("_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">" +
+                    "<Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                part("xl/workbook.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" " +
+                    "xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"" + sheet + "\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                part("xl/_rels/workbook.xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">" +
+                    "<Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                string data = "";
+                for (int r = 0; r < rows.Length; r++)
+                {
+                    data += "<row r=\"" + (r + 1) + "\">";
+                    for (int c = 0; c < rows[r].Length; c++)
+                    {
+                        string at = (char)('A' + c) + (r + 1).ToString();
+                        object v = rows[r][c];
+                        data += v is string
+                            ? "<c r=\"" + at + "\" t=\"inlineStr\"><is><t>" + System.Security.SecurityElement.Escape((string)v) + "</t></is></c>"
+                            : "<c r=\"" + at + "\"><v>" + Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) + "</v></c>";
+                    }
+                    data += "</row>";
+                }
+                part("xl/worksheets/sheet1.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" +
+                    data + "</sheetData></worksheet>");
+            }
+        }
+    }
+}
