@@ -38,10 +38,10 @@ servers() {
   done
 }
 
-program() {  # program EXE: runs it from the working folder that holds c:/galvolio/...
+program() {  # program EXE ARGS...: runs it from the working folder that holds c:/galvolio/...
   mkdir -p "$RUN/work"
   cd "$RUN/work"
-  if [ -n "${DISPLAY:-}" ]; then mono "$ROOT/build/$1"; else xvfb-run -a mono "$ROOT/build/$1"; fi
+  if [ -n "${DISPLAY:-}" ]; then mono "$ROOT/build/$@"; else xvfb-run -a mono "$ROOT/build/$@"; fi
 }
 
 tests() {
@@ -61,7 +61,7 @@ case "${1:-}" in
   build) build ;;
   servers) servers ;;
   test) install; build; servers; tests ;;
-  ncupdate) servers; program ncUpdate.exe ;;
+  ncupdate) shift; servers; program ncUpdate.exe "$@" ;;
   bulkemail) servers; program BulkEmail.exe ;;
   welletia) servers; program WelleTia.exe ;;
   *) echo "usage: $0 test|ncupdate|bulkemail|welletia|servers|build|install"; exit 2 ;;

@@ -133,7 +133,7 @@ namespace ncUpdate
 
             string dbName = this.selectedDB;
             string targetDBName = ".accdb";
-            targetDBName = sAppName.ToLower() + targetDBName;
+            targetDBName = sAppName + targetDBName;
 
             if (string.IsNullOrEmpty(dbName) || dbName == "." || dbName == ".."
                 || dbName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
@@ -150,7 +150,7 @@ namespace ncUpdate
             if (System.IO.File.Exists(tf + dbName) || System.IO.File.Exists(tf + targetDBName))
             {
                 MessageBox.Show("Error while deleting the old files in: " + tempFolder, "ERROR");
-                gP[2, 3].Value = "Error while downloading";
+                gP[2, 2].Value = "Error while downloading";
                 this.Cursor = Cursors.Default;
                 return;
             }
@@ -254,7 +254,7 @@ namespace ncUpdate
             string s = this.sNotes;
             TextBox pt = new TextBox();
             pt.Text = s;
-            string tf = frmMain.tempFolder + this.sREF.ToLower() + ".txt";
+            string tf = this.tempFolder + this.sREF.ToLower() + ".txt";
 
             if (ncSystem.Gen.writeTextboxToTextFile(tf, pt) == false)
             {

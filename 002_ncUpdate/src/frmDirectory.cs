@@ -57,7 +57,7 @@ namespace ncUpdate
             StreamReader reader = new StreamReader(responseStream);
             names = reader.ReadToEnd();
 
-            string[] nxaa = Regex.Split(names, Environment.NewLine);
+            string[] nxaa = Regex.Split(names, "\r\n");
             List<string> eet = new List<string>();
             int eetm;
             eetm = 0;

@@ -110,8 +110,8 @@ namespace ncUpdate
             string zipFile = thisApp.ToLower() + "5_exe.zip";
             if (!ncSystem.Gen.deleteFilesInFolder(lTempFolder, ""))
             {
-                gP[2, 3].Value = "Cannot clean up: " + lTempFolder;
-                gP.ClearSelection(); gP.Rows[3].Selected = true;
+                gP[2, 2].Value = "Cannot clean up: " + lTempFolder;
+                gP.ClearSelection(); gP.Rows[2].Selected = true;
                 MessageBox.Show("Cannot clean up: " + lTempFolder + Environment.NewLine + "Delete all files in folder manually and try again", "ERROR");
             }
             else
@@ -124,7 +124,8 @@ namespace ncUpdate
                 gP[2, 3].Value = "Started...";
                 gP.ClearSelection(); gP.Rows[3].Selected = true;
                 //Start async download
-                isBusy = false;  //FLUSH BUSY FLAG
+                isBusy = true;  //BUSY until the download ends
+                ncSystem.Gen.DownloadCompleted = (s, e) => isBusy = false;
 
                 bool started = ncSystem.Gen.DownloadFTPFile(zipFile, "galvolio/", lTempFolder, true, pbEXE);
                 if (started)
