@@ -33,7 +33,9 @@ servers() {
   start ftp /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -u ncupdate -P ncupdate -d "$FTP_ROOT" -w
   start smtp /usr/bin/python3 "$ROOT/servers/smtp_server.py" "$SMTP_MAILDIR"
   start licence /usr/bin/python3 "$ROOT/stubs/licence_server.py" 8089
-  for port in 2121 2525 8089; do
+  # The SMS gateway's replacement, with the key and secret a user types in School Details > SMS.
+  start sms /usr/bin/python3 "$ROOT/stubs/sms_gateway.py" 8090 5f1d7a3c-8b2e-4c6a-9d0f-1e2b3c4d5e6f c2VjcmV0LWZvci10aGUtc21zLWdhdGV3YXk 500 "$RUN/sms_messages.jsonl"
+  for port in 2121 2525 8089 8090; do
     until (echo >"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do sleep 0.2; done
   done
 }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Net;
 using System.Text;
+using System.Configuration;
 
 using RestSharp;
 using Newtonsoft.Json;
@@ -136,7 +137,7 @@ namespace WelleTia
                 Byte[] bytes = Encoding.UTF8.GetBytes(combinedCred);
                 String basicCredentials = Convert.ToBase64String(bytes);
 
-                String PortalURL = "https://rest.smsportal.com/v1/Authentication";
+                String PortalURL = ConfigurationManager.AppSettings["SMSGateway"] + "/v1/Authentication";
                 WebHeaderCollection lheaders = new WebHeaderCollection();
                 lheaders.Add(HttpRequestHeader.Authorization, "Basic " + basicCredentials);
 
@@ -178,14 +179,14 @@ namespace WelleTia
         }
 
         /// <summary>
-        /// Returns 0 when the status is not OK. Network, parse and missing-field errors are
-        /// rethrown to the caller.
+        /// Returns 0 when the status is not OK, and when the gateway cannot be reached or refuses
+        /// the token (the start and the SMS form then show no credits).
         /// </summary>
         public static Decimal CheckBalance(settings bsettings)
         {
             try
             {
-                String PortalURL = "https://rest.smsportal.com/v1/balance";
+                String PortalURL = ConfigurationManager.AppSettings["SMSGateway"] + "/v1/balance";
                 Decimal lBalance = 0;
 
                 WebHeaderCollection lheaders = new WebHeaderCollection();
@@ -217,9 +218,9 @@ namespace WelleTia
 
                 return lBalance;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw ex;
+                return 0;
             }
         }
 
@@ -235,7 +236,7 @@ namespace WelleTia
             SMSresult response = new SMSresult();
             try
             {
-                String PortalURL = "https://rest.smsportal.com";
+                String PortalURL = ConfigurationManager.AppSettings["SMSGateway"];
                 String lPath = String.Empty;
 
                 String jsonString = String.Empty;
@@ -269,6 +270,7 @@ namespace WelleTia
                     SMSMessages v = new SMSMessages();
                     v.Messages = new List<SMSPortalMessage>();
                     v.Messages.AddRange(foo);
+                    if (v.Messages.Count == 0) break; // a full last group leaves nothing to send
                     v.SendOptions = new sendOptions();
                     // TestMode is the inverse of lallowsending, so passing false asks the gateway
                     // not to deliver.
@@ -328,7 +330,7 @@ namespace WelleTia
 
             try
             {
-                String PortalURL = "https://rest.smsportal.com";
+                String PortalURL = ConfigurationManager.AppSettings["SMSGateway"];
                 
                 SMSPortalMessage foo = new SMSPortalMessage();
 

@@ -86,6 +86,7 @@ namespace WelleTia
                         gS[3, j].Value = X.Replace(" ", ""); // cell
                         gS[4, j].Value = jFam[7, i]; // fPWD
                         gS[5, j].Value = jFam[6, i]; // email
+                        gS[10, j].Value = jFam[8, i]; // Note
                         if (gS[5, j].Value.ToString() == "") gS[5, j].Value = "No Email?";
                         gS.Rows[j].HeaderCell.Value = (j + 1).ToString();
                     }
@@ -264,14 +265,14 @@ namespace WelleTia
                 jGet = gS[6, i].Value.ToString();
                 if (jGet.IndexOf("-") >= 0)
                 {
-                    if (gS[4, i].Value.ToString() == "A")
+                    if (Convert.ToString(gS[10, i].Value).ToUpper().IndexOf("#AFR") >= 0)
                         gS[7, i].Value = "KREDIET";
                     else
                         gS[7, i].Value = "CREDIT";
                 }
                 else
                 {
-                    if (gS[4, i].Value.ToString() == "A")
+                    if (Convert.ToString(gS[10, i].Value).ToUpper().IndexOf("#AFR") >= 0)
                         gS[7, i].Value = "AGTERSTALLIG";
                     else
                         gS[7, i].Value = "ARREARS";
