@@ -49,7 +49,7 @@ program() {  # program EXE ARGS...: runs it from the working folder that holds c
 tests() {
   local passed=0 failed=0 dll
   for dll in "$ROOT"/tests/*/bin/*.Tests.dll; do
-    (cd "$(dirname "$dll")" && xvfb-run -a mono "$RUNNER" "$dll" -noshadow -xml "$RUN/$(basename "$dll").xml") || true
+    (cd "$(dirname "$dll")" && xvfb-run -a mono "$RUNNER" "$dll" -noshadow -parallel none -xml "$RUN/$(basename "$dll").xml") || true
     read -r p f < <(python3 -c "import sys,xml.etree.ElementTree as E; a=E.parse(sys.argv[1]).getroot().find('assembly'); print(a.get('passed'), int(a.get('failed'))+int(a.get('errors') or 0))" "$RUN/$(basename "$dll").xml" 2>/dev/null || echo "0 1")
     passed=$((passed + p)); failed=$((failed + f))
   done
