@@ -31,6 +31,7 @@ namespace WelleTia
         {
             if (!ncSystem.Gen.Allowed(MainForm.secLevel, 2, true)) return;
             lblCategory.Text = "New Category";
+            lblCID.Text = "";
             txtCategory.Text = "";
             pCategory.Visible = true;
             txtCategory.Focus();

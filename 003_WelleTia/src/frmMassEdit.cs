@@ -491,7 +491,7 @@ namespace WelleTia
             {
                 string fid = acc.ToString();
                 string fn = this.gChildren[7, lr].Value as string;
-                frmStatements ff = new frmStatements(acc, fn, this.gChildren[6, lr].Value as string, true);
+                frmStatements ff = new frmStatements(acc, fn, "", true);
                 ff.ShowDialog();
             }
             else
@@ -582,7 +582,7 @@ namespace WelleTia
                             // This counts inserted items, not children. One child with three
                             // profiles adds three.
                             lCount++;
-                            DB.addUserLog(lacc, MainForm.xUser, "S-run", "0", lT.ToString("0.00"), "", "S-run=" + lcat + " (" + lDsc + "), Cat=" + this.cCats.Text);
+                            DB.addUserLog(lacc, MainForm.xUser, "S-run", "0", lT.ToString("0.00"), "", "S-run=" + lcat + " (" + lDsc + "), Cat=" + sPass);
                         }
                     }
                 }

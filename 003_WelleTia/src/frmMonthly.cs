@@ -189,6 +189,7 @@ namespace WelleTia
             if (tariff <= (float)0)
             {
                 MessageBox.Show("Amount to be > zero", "Invalid amount");
+                return;
             }
 
             if (cCategories.SelectedIndex == -1)
@@ -367,7 +368,7 @@ namespace WelleTia
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            System.IO.File.WriteAllLines(@"c:\temp\mydata.txt", a);
+            System.IO.File.WriteAllLines(@"c:/temp/mydata.txt", a);
             MessageBox.Show("Finish");
         }
 

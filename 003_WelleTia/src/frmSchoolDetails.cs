@@ -78,6 +78,8 @@ namespace WelleTia {
     private Button btnaddTAB_ELogo;
     private TextBox txtCopyTo;
     private Label label15;
+    private Button btnSubmitSettings;
+    private Button btnSubmitSMSSettings;
     private bool Exists = false;
     private string smLogo = MainForm.jMainDir + "Logo.jpg";
     private System.ComponentModel.IContainer components = null;
@@ -216,7 +218,7 @@ namespace WelleTia {
       }
       // From here lLogo is the path stored in SchoolLogo; the chosen file only matters for the
       // copy above. It is written without SqlText, so it must contain no single quote.
-      lLogo = @"c:\galvolio\welletia\nclogo.jpg";
+      lLogo = @"c:/galvolio/welletia/nclogo.jpg";
 
       // An empty motto is stored as a single space.
       if (txtMottoEng.Text == "") txtMottoEng.Text = " ";
@@ -296,8 +298,8 @@ namespace WelleTia {
         return;
       }
 
-      if (txtHostName.Text == "" || txtHostName.Text == "" || txtHostName.Text == ""
-        || txtHostName.Text == "") {
+      if (txtHostName.Text == "" || txtUsername.Text == "" || txtPassword.Text == ""
+        || txtPortNumber.Text == "") {
         MessageBox.Show("All fields to have valid data", "Invalid Data");
         return;
       }
@@ -403,6 +405,8 @@ namespace WelleTia {
       this.label27 = new Label();
       this.txtSMSKey = new TextBox();
       this.label28 = new Label();
+      this.btnSubmitSettings = new Button();
+      this.btnSubmitSMSSettings = new Button();
       this.label36 = new Label();
       this.txtPrincipal = new TextBox();
       this.toolTip1 = new ToolTip(this.components);
@@ -947,6 +951,7 @@ namespace WelleTia {
       this.tabEmail.Controls.Add(this.label22);
       this.tabEmail.Controls.Add(this.txtHostName);
       this.tabEmail.Controls.Add(this.label23);
+      this.tabEmail.Controls.Add(this.btnSubmitSettings);
       this.tabEmail.Location = new Point(4, 25);
       this.tabEmail.Name = "tabEmail";
       this.tabEmail.Size = new Size(762, 439);
@@ -1077,6 +1082,7 @@ namespace WelleTia {
       this.tabSMS.Controls.Add(this.label27);
       this.tabSMS.Controls.Add(this.txtSMSKey);
       this.tabSMS.Controls.Add(this.label28);
+      this.tabSMS.Controls.Add(this.btnSubmitSMSSettings);
       this.tabSMS.Location = new Point(4, 25);
       this.tabSMS.Name = "tabSMS";
       this.tabSMS.Size = new Size(762, 439);
@@ -1120,6 +1126,22 @@ namespace WelleTia {
       this.label28.Size = new Size(72, 17);
       this.label28.TabIndex = 19;
       this.label28.Text = "SMS Key";
+      // 
+      // btnSubmitSettings
+      // 
+      this.btnSubmitSettings.Location = new Point(248, 280);
+      this.btnSubmitSettings.Name = "btnSubmitSettings";
+      this.btnSubmitSettings.Size = new Size(160, 30);
+      this.btnSubmitSettings.Text = "Save mail settings";
+      this.btnSubmitSettings.Click += new EventHandler(this.btnSubmitSettings_Click);
+      // 
+      // btnSubmitSMSSettings
+      // 
+      this.btnSubmitSMSSettings.Location = new Point(166, 230);
+      this.btnSubmitSMSSettings.Name = "btnSubmitSMSSettings";
+      this.btnSubmitSMSSettings.Size = new Size(160, 30);
+      this.btnSubmitSMSSettings.Text = "Save SMS key";
+      this.btnSubmitSMSSettings.Click += new EventHandler(this.btnSubmitSMSSettings_Click);
       // 
       // label36
       // 

@@ -347,7 +347,7 @@ namespace WelleTia
                 {
                     ncSystem.DB.addUserLog("0", currentUser, "change pwd", "0", "0", "", "New password for " + gUsers[1, row].Value.ToString());
                     gUsers[col, row].Value = "*****";
-                    gUsers[col + 2, row].Value = current.ToString("dd MMM yyyy");
+                    gUsers[col + 3, row].Value = current.ToString("dd MMM yyyy");
                 }
                 else MessageBox.Show(MySQL, "DATA ERROR");
             }

@@ -1,0 +1,311 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ncSystem;
+using Xunit;
+
+namespace WelleTia.Tests
+{
+    // School details, users, bulk updates, monthly statements and categories, each driven through
+    // its controls against a database made from the schema. A timer answers the dialogs: an
+    // InputBox or Password dialog gets the next of `answers`, a statement form is noted and
+    // closed, any other dialog (message boxes) gets Yes; their captions are kept in `shown`.
+    public class FormTests : IDisposable
+    {
+        readonly string dir;
+        Form f;
+        readonly List<string> shown = new List<string>();
+        readonly Queue<string> answers = new Queue<string>();
+        readonly List<string> statementEmails = new List<string>();
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public FormTests()
+        {
+            dir = Path.Combine(Path.GetTempPath(), "forms_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string db = Path.Combine(dir, "WelleTia.accdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
+            Assert.True(DB.DBConn(db));
+            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
+            MainForm.jData = Enumerable.Repeat("", 20).ToArray();
+            MainForm.jMainDir = MainForm.jCurrentDir = dir + "/";
+            MainForm.jMainDB = db;
+            MainForm.jDAT = Path.Combine(dir, "WelleTia.dat");
+            MainForm.sDateFormat = "dd/MM/yyyy";
+            MainForm.secLevel = 3;
+            MainForm.xUser = "admin";
+            MainForm.copyDB = false;
+            timer.Tick += Answer;
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            if (f != null && !f.IsDisposed) { f.Close(); f.Dispose(); }
+            timer.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (d == f || !d.Visible || !d.Modal) continue;
+                shown.Add(d.Text);
+                if (d is InputBox || d is Password)
+                {
+                    d.Controls.Find(d is InputBox ? "txtInput" : "txtPassword", true)[0].Text = answers.Dequeue();
+                    d.DialogResult = DialogResult.OK;
+                }
+                else if (d is frmStatements) { statementEmails.Add(Get<string>(d, "sEmail")); d.Close(); }
+                else d.DialogResult = DialogResult.Yes;
+            }
+        }
+
+        T Open<T>(T form) where T : Form
+        {
+            f = form;
+            f.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        T C<T>(string name) { return Get<T>(f, name); }
+
+        // Raises the control's Click as the user would, so the handler the designer attached runs.
+        void Click(string name)
+        {
+            object c = C<object>(name);
+            if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
+            else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static void Exec(string sql, params object[] values)
+        {
+            Assert.Equal("", DB.DBExec(sql, values));
+        }
+
+        // The first row's value of a query "Select <expression> as v from ...".
+        static string Value(string sql, params object[] values)
+        {
+            using (var r = DB.DBView(sql, values)) return r.Read() ? Gen.CN(r["v"]) : null;
+        }
+
+        // Lee (two children, Ann with the Fees profile) and an admin family with Cat (Fees too).
+        static void SeedFamilies()
+        {
+            Exec("Insert into Families (ID, FName, fAdmin) values (1, 'Lee', 0), (2, 'Office', -1)");
+            Exec("Insert into Children (ID, FID, CID, CName, CSName, Birthday, Class) values (5, 1, 0, 'Ann', 'Lee', '2020-03-01', ''), " +
+                "(6, 1, 0, 'Ben', 'Lee', '2021-04-01', ''), (7, 2, 0, 'Cat', 'Office', '2019-01-01', '')");
+            Exec("Insert into Profiles (ID, pDesc, Tariff, Cat) values (1, 'Fees', 150, 'School'), (2, 'Bus', 40, 'Transport')");
+            Exec("Insert into ProfilesLink (PID, CID, Cat) values (1, 5, 'School'), (1, 7, 'School')");
+            Exec("Insert into Categories (Cat) values ('School'), ('Transport')");
+        }
+
+        static string Items(string where)
+        {
+            return Value("Select group_concat(FID || ':' || Amount || ':' || RNo || ':' || Comment || ':' || Cat, '|') as v from " +
+                "(select * from PItems where " + where + " order by FID, Comment)");
+        }
+
+        [Fact]
+        public void SchoolDetails_loads_and_saves_details_logo_and_sms_settings()
+        {
+            string key = new string('k', 40), pwd = new string('p', 20);
+            Exec("Insert into SchoolDetails (ID, sNE, Principal, BackupFolder) values (1, 'Old', 'Pat', ?)", key + "##" + pwd);
+            string logo = Path.Combine(dir, "pick.jpg");
+            using (var b = new Bitmap(2, 2)) b.Save(logo, ImageFormat.Jpeg);
+            Open(new frmSchoolDetails());
+            Assert.Equal(key, C<TextBox>("txtSMSKey").Text);
+            Assert.Equal(pwd, C<TextBox>("txtSMSpwd").Text);
+            foreach (var t in new[] { "txtSAddress", "txtTel", "txtFax", "txtRegNo", "txtVAT" }) C<TextBox>(t).Text = "x";
+            C<TextBox>("txtSName").Text = "Sunny O'Day";
+            C<TextBox>("txtEmail").Text = "office@school.example";
+            C<TextBox>("txtFolder").Text = logo;
+            C<TextBox>("txtSMSpwd").Text = "newsecret";
+            Click("btnSubmit");
+            Assert.Contains("School Details changed", shown);
+            Assert.Equal("Sunny O'Day|" + key + "##newsecret|c:/galvolio/welletia/nclogo.jpg|Pat",
+                Value("Select sNE || '|' || BackupFolder || '|' || SchoolLogo || '|' || Principal as v from SchoolDetails"));
+            Assert.Equal(key, Gen.Encrypt2Text(Value("Select D2 as v from SchoolDetails")));
+            Assert.Equal(File.ReadAllBytes(logo), File.ReadAllBytes(dir + "/Logo.jpg"));
+        }
+
+        [Fact]
+        public void SchoolDetails_mail_and_sms_buttons_save_their_settings()
+        {
+            Exec("Insert into SchoolDetails (ID, sNE) values (1, 'S')");
+            Open(new frmSchoolDetails());
+            C<TextBox>("txtHostName").Text = "mail.example";
+            C<TextBox>("txtUsername").Text = "";
+            C<TextBox>("txtPassword").Text = "pw";
+            C<TextBox>("txtPortNumber").Text = "587";
+            Click("btnSubmitSettings");
+            Assert.Equal(new[] { "Invalid Data" }, shown);
+            Assert.Equal("", Value("Select ifnull(EMailHost, '') as v from SchoolDetails"));
+            C<TextBox>("txtUsername").Text = "me";
+            Click("btnSubmitSettings");
+            Assert.Equal("mail.example|me|pw|587",
+                Value("Select EMailHost || '|' || EMailHostUserName || '|' || EMailHostPassword || '|' || EMailPort as v from SchoolDetails"));
+            C<TextBox>("txtSMSKey").Text = "apikey";
+            Click("btnSubmitSMSSettings");
+            Assert.Equal("apikey", Gen.Encrypt2Text(Value("Select D2 as v from SchoolDetails")));
+        }
+
+        [Fact]
+        public void Users_first_run_creates_the_first_users_and_logs_in()
+        {
+            Open(new frmUsers("first", "34567"));
+            Assert.Equal("34567", Gen.Encrypt2Text(Value("Select passwords as v from appusers where username = 'admin' and levels = 3")));
+            Assert.Equal("", Gen.Encrypt2Text(Value("Select passwords as v from appusers where username = 'galvolio' and levels = 4")));
+            C<TextBox>("txtPassword").Text = "34567";
+            Click("btnLogin");
+            Assert.True(C<DataGridView>("gUsers").Visible);
+            Assert.Equal("admin", Value("Select username as v from userlogs where logaction = 'login'"));
+        }
+
+        [Fact]
+        public void Users_are_added_get_a_new_password_and_are_deleted()
+        {
+            new frmUsers("first", "34567").Dispose();
+            Open(new frmUsers("edit", ""));
+            C<TextBox>("txtUsername").Text = "admin";
+            C<TextBox>("txtPassword").Text = "34567";
+            Click("btnLogin");
+            foreach (var a in new[] { "Kim", "secret1", "2" }) answers.Enqueue(a);
+            Click("btnAddNewUser");
+            Assert.Equal("secret1", Gen.Encrypt2Text(Value("Select passwords as v from appusers where username = 'kim' and levels = 2")));
+            var g = C<DataGridView>("gUsers");
+            int row = Enumerable.Range(0, g.RowCount).First(r => (string)g[1, r].Value == "kim");
+            string before = (string)g[4, row].Value;
+            answers.Enqueue("better1");
+            typeof(frmUsers).GetMethod("gUsers_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(2, row) });
+            Assert.Equal("better1", Gen.Encrypt2Text(Value("Select passwords as v from appusers where username = 'kim'")));
+            Assert.Equal(before, g[4, row].Value);
+            Assert.Equal(DateTime.Today.ToString("dd MMM yyyy"), g[5, row].Value);
+            g.ClearSelection();
+            g.CurrentCell = g[1, row];
+            Click("btnDeleteUser");
+            Assert.Null(Value("Select username as v from appusers where username = 'kim'"));
+            Assert.Contains("New password for kim", Value("Select group_concat(detail_new) as v from userlogs"));
+        }
+
+        [Fact]
+        public void MassEdit_bulk_updates_write_the_selected_children()
+        {
+            SeedFamilies();
+            Exec("Insert into Classes (ID, CName, Teacher, cInd) values (3, 'Red', 'Kim', 1)");
+            Open(new frmMassEdit());
+            var g = C<DataGridView>("gChildren");
+            Assert.Equal(2, g.RowCount);
+            Action selectAll = () => { g.ClearSelection(); foreach (DataGridViewRow r in g.Rows) r.Selected = true; };
+            selectAll();
+            C<ListBox>("lClasses").SelectedIndex = 0;
+            Click("btnSelectClass");
+            Assert.Equal("5:3:Red:Kim|6:3:Red:Kim", Value("Select group_concat(ID || ':' || CID || ':' || Class || ':' || Teacher, '|') as v from Children where FID = 1"));
+            C<ListBox>("lProfiles").SelectedIndex = 1;
+            Click("btnLinkProfile");
+            Assert.Equal("2", Value("Select count(*) as v from ProfilesLink where PID = 2 and Cat = 'Transport'"));
+            C<ListBox>("lProfiles").SelectedIndex = 0;
+            Click("btnRemoveProfiles");
+            Assert.Equal("7", Value("Select group_concat(CID) as v from ProfilesLink where PID = 1"));
+            Click("btnStatementRun");
+            Assert.Equal("1:40:-1:Bus (Ann):Transport|1:40:-1:Bus (Ben):Transport", Items("RNo = -1"));
+            Assert.Equal("S-run=Bus (Ann), Cat=Transport", Value("Select min(detail_new) as v from userlogs where logaction = 'S-run'"));
+            C<TextBox>("txtAmount").Text = "25";
+            C<ComboBox>("txtDesc").Text = "Outing";
+            C<ComboBox>("cCats").SelectedIndex = 0;
+            Click("btnAdHoc");
+            Assert.Equal("1:25:0:Outing (Ann):School|1:25:0:Outing (Ben):School", Items("RNo = 0"));
+            Exec("Insert into ProfilesLink (PID, CID) values (1, 5), (1, 5)");
+            Click("btnLoadProfiles");
+            typeof(frmMassEdit).GetMethod("gChildren_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(2, 0) });
+            Assert.Equal(new[] { "" }, statementEmails);
+            selectAll();
+            Click("btnRemoveAllProfiles");
+            Assert.Equal("0", Value("Select count(*) as v from ProfilesLink where CID in (5, 6)"));
+            g.ClearSelection(); g.Rows[0].Selected = true;
+            Click("btnMoveToAdmin");
+            Assert.Equal("True", Value("Select fAdmin as v from Families where ID = 1"));
+        }
+
+        [Fact]
+        public void Monthly_run_posts_each_profile_of_the_non_admin_children()
+        {
+            SeedFamilies();
+            Open(new frmMonthly());
+            C<DateTimePicker>("dpMonthly").Value = new DateTime(2026, 3, 1);
+            Click("btnPreviewMonthlyStatements");
+            Click("btnRunMonthlyStatements");
+            Assert.Equal("1:150:-1:Fees (Ann):School", Items("1"));
+            Assert.Equal("S-run", Value("Select logaction as v from userlogs"));
+        }
+
+        [Fact]
+        public void Monthly_ad_hoc_refuses_a_zero_amount_and_charges_each_child()
+        {
+            SeedFamilies();
+            Open(new frmMonthly());
+            C<TextBox>("txtAdHoc").Text = "Trip";
+            C<ComboBox>("cCategories").SelectedIndex = 1;
+            C<TextBox>("txtAmount").Text = "0";
+            Click("btnAdHoc");
+            Assert.Equal(new[] { "Invalid amount" }, shown);
+            Assert.Equal("", Items("1"));
+            C<TextBox>("txtAmount").Text = "12.5";
+            Click("btnAdHoc");
+            Assert.Equal("1:12.5:0:Trip (Ann):Transport|1:12.5:0:Trip (Ben):Transport", Items("1"));
+        }
+
+        [Fact]
+        public void Monthly_roll_over_keeps_each_balance_after_a_backup()
+        {
+            SeedFamilies();
+            Exec("Insert into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) values " +
+                "(1, '2026-01-01', 1500, 'Due', -1, 'a', 0, 'School'), (1, '2026-02-01', -250.5, 'Cash', 7, 'b', 0, 'Transport'), " +
+                "(2, '2026-01-01', 40, 'Due', 0, 'c', 0, 'School')");
+            Open(new frmMonthly());
+            Click("btnCalcBalance");
+            C<RadioButton>("radTotals").Checked = true;
+            C<ComboBox>("cCat").SelectedIndex = 0;
+            Click("btnRollOver");
+            Assert.True(File.Exists(dir + "/WelleTia_" + DateTime.Today.ToString("yyyyMMdd") + ".BAK"));
+            string desc = "Balance BF Balans OB - " + DateTime.Today.Year;
+            Assert.Equal("1:1249.5:0:School: " + desc + ":School|2:40:0:School: " + desc + ":School", Items("1"));
+        }
+
+        [Fact]
+        public void Categories_are_added_renamed_and_deleted_without_duplicates()
+        {
+            Exec("Insert into Categories (Cat) values ('Fees')");
+            Open(new frmCategories("Available Categories"));
+            var list = C<ListBox>("lCats");
+            list.SelectedIndex = 0;
+            Click("btnEdit");
+            C<TextBox>("txtCategory").Text = "School";
+            Click("btnSubmit");
+            Click("btnNew");
+            C<TextBox>("txtCategory").Text = "school";
+            Click("btnSubmit");
+            Assert.Equal(new[] { "Doublicate data not allowed" }, shown);
+            C<TextBox>("txtCategory").Text = "Bus";
+            Click("btnSubmit");
+            Assert.Equal("Bus,School", Value("Select group_concat(Cat) as v from (select Cat from Categories order by Cat)"));
+            list.SelectedIndex = 0;
+            Click("btnDelete");
+            Assert.Equal("School", Value("Select group_concat(Cat) as v from Categories"));
+        }
+    }
+}
