@@ -374,6 +374,44 @@ namespace WelleTia
 
         }
 
+        // Each row's price (and total) from the value the query gives for its part: a markup in %
+        // on the row's cost, or a retail amount.
+        private void Reprice(string sql, bool markup)
+        {
+            for (int i = 0; i < gItems.RowCount; i++)
+            {
+                System.Data.OleDb.OleDbDataReader dr = ncSystem.DB.DBView(sql, gItems[0, i].Value.ToString());
+                if (dr.Read())
+                {
+                    decimal v = ncSystem.Gen.StrDecimal(dr["v"].ToString());
+                    decimal lPrice = markup ? Math.Round(ncSystem.Gen.StrDecimal(gItems[6, i].Value.ToString()) * (1 + v / 100), 2) : v;
+                    gItems[3, i].Value = lPrice.ToString("0.00");
+                    gItems[4, i].Value = (ncSystem.Gen.StrInt(gItems[2, i].Value.ToString()) * lPrice).ToString("0.00");
+                }
+                dr.Close();
+            }
+        }
+
+        private void updateItemsWithSupplierMarkupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Reprice("Select Suppliers.Markup as v from Stock inner join Suppliers on Suppliers.sName = Stock.lSupplier where Stock.PNUM = ?", true);
+        }
+
+        private void updateItemsWithStockItemMarkupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Reprice("Select Markup as v from Stock where PNUM = ?", true);
+        }
+
+        private void updateItemsWithLastRetailAmountToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Reprice("Select Retail as v from Stock where PNUM = ?", false);
+        }
+
+        private void removeRowToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (gItems.CurrentRow != null) gItems.Rows.Remove(gItems.CurrentRow);
+        }
+
         private void frmStockCreditNote_Activated(object sender, EventArgs e)
         {
             txtOID.Focus();

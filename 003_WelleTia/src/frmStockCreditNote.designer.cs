@@ -72,24 +72,28 @@ namespace WelleTia
             this.removeRowToolStripMenuItem.Name = "removeRowToolStripMenuItem";
             this.removeRowToolStripMenuItem.Size = new System.Drawing.Size(140, 22);
             this.removeRowToolStripMenuItem.Text = "Remove row";
+            this.removeRowToolStripMenuItem.Click += new System.EventHandler(this.removeRowToolStripMenuItem_Click);
             // 
             // updateItemsWithLastRetailAmountToolStripMenuItem
             // 
             this.updateItemsWithLastRetailAmountToolStripMenuItem.Name = "updateItemsWithLastRetailAmountToolStripMenuItem";
             this.updateItemsWithLastRetailAmountToolStripMenuItem.Size = new System.Drawing.Size(273, 22);
             this.updateItemsWithLastRetailAmountToolStripMenuItem.Text = "Update items with last Retail amount";
+            this.updateItemsWithLastRetailAmountToolStripMenuItem.Click += new System.EventHandler(this.updateItemsWithLastRetailAmountToolStripMenuItem_Click);
             // 
             // updateItemsWithStockItemMarkupToolStripMenuItem
             // 
             this.updateItemsWithStockItemMarkupToolStripMenuItem.Name = "updateItemsWithStockItemMarkupToolStripMenuItem";
             this.updateItemsWithStockItemMarkupToolStripMenuItem.Size = new System.Drawing.Size(273, 22);
             this.updateItemsWithStockItemMarkupToolStripMenuItem.Text = "Update items with Stock Item Markup";
+            this.updateItemsWithStockItemMarkupToolStripMenuItem.Click += new System.EventHandler(this.updateItemsWithStockItemMarkupToolStripMenuItem_Click);
             // 
             // updateItemsWithSupplierMarkupToolStripMenuItem
             // 
             this.updateItemsWithSupplierMarkupToolStripMenuItem.Name = "updateItemsWithSupplierMarkupToolStripMenuItem";
             this.updateItemsWithSupplierMarkupToolStripMenuItem.Size = new System.Drawing.Size(273, 22);
             this.updateItemsWithSupplierMarkupToolStripMenuItem.Text = "Update items with Supplier Markup";
+            this.updateItemsWithSupplierMarkupToolStripMenuItem.Click += new System.EventHandler(this.updateItemsWithSupplierMarkupToolStripMenuItem_Click);
             // 
             // markupToolStripMenuItem
             // 
