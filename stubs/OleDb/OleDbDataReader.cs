@@ -16,6 +16,7 @@ namespace System.Data.OleDb
         private readonly Dictionary<string, int> names = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
         private readonly string[] columns = new string[0];
         private readonly string[] types = new string[0];
+        private readonly string[] tables = new string[0];
         private int row = -1;
         private bool closed;
 
@@ -28,6 +29,7 @@ namespace System.Data.OleDb
         {
             columns = new string[r.FieldCount];
             types = new string[r.FieldCount];
+            tables = new string[r.FieldCount];
             bool twice = false;
             for (int i = 0; i < columns.Length; i++)
             {
@@ -43,7 +45,7 @@ namespace System.Data.OleDb
                 DataTable schema = r.GetSchemaTable();
                 for (int i = 0; i < columns.Length; i++)
                 {
-                    string table = schema.Rows[i]["BaseTableName"] as string;
+                    string table = tables[i] = schema.Rows[i]["BaseTableName"] as string;
                     if (!string.IsNullOrEmpty(table) && !names.ContainsKey(table + "." + columns[i])) names[table + "." + columns[i]] = i;
                 }
             }
@@ -101,10 +103,11 @@ namespace System.Data.OleDb
             DataTable t = new DataTable();
             t.Columns.Add("ColumnName", typeof(string));
             t.Columns.Add("ColumnSize", typeof(int));
+            t.Columns.Add("BaseTableName", typeof(string));
             for (int i = 0; i < columns.Length; i++)
             {
                 Match m = Regex.Match(types[i] ?? "", @"\(\s*(\d+)\s*\)");
-                t.Rows.Add(columns[i], m.Success ? int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) : 0);
+                t.Rows.Add(columns[i], m.Success ? int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) : 0, tables[i]);
             }
             return t;
         }
