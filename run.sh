@@ -3,12 +3,12 @@
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 RUN="$ROOT/.run"
-export FTP_ROOT="$RUN/ftp" SMTP_MAILDIR="$RUN/mail"
+export FTP_ROOT="$RUN/ftp" SMTP_MAILDIR="$RUN/mail" POP3_MAILDIR="$RUN/pop3/mail" POP3_PORT=1110
 RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 
 install() {
   local need=""
-  for p in mono-complete xvfb sqlite3 openssl python3-pyftpdlib python3-aiosmtpd; do
+  for p in mono-complete xvfb sqlite3 openssl python3-pyftpdlib python3-aiosmtpd dovecot-core dovecot-pop3d xdotool; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
   done
   if [ -n "$need" ]; then
@@ -35,7 +35,8 @@ servers() {
   start licence /usr/bin/python3 "$ROOT/stubs/licence_server.py" 8089
   # The SMS gateway's replacement, with the key and secret a user types in School Details > SMS.
   start sms /usr/bin/python3 "$ROOT/stubs/sms_gateway.py" 8090 5f1d7a3c-8b2e-4c6a-9d0f-1e2b3c4d5e6f c2VjcmV0LWZvci10aGUtc21zLWdhdGV3YXk 500 "$RUN/sms_messages.jsonl"
-  for port in 2121 2525 8089 8090; do
+  start pop3 "$ROOT/servers/pop3.sh"
+  for port in 2121 2525 8089 8090 1110; do
     until (echo >"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do sleep 0.2; done
   done
 }

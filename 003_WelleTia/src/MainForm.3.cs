@@ -847,10 +847,10 @@ namespace WelleTia
         {
             if (InitializeMailBee(jData[1]))
             {
-                SmtpServer MyServer = new SmtpServer("smtp.googlemail.com", "noreply.school@mail.example", "<SMTP_PASSWORD>")
+                SmtpServer MyServer = new SmtpServer(System.Configuration.ConfigurationManager.AppSettings["TestMailServer"], "noreply.school@mail.example", "<SMTP_PASSWORD>")
                 {
                     SslMode = MailBee.Security.SslStartupMode.UseStartTls,
-                    Port = 587
+                    Port = ncSystem.Gen.StrInt(System.Configuration.ConfigurationManager.AppSettings["TestMailPort"])
                 };
                 // Each test adds another server entry to the shared mailer, so repeated tests
                 // build up a list of servers.

@@ -15,7 +15,7 @@ namespace WelleTia
         //**************************** BULK EMAILS - START
         private void listEmailErrorstxtFamiliesToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            string[] allEmails = System.IO.File.ReadAllLines(@"c:\galvolio\temp\email errors.txt");
+            string[] allEmails = System.IO.File.ReadAllLines(@"c:/galvolio/temp/email errors.txt");
             string emails = "";
 
             for (int x = 0; x < allEmails.Length; x++)

@@ -215,7 +215,7 @@ namespace WelleTia
                 if (MainForm.jLocal[jCol + 90].StrInt() > 0) gS.Columns[jCol].Width = MainForm.jLocal[jCol + 90].StrInt();
             // Column 11 is not hidden, only 1 wide, so saveGridToCSV still writes the header value
             // placed in it. Column 12 is hidden and would be skipped.
-            gS.Columns[11].Width = 1;
+            gS.Columns[11].Width = 5;
         }
 
 
@@ -495,8 +495,8 @@ namespace WelleTia
         private void saveGridToCSV()
         {
             string jL = "";
-            string jFN = "c:\\galvolio\\temp\\emails.csv";
-            string jFN2 = "c:\\galvolio\\temp\\emailmessage.txt";
+            string jFN = "c:/galvolio/temp/emails.csv";
+            string jFN2 = "c:/galvolio/temp/emailmessage.txt";
             // Sized by the selected-row count. The loop fills one entry per selected row in grid
             // order, so the header row lands first.
             string[] jAR = new string[gS.SelectedRows.Count];
@@ -519,7 +519,7 @@ namespace WelleTia
                             }
                             else
                             {
-                                if (jL == "") jL = gS[j, i].Value.ToString();
+                                if (j == 0) jL = gS[j, i].Value.ToString();
                                 else
                                 {
                                     if (gS[j, i].Value == null) jL += ",";

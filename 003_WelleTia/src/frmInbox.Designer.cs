@@ -23,6 +23,7 @@ namespace WelleTia
             this.AStstrip = new System.Windows.Forms.ToolStrip();
             this.tsReadEmailMessages = new System.Windows.Forms.ToolStripButton();
             this.tsDelete = new System.Windows.Forms.ToolStripButton();
+            this.tsDeleteSelected = new System.Windows.Forms.ToolStripButton();
             this.tsExcel = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
@@ -89,6 +90,7 @@ namespace WelleTia
             this.AStstrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsReadEmailMessages,
             this.tsDelete,
+            this.tsDeleteSelected,
             this.tsExcel,
             this.toolStripSeparator1,
             this.toolStripLabel1,
@@ -120,6 +122,15 @@ namespace WelleTia
             this.tsDelete.Text = "toolStripButton1";
             this.tsDelete.ToolTipText = "Delete all messages in the Inbox";
             this.tsDelete.Click += new System.EventHandler(this.tsDelete_Click);
+            // 
+            // tsDeleteSelected
+            // 
+            this.tsDeleteSelected.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsDeleteSelected.Name = "tsDeleteSelected";
+            this.tsDeleteSelected.Size = new System.Drawing.Size(90, 36);
+            this.tsDeleteSelected.Text = "Delete selected";
+            this.tsDeleteSelected.ToolTipText = "Delete the selected messages in the Inbox";
+            this.tsDeleteSelected.Click += new System.EventHandler(this.btnDeleteMails_Click);
             // 
             // tsExcel
             // 
@@ -184,6 +195,7 @@ namespace WelleTia
         private System.Windows.Forms.ToolStrip AStstrip;
         private System.Windows.Forms.ToolStripButton tsReadEmailMessages;
         private System.Windows.Forms.ToolStripButton tsDelete;
+        private System.Windows.Forms.ToolStripButton tsDeleteSelected;
         private System.Windows.Forms.ToolStripButton tsExcel;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripLabel toolStripLabel1;

@@ -190,7 +190,6 @@ namespace WelleTia
 
         private void btnDeleteMails_Click(object sender, EventArgs e)
         {
-            Gen.ClearGrid(gInbox);
             Global.LicenseKey = MainForm.jData[1];
 
             Pop3 pop3 = new Pop3();
@@ -214,6 +213,7 @@ namespace WelleTia
                     pop3.DeleteMessage(n + 1);
                 }
             }
+            Gen.ClearGrid(gInbox);
 
             try
             {
