@@ -8,7 +8,7 @@ RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 
 install() {
   local need=""
-  for p in mono-complete xvfb sqlite3 openssl python3-pyftpdlib python3-aiosmtpd dovecot-core dovecot-pop3d xdotool; do
+  for p in mono-complete xvfb sqlite3 openssl python3-pyftpdlib python3-aiosmtpd dovecot-core dovecot-pop3d xdotool cups printer-driver-cups-pdf; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
   done
   if [ -n "$need" ]; then
@@ -36,6 +36,7 @@ servers() {
   # The SMS gateway's replacement, with the key and secret a user types in School Details > SMS.
   start sms /usr/bin/python3 "$ROOT/stubs/sms_gateway.py" 8090 5f1d7a3c-8b2e-4c6a-9d0f-1e2b3c4d5e6f c2VjcmV0LWZvci10aGUtc21zLWdhdGV3YXk 500 "$RUN/sms_messages.jsonl"
   start pop3 "$ROOT/servers/pop3.sh"
+  "$ROOT/servers/cups.sh"
   for port in 2121 2525 8089 8090 1110; do
     until (echo >"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do sleep 0.2; done
   done

@@ -1,10 +1,12 @@
+using System;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
 
 namespace WelleTia
 {
     /// <summary>
     /// Shows a report file: its record selection formula, the database, the window title and up to
-    /// two report parameters (name, value). Keeps what it is handed; the viewer is not written yet.
+    /// two report parameters (name, value).
     /// </summary>
     public partial class CrystalViewer : Form
     {
@@ -20,6 +22,8 @@ namespace WelleTia
         public CrystalViewer(string lReport, string lSelection, string lMainDB, string lTitle,
             string lParName1 = "", string lParValue1 = "", string lParName2 = "", string lParValue2 = "")
         {
+            InitializeComponent();
+
             sReport = lReport;
             sSelection = lSelection;
             sMainDB = lMainDB;
@@ -28,6 +32,25 @@ namespace WelleTia
             sParValue1 = lParValue1;
             sParName2 = lParName2;
             sParValue2 = lParValue2;
+            if (sTitle != "") Text = sTitle;
+        }
+
+        private void CrystalViewer_Load(object sender, EventArgs e)
+        {
+            ReportDocument rpt = new ReportDocument();
+            try
+            {
+                rpt.Load(sReport);
+                rpt.DataSourceConnections[0].SetConnection("", sMainDB, false);
+                rpt.RecordSelectionFormula = sSelection;
+                if (sParName1 != "") rpt.SetParameterValue(sParName1, sParValue1);
+                if (sParName2 != "") rpt.SetParameterValue(sParName2, sParValue2);
+                crViewer.ReportSource = rpt;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message + Environment.NewLine + sReport, "REPORT ERROR");
+            }
         }
     }
 }

@@ -91,7 +91,7 @@ namespace WelleTia
                 return false;
             }
 
-            string l = "#1" + sMenu[1] + "#2#" + sMenu[2] + "#3#" + sMenu[3] + "#4#" + sMenu[4] + "#5#";
+            string l = "#1#" + sMenu[1] + "#2#" + sMenu[2] + "#3#" + sMenu[3] + "#4#" + sMenu[4] + "#5#";
             l = Gen.jRepIC(l);
             l = "Update SchoolDetails set MealMenu = '" + l + "' where ID = 1"; 
             string rep = ncSystem.DB.DBExec(l);
@@ -141,6 +141,7 @@ namespace WelleTia
         {
             int n = tMenu.IndexOf("#" + lWeek.ToString() + "#");
             int m = tMenu.IndexOf("#" + (lWeek + 1).ToString() + "#");
+            if (n < 0 || m < 0) return "####";
 
             return tMenu.Substring(n + 3, m - (n + 3));
         }

@@ -58,7 +58,7 @@ namespace WelleTia
         private void GetSQL()
         {
             mySQL = "Select * from pitems inner join Families on Families.ID = PItems.FID where (RNo > 0)";
-            rSQL = "";
+            rSQL = "{PItems.RNo} > 0";
 
             if (radPrnAll.Checked) mySQL = "Select * from pitems inner join Families on Families.ID = PItems.FID where (RNo > 0)";
             else if (radPrnMonth.Checked)

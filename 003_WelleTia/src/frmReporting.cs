@@ -548,8 +548,8 @@ namespace WelleTia
             pStatements.Visible = false;
             chkIncludeAdminInIncome.Visible = false;
 
-            if ((cReports.Text == "Financial Summary (Admin)") ||
-                (cReports.Text == "Financial Income") ||
+            if ((cReports.Text == "Financials Summary (Admin)") ||
+                (cReports.Text == "Financial Income (Summary)") ||
                 (cReports.Text == "Receipts List") ||
                 (cReports.Text == "Waiting List"))
             {

@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ncSystem;
+using Xunit;
+
+namespace WelleTia.Tests
+{
+    // The report and print jobs driven from their controls against a database made from the
+    // schema, with the report placeholders (*.rpt beside the program) in the data folder. A timer
+    // answers every modal form: a report viewer's listing is kept in `listings`, an InputBox gets
+    // the next of `answers`, a form with an entry in `drive` is driven by it (after the
+    // timer's tick, which does not run again until it returns), any other dialog
+    // (message box) is closed and its caption and text kept in `shown`.
+    public class ReportTests : IDisposable
+    {
+        readonly string dir;
+        readonly MainForm main;
+        readonly List<string> listings = new List<string>();
+        readonly List<string> shown = new List<string>();
+        readonly Queue<string> answers = new Queue<string>();
+        readonly Dictionary<Type, Action<Form>> drive = new Dictionary<Type, Action<Form>>();
+        readonly HashSet<Form> busy = new HashSet<Form>();
+        readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public ReportTests()
+        {
+            dir = Path.Combine(Path.GetTempPath(), "rep_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string f in Directory.GetFiles(bin, "*.rpt")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            string db = Path.Combine(dir, "WelleTia.accdb");
+            File.Copy(Path.Combine(bin, "WelleTia.accdb"), db);
+            timer.Tick += Answer;
+            timer.Start();
+            main = new MainForm();
+            shown.Clear();
+            Assert.True(DB.DBConn(db));
+            MainForm.secLevel = 4;
+            MainForm.jMainDir = MainForm.jCurrentDir = dir + "/";
+            MainForm.jMainDB = db;
+            MainForm.sDateFormat = "dd/MM/yyyy";
+            MainForm.xPref = "WT";
+            MainForm.xSchoolName = "Sunny School";
+            MainForm.xStatementTitle = "Statement";
+            MainForm.xPageFormat = "Grouped";
+            MainForm.tempFolder = dir + "/temp/";
+            Seed();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Concat(seen).ToList()) { f.Close(); f.Dispose(); }
+            main.Dispose();
+            timer.Dispose();
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Directory.Delete(dir, true);
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!d.Visible || !d.Modal || busy.Contains(d)) continue;
+                seen.Add(d);
+                Control v = d.Controls.Find("crViewer", true).FirstOrDefault();
+                Action<Form> a;
+                if (v != null) { listings.Add(v.Text); d.Close(); }
+                else if (d is InputBox) { d.Controls.Find("txtInput", true)[0].Text = answers.Dequeue(); d.DialogResult = DialogResult.OK; }
+                else if (drive.TryGetValue(d.GetType(), out a))
+                {
+                    busy.Add(d);
+                    drive.Remove(d.GetType());
+                    d.BeginInvoke((Action)(() => { a(d); d.Close(); }));
+                }
+                else { shown.Add(d.Text + ": " + Field(d, "msgbox_text")); d.DialogResult = DialogResult.OK; }
+            }
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)Field(o, name);
+        }
+
+        // Raises the control's Click as a user would, so the handler the designer attached runs.
+        static void Click(object form, string name)
+        {
+            object c = Field(form, name);
+            c.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null)
+                .Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static void Exec(string sql, params object[] values)
+        {
+            Assert.Equal("", DB.DBExec(sql, values));
+        }
+
+        static string Value(string sql)
+        {
+            using (var r = DB.DBView(sql)) return r.Read() ? Gen.CN(r["v"]) : null;
+        }
+
+        // Lee owes 100 (150 due, 50 paid with receipt 101), Ngu is 50 in credit (receipt 102),
+        // Adm is an admin family; Ann (Lee) is in class Red with the Aftercare profile.
+        void Seed()
+        {
+            DateTime d = DateTime.Today;
+            Exec("Insert into SchoolDetails (ID, sNE, F1) values (1, 'Sunny School', 'Statement')");
+            Exec("Insert into Families (ID, FName, RP1, fNote, RP1_Email, fAdmin) values (1, 'Lee', 'Mum', '', 'lee@example.com', 0)");
+            Exec("Insert into Families (ID, FName, RP1, fNote, RP1_Email, fAdmin) values (2, 'Ngu', 'Dad', '', '', 0)");
+            Exec("Insert into Families (ID, FName, RP1, fNote, RP1_Email, fAdmin) values (3, 'Adm', 'Boss', '', '', -1)");
+            Exec("Insert into Classes (ID, CName, Teacher) values (7, 'Red', 'Kim')");
+            Exec("Insert into Children (ID, FID, CID, CName, CSName, Class, Special, Disability) values (5, 1, 7, 'Ann', 'Lee', 'Red', -1, 'Asthma')");
+            Exec("Insert into Profiles (ID, pDesc, Cat) values (1, 'Aftercare', 'Fees')");
+            Exec("Insert into ProfilesLink (PID, CID, Cat) values (1, 5, 'Fees')");
+            Exec("Insert into Categories (Cat) values ('Fees')");
+            Exec("Insert into Teachers (Teacher) values ('Kim')");
+            Exec("Insert into WaitingList (dEntry) values (?)", d);
+            Exec("Insert into PItems (FID, PDate, Amount, Method, RNo, Comment, Cat) values (1, ?, 150, 'Due', 0, 'School fees', 'Fees')", d);
+            Exec("Insert into PItems (FID, PDate, Amount, Method, RNo, Comment, Cat) values (1, ?, -50, 'Cash', 101, 'Paid', 'Fees')", d);
+            Exec("Insert into PItems (FID, PDate, Amount, Method, RNo, Comment, Cat) values (2, ?, -50, 'EFT', 102, 'Deposit', 'Fees')", d);
+        }
+
+        // Checks a listing's report, a parameter and the number of rows.
+        static void Listed(string listing, string report, string parameter, int rows)
+        {
+            Assert.Contains("Report: " + report, listing);
+            if (parameter != null) Assert.Contains("  " + parameter, listing);
+            Assert.Contains("Rows: " + rows + Environment.NewLine, listing);
+        }
+
+        void Run(string handler)
+        {
+            typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+        }
+
+        void SelectFamily(int id)
+        {
+            DataGridView g = Get<DataGridView>(main, "gFamilies");
+            g.ColumnCount = 8;
+            g.Rows.Add(id.ToString(), "Lee", "Mum", "", "", "", "", "lee@example.com");
+            g.CurrentCell = g[0, g.RowCount - 1];
+        }
+
+        [Fact]
+        public void Main_window_prints_families_classes_and_the_test_report()
+        {
+            SelectFamily(1);
+            Run("mnuPrintAllFamilies_Click");
+            Run("mnuPrintSelectedFamily_Click");
+            Run("tsPrintClasses_Click");
+            Run("testReportToolStripMenuItem1_Click");
+            Assert.Empty(shown);
+            Listed(listings[0], "FamiliesDetailed.rpt", "rPREF = WT", 2);
+            Listed(listings[1], "FamiliesDetailed.rpt", "rTitle = Sunny School", 1);
+            Assert.Contains("Selection: {Families.ID} = 1 AND", listings[1]);
+            Listed(listings[2], "Classes.rpt", "rTitle = Sunny School", 1);
+            Listed(listings[3], "Classes.rpt", "rTitle = TEST", 1);
+        }
+
+        [Fact]
+        public void Main_window_prints_the_children_list_and_a_class_register()
+        {
+            MainForm.cSQL = "(NOT {Families.fAdmin})";
+            answers.Enqueue("All children");
+            Run("tsChildrenPrintList_Click");
+            drive[typeof(frmRegister)] = f =>
+            {
+                Get<ComboBox>(f, "cClass").SelectedIndex = 0;
+                Click(f, "btnPreview");
+            };
+            Run("tsRegister_Click");
+            Assert.Empty(shown);
+            Listed(listings[0], "gChildrenAll.rpt", null, 1);
+            Listed(listings[1], "Register.rpt", "rTitle = Register: Red", 1);
+            Assert.Contains("Ann", listings[1]);
+        }
+
+        // Each report of frmReporting's list: its report file, a parameter and its rows.
+        [Theory]
+        [InlineData("Statement Per Month", "1", "StatementOneMonth.rpt", "rStart = 0", 2)]
+        [InlineData("Financial Income (Summary)", "", "FinancialIncome.rpt", "rTitle = Financial Income Summary", 2)]
+        [InlineData("Pick List", "", "PickList.rpt", "rTitle = Fees", 2)]
+        [InlineData("Financial Income (Categories)", "", "Income_Category.rpt", "rTitle = Financial income for", 2)]
+        [InlineData("Financials Summary (Admin)", "", "Income_Admin.rpt", "rTitle = Financial income for", 0)]
+        [InlineData("Class Detailed", "", "ClassDetailed.rpt", null, 1)]
+        [InlineData("Class Name List", "", "Class.rpt", null, 1)]
+        [InlineData("Profile Summary", "", "Profiles.rpt", null, 1)]
+        [InlineData("Disability List", "", "Disabilities.rpt", "rTitle = Sunny School", 1)]
+        [InlineData("Financials Summary (All)", "", "FinancialReportStatus.rpt", "rPREF = WT", 2)]
+        [InlineData("Financials Summary (Credit)", "", "FinancialReportStatus.rpt", "rTitle = Credit Report", 1)]
+        [InlineData("Financials Summary (Arrears-Admin only)", "", "FinancialReportStatus.rpt", "rTitle = ADMIN", 0)]
+        [InlineData("Financials Summary (Cat/Family)", "|Dated today", "Summary.rpt", "rTitle = Dated today", 3)]
+        [InlineData("Class List", "", "Classes.rpt", "rTitle = Sunny School", 1)]
+        [InlineData("Families Detailed", "", "FamiliesDetailed.rpt", "rPREF = WT", 3)]
+        [InlineData("Special Notes", "", "Special.rpt", "rTitle = Special Notes", 1)]
+        [InlineData("Receipt", "101", "Receipt.rpt", "rTitle = Receipt - 101", 1)]
+        [InlineData("Receipts List", "", "Receipts.rpt", "rTitle = Sunny School - Receipts Report", 2)]
+        [InlineData("Teachers", "", "TeachersBirthdays.rpt", "rTitle = Teachers at Sunny School", 1)]
+        [InlineData("Register per class", "", "Register.rpt", "rTitle = Register: Red", 1)]
+        [InlineData("Waiting List", "", "Waiting.rpt", "rTitle = Sunny School Waiting List", 1)]
+        public void Reporting_previews_each_report(string report, string typed, string file, string parameter, int rows)
+        {
+            foreach (string a in typed.Split('|')) answers.Enqueue(a);
+            drive[typeof(frmRegister)] = r =>
+            {
+                Get<ComboBox>(r, "cClass").SelectedIndex = 0;
+                Click(r, "btnPreview");
+            };
+            frmReporting f = Reporting(report);
+            Get<ComboBox>(f, "cCat").SelectedItem = "Fees";
+            Get<RadioButton>(f, "radMonth").Checked = true;
+            Click(f, "btnPreviewStatements");
+            Assert.Empty(shown);
+            Listed(Assert.Single(listings), file, parameter, rows);
+        }
+
+        frmReporting Reporting(string report)
+        {
+            frmReporting f = new frmReporting(MainForm.xSchoolName, MainForm.jMainDB, MainForm.jMainDir, MainForm.jCurrentDir);
+            Get<ComboBox>(f, "cReports").SelectedItem = report;
+            return f;
+        }
+
+        [Fact]
+        public void Reporting_counts_go_to_excel_and_arrears_and_category_summary_open()
+        {
+            frmReporting f = Reporting("Financials Summary (Counts)");
+            Click(f, "btnPreviewStatements");
+            Click(f, "btnOpenGridInExcel");
+            string[] csv = File.ReadAllLines(Gen.LastExport);
+            Assert.Contains("\"Fees\",\"3\",\"50.00\"", csv);
+            f.Close();
+            Click(Reporting("Financials Summary (Arrears)"), "btnPreviewStatements");
+            Listed(Assert.Single(listings), "financereport.rpt", "school = Sunny School", 1);
+            Assert.Contains("1 | 1 | 100.00 | Debit | Ann (Class: Red) | Mum |  | Lee", listings[0]);
+            int rows = -1;
+            drive[typeof(frmCatSummary)] = s => rows = Get<DataGridView>(s, "gSummary").RowCount;
+            Click(Reporting("Financials Summary (Categories Yr)"), "btnPreviewStatements");
+            Assert.True(rows > 0);
+            Assert.Empty(shown);
+            frmReporting a = Reporting("Financials Summary (Admin)");
+            a.Show();
+            Assert.True(Get<Panel>(a, "pDate").Visible);
+        }
+
+        // Prints to the default printer (servers/cups.sh: CUPS with cups-pdf, files in ~/PDF).
+        [Fact]
+        public void Printer_prints_the_chosen_familys_statement()
+        {
+            string pdf = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            int before = Directory.Exists(pdf) ? Directory.GetFiles(pdf, "Statement2*").Length : 0;
+            drive[typeof(frmPrinter)] = f =>
+            {
+                Get<TextBox>(f, "txtSearch").Text = "Lee";
+                Click(f, "btnPrint");
+            };
+            Run("printStatementsToolStripMenuItem_Click");
+            Assert.Equal(new[] { "SUCCESS: Finish with 1 prints" }, shown.Select(s => s.Substring(0, Math.Min(s.Length, 29))).ToArray());
+            for (int i = 0; i < 300 && (!Directory.Exists(pdf) || Directory.GetFiles(pdf, "Statement2*").Length == before); i++) Thread.Sleep(100);
+            Assert.Equal(before + 1, Directory.GetFiles(pdf, "Statement2*").Length);
+        }
+
+        frmReceipts Receipts()
+        {
+            Run("mnuReceipts_Click");
+            frmReceipts f = Application.OpenForms.OfType<frmReceipts>().Single();
+            Get<RadioButton>(f, "radPrnMonth").Checked = true;
+            Click(f, "btnUpdate");
+            return f;
+        }
+
+        [Fact]
+        public void Receipts_list_filter_and_print()
+        {
+            frmReceipts f = Receipts();
+            DataGridView g = Get<DataGridView>(f, "gReceipts");
+            Assert.Equal(2, g.RowCount);
+            Assert.Equal("Ann, ", g[9, 0].Value);
+            Get<ComboBox>(f, "cPay").SelectedItem = "EFT";
+            Get<CheckBox>(f, "chkPay").Checked = true;
+            Click(f, "btnUpdate");
+            Assert.Equal("102", Assert.Single(g.Rows.Cast<DataGridViewRow>()).Cells[2].Value);
+            answers.Enqueue("Batch");
+            Click(f, "btnPrint");
+            Listed(listings[0], "Receipts.rpt", null, 1);
+            Assert.Contains("Selection: {PItems.RNo} > 0 and month({PItems.PDate}) = ", listings[0]);
+            g.Rows[0].Selected = true;
+            Click(f, "btnPrintReceipt");
+            Listed(listings[1], "Receipt.rpt", "rTitle = RECEIPT XXX", 1);
+            Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void Receipts_edit_an_amount()
+        {
+            frmReceipts f = Receipts();
+            answers.Enqueue("-60");
+            f.GetType().GetMethod("gReceipts_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(8, 0) });
+            Assert.Equal("-60", Value("Select Amount as v from PItems where RNo = 101"));
+            Assert.Equal("-60", Get<DataGridView>(f, "gReceipts")[8, 0].Value);
+        }
+
+        [Fact]
+        public void Menu_is_edited_saved_read_back_and_previewed()
+        {
+            Exec("Update SchoolDetails set MealMenu = '' where ID = 1");
+            string[] days = { "txtMonday", "txtTuesday", "txtWednesday", "txtThursday", "txtFriday" };
+            drive[typeof(frmMenu)] = f =>
+            {
+                ComboBox w = Get<ComboBox>(f, "cWeek");
+                for (int i = 1; i <= 4; i++)
+                {
+                    w.SelectedIndex = i;
+                    foreach (string d in days) Get<TextBox>(f, d).Text = d.Substring(3) + i;
+                }
+                w.SelectedIndex = 2;
+                answers.Enqueue("Our menu");
+                Click(f, "btnPreview");
+            };
+            Run("tsSchoolMenu_Click");
+            Assert.Empty(shown);
+            Listed(Assert.Single(listings), "Menu.rpt", "rWeek = 2", 1);
+            string menu = Value("Select MealMenu as v from SchoolDetails where ID = 1");
+            Assert.StartsWith("#1#Monday1#Tuesday1#Wednesday1#Thursday1#Friday1#2#Monday2#", menu);
+            frmMenu m = new frmMenu("School", menu, MainForm.jMainDir, MainForm.jMainDB);
+            Get<ComboBox>(m, "cWeek").SelectedIndex = 4;
+            Assert.Equal("Friday4", Get<TextBox>(m, "txtFriday").Text);
+            m.Dispose();
+        }
+
+        [Fact]
+        public void Statement_shows_the_balance_prints_and_exports()
+        {
+            SelectFamily(1);
+            Get<TabControl>(main, "tabMainForm").SelectedIndex = 0;
+            Run("tsStatement_Click");
+            frmStatements f = Application.OpenForms.OfType<frmStatements>().Single();
+            Assert.Equal(2, Get<DataGridView>(f, "gItems").RowCount);
+            Assert.Equal("Balance: 100.00", Get<Label>(f, "lblBalance").Text);
+            Click(f, "btnPrint");
+            Listed(Assert.Single(listings), "statement3.rpt", "rbalance = 100.00", 2);
+            Assert.Contains("Paid | Cash | 101 | -50.00 | 100.00", listings[0]);
+            Click(f, "btnExport");
+            string pdf = Assert.Single(Directory.GetFiles(MainForm.tempFolder, "WT00001_Lee_*.pdf"));
+            Assert.Contains("  account = WT00001", File.ReadAllText(pdf));
+            Assert.StartsWith("STATEMENT", Assert.Single(shown));
+        }
+    }
+}
