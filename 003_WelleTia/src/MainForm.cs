@@ -45,17 +45,20 @@ namespace WelleTia
     {
       string lMsg = CheckCode();
       if (lMsg == "") lMsg = checknewTables();
-      if (lMsg == "" && new Password().ShowDialog() != DialogResult.OK) Environment.Exit(0);
-      if (lMsg == "") lMsg = setSchoolDetails();
-      if (lMsg != "")
+      bool lLogin = lMsg == "" && new Password().ShowDialog() == DialogResult.OK;
+      if (lLogin) lMsg = setSchoolDetails();
+      if (!lLogin || lMsg != "")
       {
-        MessageBox.Show(lMsg, exitMsgBoxTitle ?? AppName);
+        if (lMsg != "") MessageBox.Show(lMsg, exitMsgBoxTitle ?? AppName);
+        // Disposed first: Mono's finalizers would otherwise lay out the dead form's controls at exit.
+        Dispose();
         Environment.Exit(0);
       }
       StartMain();
     }
 
-    // What follows the checks: demo state and counts, title and labels, the grids, the timer.
+    // What follows the checks: demo state (a school without its licence reference D15) and counts,
+    // title and labels, the grids, the timer.
     private void StartMain()
     {
       isDemo = xPref == "";
