@@ -65,8 +65,8 @@ case "${1:-}" in
   build) build ;;
   servers) servers ;;
   test) install; build; servers; tests ;;
-  ncupdate) shift; servers; program ncUpdate.exe "$@" ;;
-  bulkemail) servers; program BulkEmail.exe ;;
-  welletia) servers; program WelleTia.exe ;;
+  ncupdate) shift; build; servers; program ncUpdate.exe "$@" ;;
+  bulkemail) build; servers; program BulkEmail.exe ;;
+  welletia) build; servers; program WelleTia.exe ;;
   *) echo "usage: $0 test|ncupdate|bulkemail|welletia|servers|build|install"; exit 2 ;;
 esac
