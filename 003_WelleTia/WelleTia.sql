@@ -81,7 +81,10 @@ CREATE TABLE Reminders (
 
 CREATE TABLE Teachers (ID INTEGER PRIMARY KEY AUTOINCREMENT, Teacher TEXT(50) COLLATE NOCASE);
 
-CREATE TABLE WaitingList (ID INTEGER PRIMARY KEY AUTOINCREMENT, dEntry DATETIME);
+-- The waiting list (frmWaiting): the child, its birthday, a parent and the parent's cell number.
+CREATE TABLE WaitingList (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT, dEntry DATETIME, CName TEXT(50) COLLATE NOCASE, Birthday DATETIME,
+    Parent TEXT(50) COLLATE NOCASE, Cell TEXT(30) COLLATE NOCASE, wNote TEXT(255) COLLATE NOCASE);
 
 -- As frmUsers creates it (with DB.createTable's index), so that DB.addUserLog writes from the start.
 CREATE TABLE userlogs (

@@ -23,7 +23,7 @@ namespace WelleTia
         private void ChildEdit(string sCID, DataGridView DGV, string Who, int lRow)
         {
 
-            if (isDemo && (nochildren >= maxdemoChildren || nofamilies >= maxdemoChildren))
+            if (isDemo && (nochildren >= maxdemoChildren || nofamilies >= maxdemoFamilies))
             {
                 MessageBox.Show("Only " + maxdemoChildren.ToString() + " children and " + maxdemoFamilies.ToString() + " families allowed in demo version", "Invalid action");
                 return;
@@ -157,7 +157,7 @@ namespace WelleTia
                 return;
             }
 
-            if (isDemo && (nochildren >= maxdemoChildren || nofamilies >= maxdemoChildren))
+            if (isDemo && (nochildren >= maxdemoChildren || nofamilies >= maxdemoFamilies))
             {
                 MessageBox.Show("Only " + maxdemoChildren.ToString() + " children and " + maxdemoFamilies.ToString() + " families allowed in demo version", "Invalid action");
                 return;
@@ -485,7 +485,7 @@ namespace WelleTia
 
         private void StatementShow()
         {
-            if (isDemo && (nochildren >= maxdemoChildren || nofamilies >= maxdemoChildren))
+            if (isDemo && (nochildren >= maxdemoChildren || nofamilies >= maxdemoFamilies))
             {
                 MessageBox.Show("Only " + maxdemoChildren.ToString() + " children and " + maxdemoFamilies.ToString() + " families allowed in demo version", "Invalid action");
                 return;

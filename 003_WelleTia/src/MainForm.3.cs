@@ -217,7 +217,7 @@ namespace WelleTia
             {
                 // This listing has no report formula, and cSQL is set to a marker text instead. It
                 // also does not leave out admin families, unlike the others.
-                MySQL = "Select * from Children left join ProfilesLink on ProfilesLink.CID = Children.ID where ((ProfilesLink.CID) is NULL) order by CName";
+                MySQL = "Select * from (Children inner join Families on Children.FID = Families.ID) left join ProfilesLink on ProfilesLink.CID = Children.ID where ((ProfilesLink.CID) is NULL) order by CName";
                 cSQL = "No Report available";
                 sCLT = "Children with no profile link";
                 tsChildrenHeading.Text = sCLT;
@@ -506,7 +506,7 @@ namespace WelleTia
         {
             string sChild = jInput("Child name:", "SEARCH CHILD", "");
             if (sChild == "") return;
-            MySQL = "Select Families.ID, Families.FName, Families.FAddress, Families.RP1_Other, Families.RP1_Cell, Families.RP1, Families.fNote, Families.RP1_eMail, Families.RP2_Cell, Children.CName from Families inner join Children on Children.FID = Families.ID where Children.CName like '%" + sChild.Replace("'", "''") + "%'";
+            MySQL = "Select Families.ID, Families.FName, Families.FAddress, Families.RP1_Other, Families.RP1_Cell, Families.RP1, Families.RP2, Families.fNote, Families.RP1_eMail, Families.RP2_Cell, Families.fPWD, Children.CName from Families inner join Children on Children.FID = Families.ID where Children.CName like '%" + sChild.Replace("'", "''") + "%'";
             Fill_Families(MySQL);
         }
 

@@ -266,12 +266,12 @@ namespace WelleTia
             string jItem;
             ListBox pList = new ListBox();
 
-            MySQL = "Select ID, RP1_Cell, RP1_Cell, RP1_Email from Families";
+            MySQL = "Select ID, RP1_Cell, RP2_Cell, RP1_Email from Families";
             if (j_dr != null) j_dr.Close();
             j_dr = ncSystem.DB.DBView(MySQL);
             while (j_dr.Read())
             {
-                pList.Items.Add(new ncSystem.itemData(j_dr["ID"].ToString(), 0, j_dr["RP1_Cell"].ToString().Replace(" ", ""), j_dr["RP1_Cell"].ToString().Replace(" ", ""), 0, j_dr["RP1_Email"].ToString()));
+                pList.Items.Add(new ncSystem.itemData(j_dr["ID"].ToString(), 0, j_dr["RP1_Cell"].ToString().Replace(" ", ""), j_dr["RP2_Cell"].ToString().Replace(" ", ""), 0, j_dr["RP1_Email"].ToString()));
             }
             string xOriginalRow;
             string xAcc1;

@@ -83,7 +83,7 @@ namespace WelleTia
                     return;
                 }
             }
-            j_dr.Close();
+            if (j_dr != null) j_dr.Close();
             j_dr = null;
             //'Stock` table does not exist?
             xx = "STOCK";
@@ -368,7 +368,9 @@ namespace WelleTia
         private void viewManualOnLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string website = "https://www.galvolio.example/galvolio/WelleTia User Manual.pdf";
-            Process.Start(website);
+            // Where no browser is installed, the address is shown instead.
+            try { Process.Start(website); }
+            catch (System.ComponentModel.Win32Exception) { MessageBox.Show(website, "View Manual"); }
         }
 
         private void createSubjectsSystemToolStripMenuItem_Click(object sender, EventArgs e)
@@ -413,7 +415,7 @@ namespace WelleTia
                     return;
                 }
             }
-            j_dr.Close();
+            if (j_dr != null) j_dr.Close();
             j_dr = null;
             xx = "Grades";
             if (!DB.DBTableOK(xx))
@@ -577,6 +579,7 @@ namespace WelleTia
         private void setAllPasswordsTheSameToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string s = jInput("Password?", "PASSWORD", "12345");
+            if (s == "") return;
             MySQL = "Update families set fPwd = '" + (s ?? "").Replace("'", "''") + "'";
             MySQL = DB.DBExec(MySQL);
             if (MySQL == "") MessageBox.Show("SUCCESS");

@@ -1059,6 +1059,7 @@ namespace WelleTia
             this.testGMAILEmailToolStripMenuItem1.Name = "testGMAILEmailToolStripMenuItem1";
             this.testGMAILEmailToolStripMenuItem1.Size = new System.Drawing.Size(267, 26);
             this.testGMAILEmailToolStripMenuItem1.Text = "Test GMAIL email";
+            this.testGMAILEmailToolStripMenuItem1.Click += new System.EventHandler(this.testGMAILEmailToolStripMenuItem_Click);
             // 
             // pingGooglecozaToolStripMenuItem1
             // 
@@ -2543,6 +2544,7 @@ namespace WelleTia
             this.tsChildrenBornInYear.Name = "tsChildrenBornInYear";
             this.tsChildrenBornInYear.Size = new System.Drawing.Size(40, 25);
             this.tsChildrenBornInYear.ToolTipText = "Type in the year";
+            this.tsChildrenBornInYear.TextChanged += new System.EventHandler(this.tsChildrenBornIn_Click);
             // 
             // tsOpenChildrenInExcel
             // 

@@ -1,63 +1,23 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using ncSystem;
 using Xunit;
 
 namespace WelleTia.Tests
 {
     // frmECD (early childhood development) driven through its controls against a database made
-    // from the schema. A timer answers the dialogs the form opens: an InputBox gets `answer`,
-    // any other dialog `other` (by default Yes); their captions are kept in `shown`.
-    public class ECDTests : IDisposable
+    // from the schema (Behind); an InputBox gets `answer`, other dialogs Yes, their captions kept.
+    public class ECDTests : Behind
     {
-        readonly string dir;
         frmECD f;
-        readonly List<string> shown = new List<string>();
-        string answer = "";
-        Action<Form> other;
-        readonly Timer timer = new Timer { Interval = 50 };
 
         public ECDTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "ecd_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string db = Path.Combine(dir, "WelleTia.accdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
-            Assert.True(DB.DBConn(db));
-            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
-            MainForm.jData = Enumerable.Repeat("", 50).ToArray();
-            MainForm.jMainDir = dir + "/";
-            MainForm.jMainDB = db;
-            MainForm.jDAT = Path.Combine(dir, "WelleTia.dat");
-            MainForm.sDateFormat = "dd/MM/yyyy";
-            MainForm.tempFolder = dir + "/temp/";
-            timer.Tick += Answer;
-            timer.Start();
-        }
-
-        public void Dispose()
-        {
-            if (f != null) { f.Close(); f.Dispose(); }
-            timer.Dispose();
-            Directory.Delete(dir, true);
-        }
-
-        void Answer(object sender, EventArgs e)
-        {
-            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (d == f || !d.Visible || !d.Modal) continue;
-                shown.Add(d.Text);
-                if (d is InputBox) { d.Controls.Find("txtInput", true)[0].Text = answer; d.DialogResult = DialogResult.OK; }
-                else if (other != null) other(d);
-                else d.DialogResult = DialogResult.Yes;
-            }
+            LoggedIn();
+            Reports();
         }
 
         void Open()
@@ -69,31 +29,12 @@ namespace WelleTia.Tests
 
         T Get<T>(string name)
         {
-            return (T)typeof(frmECD).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        // Raises the control's event as a user action would (OnClick, OnDoubleClick ...), so the
-        // handler the designer attached runs.
-        static void Raise(object control, string on, EventArgs args)
-        {
-            control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null,
-                new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+            return Get<T>(f, name);
         }
 
         void Click(string name)
         {
-            Raise(typeof(frmECD).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f), "OnClick", EventArgs.Empty);
-        }
-
-        static void Exec(string sql, params object[] values)
-        {
-            Assert.Equal("", DB.DBExec(sql, values));
-        }
-
-        // The first row's value of a query "Select <expression> as v from ...".
-        static string Value(string sql)
-        {
-            using (var r = DB.DBView(sql)) return r.Read() ? Gen.CN(r["v"]) : null;
+            Click(f, name);
         }
 
         void SeedLibrary()
@@ -137,7 +78,7 @@ namespace WelleTia.Tests
             Get<ComboBox>("cSubGroup").SelectedIndex = 1;
             Assert.Equal(1, gECD.RowCount);
             Assert.Equal("Throw", gECD[3, 0].Value);
-            Assert.Empty(shown);
+            Assert.Empty(captions);
         }
 
         [Fact]
@@ -173,7 +114,7 @@ namespace WelleTia.Tests
             Get<TextBox>("txtFN").Text = fn;
             Get<TextBox>("txtSheet").Text = "Items";
             Click("btnImportExcelFile");
-            Assert.Contains("FINISH", shown);
+            Assert.Contains("FINISH", captions);
             Assert.Equal("2", Value("Select count(*) as v from ECD"));
             Assert.Equal("4", Value("Select Scale as v from ECD where E1 = 'Fine'"));
             Assert.Equal("4.5", Value("Select Age as v from ECD where E1 = 'Fine'"));
@@ -202,15 +143,14 @@ namespace WelleTia.Tests
             Exec("Insert into Teachers (Teacher) values ('Kim')");
             Open();
             // Template 2: scale 3 and its first texts, saved to the local settings.
-            other = d =>
+            drive[typeof(frmScaleTemplate)] = d =>
             {
                 d.Controls["txt0"].Text = "3";
                 d.Controls["txt1"].Text = "Not yet";
                 d.Controls["txt10"].Text = "Nog nie";
-                Raise(d.Controls.OfType<Button>().First(b => b.Text == "Save"), "OnClick", EventArgs.Empty);
+                Raise(d.Controls.OfType<Button>().First(b => b.Text == "Save"), "OnClick");
             };
-            Raise(Get<ToolStripMenuItem>("editTemplate2ToolStripMenuItem"), "OnClick", EventArgs.Empty);
-            other = null;
+            Raise(Get<ToolStripMenuItem>("editTemplate2ToolStripMenuItem"), "OnClick");
             Assert.Equal("3", MainForm.jLocal[169]);
             Assert.Contains("Not yet", File.ReadAllLines(MainForm.jDAT));
 
@@ -226,7 +166,7 @@ namespace WelleTia.Tests
             Get<ComboBox>("cYear").Text = DateTime.Today.Year.ToString();
             Get<ComboBox>("cQuarter").SelectedIndex = 1;
             Click("btnSubmitReport");
-            Assert.Contains("Success", shown);
+            Assert.Contains("Success", captions);
             Assert.Equal("3|2|Not yet|Nog nie|Kim",
                 Value("Select Scale || '|' || Quarter || '|' || SE1 || '|' || SA1 || '|' || Teacher as v from rECD where eTitle = 'Term 2'"));
         }
@@ -261,7 +201,7 @@ namespace WelleTia.Tests
 
             answer = "Copy";
             Click("btnCopyReport");
-            Assert.Contains("Completed", shown);
+            Assert.Contains("Completed", captions);
             Assert.Equal("2", Value("Select count(*) as v from riECD where RID = (Select ID from rECD where eTitle = 'Copy')"));
         }
 
@@ -309,7 +249,6 @@ namespace WelleTia.Tests
             Exec("Insert into cECD (ID, CID, RID, Remark, DOB, cName, Quarter, FID) values (21, 5, 1, '', '2021-03-01', 'ANN LEE', '2026-1', 1)");
             Exec("Insert into crECD (cECD_ID, ci_ID, Result, RID) values (21, 11, 3, 1)");
             Exec("Insert into crECD (cECD_ID, ci_ID, Result, RID) values (21, 12, 2, 1)");
-            File.WriteAllText(Path.Combine(dir, "ECDResults.rpt"), "");
             Open();
             ChooseReport();
             var g = Get<DataGridView>("gChildren");
@@ -324,10 +263,9 @@ namespace WelleTia.Tests
             Assert.True(File.Exists(Path.Combine(dir, "Attachments", "1_1.PDF")));
             Assert.Equal("1", Value("Select FID as v from Attachments"));
 
-            int before = shown.Count;
             Click("btnPrintReport");
-            Assert.Equal(before + 1, shown.Count);
-
+            Assert.Contains("Report: ECDTeacher.rpt", Assert.Single(listings));
+            Assert.Contains("Selection: {rECD.ID} = 1", listings[0]);
         }
 
         // The plainest .xlsx: one sheet of inline strings and numbers.

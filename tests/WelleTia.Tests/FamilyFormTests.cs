@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ncSystem;
 using Xunit;
@@ -10,75 +8,27 @@ using Xunit;
 namespace WelleTia.Tests
 {
     // The family, child, class and money forms, each opened from its menu item in the main window
-    // (created behind the licence, its grids loaded by its own StartMain) on a database made from
-    // the schema. A timer fills and submits the dialog the menu opens (`fill`) and answers any
-    // other dialog (message boxes) with OK, keeping its caption in `shown`.
-    public class FamilyFormTests : IDisposable
+    // (created behind the licence (Behind), its grids loaded by its own StartMain) on a database made
+    // from the schema. The dialog the menu opens is filled and submitted (`fill`); message boxes get OK.
+    public class FamilyFormTests : Behind
     {
-        readonly string dir;
         readonly MainForm m;
-        readonly Timer timer = new Timer { Interval = 50 };
-        readonly List<string> shown = new List<string>();
-        readonly Queue<Action<Form>> fill = new Queue<Action<Form>>();
-        Form filled;
-        Exception error;
 
         public FamilyFormTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "fam_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
-            string db = Path.Combine(dir, "WelleTia.accdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
-            timer.Tick += Answer;
-            timer.Start();
-            // The window connects to the database beside the test runner: its "Cannot connect" is answered.
-            m = new MainForm();
-            shown.Clear();
-            Assert.True(DB.DBConn(db));
-            MainForm.jMainDir = dir + "/";
-            MainForm.jMainDB = db;
-            MainForm.aFolder = dir + "/Attachments/";
-            MainForm.jData = Enumerable.Repeat("", 20).ToArray();
-            MainForm.jPWD = new string[5];
-            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
-            MainForm.secLevel = 4;
+            m = Main();
             MainForm.xUser = "tester";
             MainForm.xPref = "ts";
             MainForm.xSchoolName = "Hill School";
-            MainForm.sDateFormat = "dd/MM/yyyy";
+            reply = DialogResult.OK;
             Exec("Insert into Families (ID, FName, RP1, RP1_Cell, RP1_Email, fAdmin) values (1, 'Lee', 'Mum', '0821', 'mum@example.com', 0)");
             Exec("Insert into Classes (ID, CName, Teacher, cInd) values (7, 'Red', 'Kim', 1)");
             Exec("Insert into Categories (Cat) values ('Fees')");
         }
 
-        public void Dispose()
-        {
-            timer.Dispose();
-            m.Dispose();
-            Environment.CurrentDirectory = Path.GetTempPath();
-            Directory.Delete(dir, true);
-        }
-
-        void Answer(object sender, EventArgs e)
-        {
-            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (d == m || d == filled || !d.Visible || !d.Modal) continue;
-                if (fill.Count > 0 && d.GetType().Namespace == "WelleTia")
-                {
-                    // Run after the tick, so that the message boxes it raises are answered too.
-                    filled = d;
-                    Action<Form> a = fill.Dequeue();
-                    d.BeginInvoke((Action)(() => { try { a(d); } catch (Exception ex) { error = ex; d.Close(); } }));
-                }
-                else if (d.GetType().Namespace != "WelleTia") { shown.Add(d.Text); d.DialogResult = DialogResult.OK; }
-            }
-        }
-
         void Start()
         {
-            Invoke(m, "StartMain");
+            Call(m, "StartMain");
             Get<Timer>(m, "myTimer").Enabled = false;
         }
 
@@ -87,26 +37,9 @@ namespace WelleTia.Tests
         void Menu(string item, params Action<Form>[] steps)
         {
             foreach (var s in steps) fill.Enqueue(s);
-            filled = null;
-            Raise(Get<object>(m, item), "OnClick");
-            if (error != null) throw error;
+            Click(m, item);
+            if (error != null) throw new Exception(error.Message, error);
             Assert.Empty(fill);
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Invoke(object o, string method)
-        {
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, null);
-        }
-
-        static void Raise(object control, string on)
-        {
-            control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null,
-                new[] { typeof(EventArgs) }, null).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         // Sets the named controls' text (a combo box's chosen item by its text) and clicks `button`.
@@ -123,16 +56,6 @@ namespace WelleTia.Tests
                 }
                 if (button != null) Raise(f.Controls[button], "OnClick");
             };
-        }
-
-        static void Exec(string sql, params object[] values)
-        {
-            Assert.Equal("", DB.DBExec(sql, values));
-        }
-
-        static string Value(string sql, params object[] values)
-        {
-            using (var r = DB.DBView(sql, values)) return r.Read() ? Gen.CN(r["v"]) : null;
         }
 
         [Fact]
@@ -193,7 +116,7 @@ namespace WelleTia.Tests
             Start();
             Menu("mnuFamilyPayment", f => { Assert.Equal("500.00", f.Controls["lblBalance"].Text); Set("btnSubmit", "txtAmount", "150", "cMethod", "EFT")(f); });
             Menu("csPayment", Set("btnSubmit", "txtAmount", "50"));
-            Assert.Equal(new[] { "SUCCESS", "SUCCESS" }, shown);
+            Assert.Equal(new[] { "SUCCESS", "SUCCESS" }, captions);
             Assert.Equal("-150|EFT|1", Value("Select Amount || '|' || Method || '|' || RNo as v from PItems where Method = 'EFT'"));
             Assert.Equal("-50|Cash|2", Value("Select Amount || '|' || Method || '|' || RNo as v from PItems where Method = 'Cash'"));
             Assert.Equal("300", Value("Select sum(Amount) as v from PItems where FID = 1"));
@@ -225,7 +148,7 @@ namespace WelleTia.Tests
                 f.Close();
             });
             // Opening hands the file in the attachments folder to the system: no "Cannot find".
-            Assert.DoesNotContain("File error", shown);
+            Assert.DoesNotContain("File error", captions);
         }
 
         [Fact]
@@ -235,7 +158,7 @@ namespace WelleTia.Tests
             File.WriteAllText(dir + "/DemandLetter.rpt", "");
             Start();
             Menu("demandLetterToolStripMenuItem", f => { Set("btnSave")(f); f.Close(); });
-            Assert.Equal(new[] { "SUCCESS" }, shown);
+            Assert.Equal(new[] { "SUCCESS" }, captions);
             string pdf = MainForm.tempFolder + "1_DemandLetter_" + DateTime.Today.ToString("yyyyMMdd") + ".pdf";
             string text = File.ReadAllText(pdf);
             Assert.Contains("Report: DemandLetter.rpt", text);
@@ -261,7 +184,7 @@ namespace WelleTia.Tests
                 f.Close();
             });
             Assert.Equal("1350.5|Fees", Value("Select Tariff || '|' || Cat as v from Profiles where pDesc = 'Full day'"));
-            Assert.Equal(new[] { "Cannot delete" }, shown);
+            Assert.Equal(new[] { "Cannot delete" }, captions);
         }
 
         [Fact]

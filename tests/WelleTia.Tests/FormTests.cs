@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ncSystem;
 using Xunit;
@@ -12,59 +11,19 @@ using Xunit;
 namespace WelleTia.Tests
 {
     // School details, users, bulk updates, monthly statements and categories, each driven through
-    // its controls against a database made from the schema. A timer answers the dialogs: an
-    // InputBox or Password dialog gets the next of `answers`, a statement form is noted and
-    // closed, any other dialog (message boxes) gets Yes; their captions are kept in `shown`.
-    public class FormTests : IDisposable
+    // its controls against a database made from the schema (Behind): an InputBox or Password
+    // dialog gets the next of `answers`, a statement form is noted and closed, message boxes Yes.
+    public class FormTests : Behind
     {
-        readonly string dir;
         Form f;
-        readonly List<string> shown = new List<string>();
-        readonly Queue<string> answers = new Queue<string>();
         readonly List<string> statementEmails = new List<string>();
-        readonly Timer timer = new Timer { Interval = 50 };
 
         public FormTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "forms_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string db = Path.Combine(dir, "WelleTia.accdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
-            Assert.True(DB.DBConn(db));
-            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
-            MainForm.jData = Enumerable.Repeat("", 20).ToArray();
-            MainForm.jMainDir = MainForm.jCurrentDir = dir + "/";
-            MainForm.jMainDB = db;
-            MainForm.jDAT = Path.Combine(dir, "WelleTia.dat");
-            MainForm.sDateFormat = "dd/MM/yyyy";
+            LoggedIn();
+            MainForm.jCurrentDir = dir + "/";
             MainForm.secLevel = 3;
-            MainForm.xUser = "admin";
-            MainForm.copyDB = false;
-            timer.Tick += Answer;
-            timer.Start();
-        }
-
-        public void Dispose()
-        {
-            if (f != null && !f.IsDisposed) { f.Close(); f.Dispose(); }
-            timer.Dispose();
-            Directory.Delete(dir, true);
-        }
-
-        void Answer(object sender, EventArgs e)
-        {
-            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (d == f || !d.Visible || !d.Modal) continue;
-                shown.Add(d.Text);
-                if (d is InputBox || d is Password)
-                {
-                    d.Controls.Find(d is InputBox ? "txtInput" : "txtPassword", true)[0].Text = answers.Dequeue();
-                    d.DialogResult = DialogResult.OK;
-                }
-                else if (d is frmStatements) { statementEmails.Add(Get<string>(d, "sEmail")); d.Close(); }
-                else d.DialogResult = DialogResult.Yes;
-            }
+            drive[typeof(frmStatements)] = d => statementEmails.Add(Get<string>(d, "sEmail"));
         }
 
         T Open<T>(T form) where T : Form
@@ -75,30 +34,11 @@ namespace WelleTia.Tests
             return form;
         }
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         T C<T>(string name) { return Get<T>(f, name); }
 
-        // Raises the control's Click as the user would, so the handler the designer attached runs.
         void Click(string name)
         {
-            object c = C<object>(name);
-            if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
-            else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        static void Exec(string sql, params object[] values)
-        {
-            Assert.Equal("", DB.DBExec(sql, values));
-        }
-
-        // The first row's value of a query "Select <expression> as v from ...".
-        static string Value(string sql, params object[] values)
-        {
-            using (var r = DB.DBView(sql, values)) return r.Read() ? Gen.CN(r["v"]) : null;
+            Click(f, name);
         }
 
         // Lee (two children, Ann with the Fees profile) and an admin family with Cat (Fees too).
@@ -134,7 +74,7 @@ namespace WelleTia.Tests
             C<TextBox>("txtFolder").Text = logo;
             C<TextBox>("txtSMSpwd").Text = "newsecret";
             Click("btnSubmit");
-            Assert.Contains("School Details changed", shown);
+            Assert.Contains("School Details changed", captions);
             Assert.Equal("Sunny O'Day|" + key + "##newsecret|c:/galvolio/welletia/nclogo.jpg|Pat",
                 Value("Select sNE || '|' || BackupFolder || '|' || SchoolLogo || '|' || Principal as v from SchoolDetails"));
             Assert.Equal(key, Gen.Encrypt2Text(Value("Select D2 as v from SchoolDetails")));
@@ -151,7 +91,7 @@ namespace WelleTia.Tests
             C<TextBox>("txtPassword").Text = "pw";
             C<TextBox>("txtPortNumber").Text = "587";
             Click("btnSubmitSettings");
-            Assert.Equal(new[] { "Invalid Data" }, shown);
+            Assert.Equal(new[] { "Invalid Data" }, captions);
             Assert.Equal("", Value("Select ifnull(EMailHost, '') as v from SchoolDetails"));
             C<TextBox>("txtUsername").Text = "me";
             Click("btnSubmitSettings");
@@ -189,8 +129,7 @@ namespace WelleTia.Tests
             int row = Enumerable.Range(0, g.RowCount).First(r => (string)g[1, r].Value == "kim");
             string before = (string)g[4, row].Value;
             answers.Enqueue("better1");
-            typeof(frmUsers).GetMethod("gUsers_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(2, row) });
+            Call(f, "gUsers_CellDoubleClick", g, new DataGridViewCellEventArgs(2, row));
             Assert.Equal("better1", Gen.Encrypt2Text(Value("Select passwords as v from appusers where username = 'kim'")));
             Assert.Equal(before, g[4, row].Value);
             Assert.Equal(DateTime.Today.ToString("dd MMM yyyy"), g[5, row].Value);
@@ -230,8 +169,7 @@ namespace WelleTia.Tests
             Assert.Equal("1:25:0:Outing (Ann):School|1:25:0:Outing (Ben):School", Items("RNo = 0"));
             Exec("Insert into ProfilesLink (PID, CID) values (1, 5), (1, 5)");
             Click("btnLoadProfiles");
-            typeof(frmMassEdit).GetMethod("gChildren_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(2, 0) });
+            Call(f, "gChildren_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 0));
             Assert.Equal(new[] { "" }, statementEmails);
             selectAll();
             Click("btnRemoveAllProfiles");
@@ -262,7 +200,7 @@ namespace WelleTia.Tests
             C<ComboBox>("cCategories").SelectedIndex = 1;
             C<TextBox>("txtAmount").Text = "0";
             Click("btnAdHoc");
-            Assert.Equal(new[] { "Invalid amount" }, shown);
+            Assert.Equal(new[] { "Invalid amount" }, captions);
             Assert.Equal("", Items("1"));
             C<TextBox>("txtAmount").Text = "12.5";
             Click("btnAdHoc");
@@ -299,7 +237,7 @@ namespace WelleTia.Tests
             Click("btnNew");
             C<TextBox>("txtCategory").Text = "school";
             Click("btnSubmit");
-            Assert.Equal(new[] { "Doublicate data not allowed" }, shown);
+            Assert.Equal(new[] { "Doublicate data not allowed" }, captions);
             C<TextBox>("txtCategory").Text = "Bus";
             Click("btnSubmit");
             Assert.Equal("Bus,School", Value("Select group_concat(Cat) as v from (select Cat from Categories order by Cat)"));

@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ncSystem;
@@ -12,104 +9,21 @@ using Xunit;
 namespace WelleTia.Tests
 {
     // The report and print jobs driven from their controls against a database made from the
-    // schema, with the report placeholders (*.rpt beside the program) in the data folder. A timer
-    // answers every modal form: a report viewer's listing is kept in `listings`, an InputBox gets
-    // the next of `answers`, a form with an entry in `drive` is driven by it (after the
-    // timer's tick, which does not run again until it returns), any other dialog
-    // (message box) is closed and its caption and text kept in `shown`.
-    public class ReportTests : IDisposable
+    // schema (Behind), with the report placeholders (*.rpt beside the program) in the data folder.
+    public class ReportTests : Behind
     {
-        readonly string dir;
         readonly MainForm main;
-        readonly List<string> listings = new List<string>();
-        readonly List<string> shown = new List<string>();
-        readonly Queue<string> answers = new Queue<string>();
-        readonly Dictionary<Type, Action<Form>> drive = new Dictionary<Type, Action<Form>>();
-        readonly HashSet<Form> busy = new HashSet<Form>();
-        readonly HashSet<Form> seen = new HashSet<Form>();
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
         public ReportTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "rep_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string f in Directory.GetFiles(bin, "*.rpt")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-            string db = Path.Combine(dir, "WelleTia.accdb");
-            File.Copy(Path.Combine(bin, "WelleTia.accdb"), db);
-            timer.Tick += Answer;
-            timer.Start();
-            main = new MainForm();
+            Reports();
+            main = Main();
             shown.Clear();
-            Assert.True(DB.DBConn(db));
-            MainForm.secLevel = 4;
-            MainForm.jMainDir = MainForm.jCurrentDir = dir + "/";
-            MainForm.jMainDB = db;
-            MainForm.sDateFormat = "dd/MM/yyyy";
-            MainForm.xPref = "WT";
-            MainForm.xSchoolName = "Sunny School";
+            MainForm.jCurrentDir = dir + "/";
             MainForm.xStatementTitle = "Statement";
             MainForm.xPageFormat = "Grouped";
-            MainForm.tempFolder = dir + "/temp/";
+            reply = DialogResult.OK;
             Seed();
-        }
-
-        public void Dispose()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Concat(seen).ToList()) { f.Close(); f.Dispose(); }
-            main.Dispose();
-            timer.Dispose();
-            Environment.CurrentDirectory = Path.GetTempPath();
-            Directory.Delete(dir, true);
-        }
-
-        void Answer(object sender, EventArgs e)
-        {
-            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (!d.Visible || !d.Modal || busy.Contains(d)) continue;
-                seen.Add(d);
-                Control v = d.Controls.Find("crViewer", true).FirstOrDefault();
-                Action<Form> a;
-                if (v != null) { listings.Add(v.Text); d.Close(); }
-                else if (d is InputBox) { d.Controls.Find("txtInput", true)[0].Text = answers.Dequeue(); d.DialogResult = DialogResult.OK; }
-                else if (drive.TryGetValue(d.GetType(), out a))
-                {
-                    busy.Add(d);
-                    drive.Remove(d.GetType());
-                    d.BeginInvoke((Action)(() => { a(d); d.Close(); }));
-                }
-                else { shown.Add(d.Text + ": " + Field(d, "msgbox_text")); d.DialogResult = DialogResult.OK; }
-            }
-        }
-
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)Field(o, name);
-        }
-
-        // Raises the control's Click as a user would, so the handler the designer attached runs.
-        static void Click(object form, string name)
-        {
-            object c = Field(form, name);
-            c.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null)
-                .Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        static void Exec(string sql, params object[] values)
-        {
-            Assert.Equal("", DB.DBExec(sql, values));
-        }
-
-        static string Value(string sql)
-        {
-            using (var r = DB.DBView(sql)) return r.Read() ? Gen.CN(r["v"]) : null;
         }
 
         // Lee owes 100 (150 due, 50 paid with receipt 101), Ngu is 50 in credit (receipt 102),
@@ -143,7 +57,7 @@ namespace WelleTia.Tests
 
         void Run(string handler)
         {
-            typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+            Handle(main, handler);
         }
 
         void SelectFamily(int id)
@@ -308,8 +222,7 @@ namespace WelleTia.Tests
         {
             frmReceipts f = Receipts();
             answers.Enqueue("-60");
-            f.GetType().GetMethod("gReceipts_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(8, 0) });
+            Call(f, "gReceipts_CellDoubleClick", null, new DataGridViewCellEventArgs(8, 0));
             Assert.Equal("-60", Value("Select Amount as v from PItems where RNo = 101"));
             Assert.Equal("-60", Get<DataGridView>(f, "gReceipts")[8, 0].Value);
         }

@@ -15,24 +15,18 @@ namespace WelleTia.Tests
 {
     // The SMS jobs against the gateway's replacement (stubs/sms_gateway.py), which each test starts
     // itself on a free port with 500 credits; the settings SMSGateway and InternetCheck point at it
-    // for the test's time. A timer answers dialogs: an InputBox gets `answer`, a frmNewSMSe opened
-    // modally is handed to `drive`, any other dialog gets Yes; their captions are kept in `shown`.
-    public class SmsTests : IDisposable
+    // for the test's time (Behind). An InputBox gets `answer`, a frmNewSMSe opened modally is handed
+    // to `sms`, message boxes get Yes; their captions are kept.
+    public class SmsTests : Behind
     {
         const string Key = "5f1d7a3c-8b2e-4c6a-9d0f-1e2b3c4d5e6f";
         const string Secret = "c2VjcmV0LWZvci10aGUtc21zLWdhdGV3YXk";
-        readonly string dir, sent;
+        readonly string sent;
         readonly Process gateway;
-        readonly List<string> shown = new List<string>();
-        string answer = "";
-        Action<frmNewSMSe> drive;
-        readonly Timer timer = new Timer { Interval = 50 };
+        Action<frmNewSMSe> sms;
 
         public SmsTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "sms_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
             sent = Path.Combine(dir, "sent.jsonl");
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -44,25 +38,17 @@ namespace WelleTia.Tests
             Setting("SMSGateway", "http://127.0.0.1:" + port);
             Setting("InternetCheck", "http://127.0.0.1:" + port + "/");
             for (int i = 0; i < 100 && !Listening(port); i++) System.Threading.Thread.Sleep(100);
-
-            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
-            MainForm.jData = Enumerable.Repeat("", 20).ToArray();
-            MainForm.jDAT = Path.Combine(dir, "WelleTia.dat");
+            LoggedIn();
             MainForm.xPref = "ABC";
             MainForm.jsettings = new settings { smskey = Key, smspwd = Secret };
-            timer.Tick += Answer;
-            timer.Start();
+            drive[typeof(frmNewSMSe)] = d => { Wait((frmNewSMSe)d); sms((frmNewSMSe)d); };
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            timer.Dispose();
             gateway.Kill();
             gateway.WaitForExit();
-            Setting("SMSGateway", null);
-            Setting("InternetCheck", null);
-            Environment.CurrentDirectory = Path.GetTempPath();
-            Directory.Delete(dir, true);
+            base.Dispose();
         }
 
         static string Root([CallerFilePath] string file = "")
@@ -76,59 +62,17 @@ namespace WelleTia.Tests
             catch (SocketException) { return false; }
         }
 
-        // appSettings are read-only at run time: the test puts its values into the loaded
-        // configuration (Mono's ConfigurationManager) and takes them out again at its end.
-        static void Setting(string key, string value)
+        // The main window's start, on the test's database.
+        MainForm Window()
         {
-            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-            object cs = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
-                .GetField("configSystem", any).GetValue(null);
-            object conf = cs.GetType().GetProperty("Configuration", any).GetValue(cs);
-            object app = conf.GetType().GetProperty("AppSettings").GetValue(conf);
-            object settings = app.GetType().GetProperty("Settings").GetValue(app);
-            settings.GetType().GetMethod("Remove", new[] { typeof(string) }).Invoke(settings, new object[] { key });
-            if (value != null) settings.GetType().GetMethod("Add", new[] { typeof(string), typeof(string) }).Invoke(settings, new object[] { key, value });
-        }
-
-        void Answer(object sender, EventArgs e)
-        {
-            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (!d.Visible || !d.Modal || d.Tag != null) continue;
-                d.Tag = "seen";
-                shown.Add(d.Text);
-                if (d is InputBox) { d.Controls.Find("txtInput", true)[0].Text = answer; d.DialogResult = DialogResult.OK; }
-                else if (d is frmNewSMSe) d.BeginInvoke(new Action(() => { Wait((frmNewSMSe)d); drive((frmNewSMSe)d); d.Close(); }));
-                else d.DialogResult = DialogResult.Yes;
-            }
-        }
-
-        // MainForm's start, pointed (slot 236) at the test's database.
-        MainForm Main()
-        {
-            Directory.CreateDirectory("c:/galvolio/welletia");
-            File.WriteAllLines("c:/galvolio/welletia/welletia.dat", Enumerable.Repeat("0", 236).Concat(new[] { dir + "/" }));
-            return new MainForm();
-        }
-
-        // Opens a database made from the schema.
-        void Db()
-        {
-            string db = Path.Combine(dir, "WelleTia.accdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
-            Assert.True(DB.DBConn(db));
-            MainForm.jMainDB = db;
-            MainForm.jMainDir = dir + "/";
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            MainForm m = Main();
+            MainForm.xPref = "ABC";
+            return m;
         }
 
         static void Call(object o, string name)
         {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+            Handle(o, name);
         }
 
         // The gateway client (SMSPortal.cs: internal classes SMS and SMSPortalMessage).
@@ -154,11 +98,6 @@ namespace WelleTia.Tests
         static string Token()
         {
             return MainForm.jsettings.smstoken = (string)Sms("gettoken", MainForm.jsettings);
-        }
-
-        static void Exec(string sql, params object[] values)
-        {
-            Assert.Equal("", DB.DBExec(sql, values));
         }
 
         static List<string> Logs(string sql)
@@ -205,10 +144,9 @@ namespace WelleTia.Tests
         [Fact]
         public void Start_shows_the_credits_from_the_stored_key_and_secret()
         {
-            Db();
-            var m = Main();
+            var m = Window();
             Exec("Insert into SchoolDetails (ID, sNE, D15, BackupFolder) values (1, 'Sunny', 'ABC', ?)", Key + "##" + Secret);
-            try { m.GetType().GetMethod("setSchoolDetails", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, null); }
+            try { Call(m, "setSchoolDetails", new object[0]); }
             catch (TargetInvocationException) { }
             Assert.Equal("SMS credits = 500", Get<ToolStripStatusLabel>(m, "SL8").Text);
             using (var r = DB.DBView("Select BackupFolder from SchoolDetails where ID = 1"))
@@ -222,7 +160,6 @@ namespace WelleTia.Tests
         [Fact]
         public void Management_sends_the_chosen_families_their_text_and_logs_it()
         {
-            Db();
             Exec("Insert into pitems (fid, amount) values (1, 250)");
             Exec("Insert into pitems (fid, amount) values (2, 100)");
             Exec("Insert into pitems (fid, amount) values (3, -40)");
@@ -243,7 +180,7 @@ namespace WelleTia.Tests
             Get<ToolStripButton>(f, "btnSelectArrears").PerformClick();
             Get<ToolStripButton>(f, "btnSendMessages").PerformClick();
             f.Close();
-            Assert.Equal(new[] { "CONFIRM NOM", "COMPLETED" }, shown);
+            Assert.Equal(new[] { "CONFIRM NOM", "COMPLETED" }, captions);
             var expected = new[] { "1 0821110001 Ann ABC00001: ARREARS R 250.00", "2 0821110002 Piet ABC00002: AGTERSTALLIG R 100.00", "2 0831110009 Sanet ABC00002: AGTERSTALLIG R 100.00" };
             Assert.Equal(expected, Sent());
             Assert.Equal(expected, Logs(""));
@@ -255,13 +192,12 @@ namespace WelleTia.Tests
         [Fact]
         public void Send_to_one_family_sends_and_logs_the_message()
         {
-            Db();
             Token();
             var f = new frmSMS("7", "pwd", "082 555 1234", "Jones", "", "", "");
             f.Show();
             Get<TextBox>(f, "txtMessage").Text = "School closes early";
             Get<Button>(f, "btnSend").PerformClick();
-            Assert.Equal(new[] { "COMPLETED" }, shown);
+            Assert.Equal(new[] { "COMPLETED" }, captions);
             Assert.Equal(new[] { "7 0825551234 School closes early" }, Sent());
             Assert.Equal(new[] { "7 0825551234 School closes early" }, Logs(""));
             Assert.Equal(499, Balance());
@@ -270,8 +206,7 @@ namespace WelleTia.Tests
         [Fact]
         public void Birthday_sms_reaches_the_parents_in_each_range()
         {
-            Db();
-            var m = Main();
+            var m = Window();
             Token();
             Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell, RP1_Email) values (1, 'Smith', 'Ann', '8506105000081', '0821110001', 'a@x.example')");
             Exec("Insert into Families (ID, FName, RP1, RP2, RP2_ID, RP2_Cell) values (2, 'Botha', 'Bea', 'Ben', '9006125000081', '0821110002')");
@@ -279,7 +214,7 @@ namespace WelleTia.Tests
             Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell) values (4, 'Vos', 'Dee', '8006285000081', '0821110004')");
             Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell) values (5, 'Zulu', 'Eve', '8007155000081', '0821110005')");
             var names = new List<string>();
-            drive = f => { var g = Get<DataGridView>(f, "gS"); names.Add(string.Join(",", Enumerable.Range(0, g.RowCount).Select(i => g[2, i].Value))); };
+            sms = f => { var g = Get<DataGridView>(f, "gS"); names.Add(string.Join(",", Enumerable.Range(0, g.RowCount).Select(i => g[2, i].Value))); };
             answer = "10 Jun 2025";
             Call(m, "todayToolStripMenuItem_Click");
             Call(m, "todayAndNext2DaysToolStripMenuItem_Click");
@@ -289,7 +224,7 @@ namespace WelleTia.Tests
             Assert.Equal(new[] { "Ann", "Ann,Ben", "Ann,Ben,Cal", "Ann,Ben,Cal,Dee" }, names);
 
             answer = "10 Jun 2025";
-            drive = f => SendAll(f, "Happy birthday *name*");
+            sms = f => SendAll(f, "Happy birthday *name*");
             Call(m, "todayToolStripMenuItem_Click");
             Assert.Equal(new[] { "1 0821110001 Happy birthday Ann" }, Sent());
             Assert.Equal(new[] { "1 0821110001 Happy birthday Ann" }, Logs(""));
@@ -300,7 +235,6 @@ namespace WelleTia.Tests
         [Fact]
         public void Logs_show_all_families_or_one()
         {
-            Db();
             Sms("addSMSLogs", Messages("1", "0821110001", "Ann", "one", "2", "0821110002", "Ben", "two", "0", "0821110009", "x", "extra"));
             var all = new frmSMSLogs("");
             var one = new frmSMSLogs("2");
@@ -316,7 +250,6 @@ namespace WelleTia.Tests
         [Fact]
         public void Management_without_a_token_shows_no_credits()
         {
-            Db();
             var f = new frmNewSMSe("Sunny", new string[9, 0], 0);
             f.Show();
             for (int i = 0; i < 100 && f.Controls.Count > 0 && Get<Timer>(f, "timer1").Enabled; i++)
@@ -335,11 +268,10 @@ namespace WelleTia.Tests
         [Fact]
         public void Bulk_send_of_a_full_group_and_of_a_bad_number()
         {
-            Db();
             string token = Token();
             var list = Messages(Enumerable.Range(1, 100).SelectMany(i => new[] { i.ToString(), "08211" + i.ToString("00000"), "P", "m" }).ToArray());
             Assert.Equal(100, Sms("SendSMSe", list, null, null, token, true));
-            Assert.Empty(shown);
+            Assert.Empty(captions);
             Assert.Equal(1, Sms("SendSMSe", Messages("1", "12345", "P", "m", "1", "0821100001", "P", "m"), null, null, token, true));
             Assert.Equal(101, Sent().Count);
             Assert.Equal(399, Balance());

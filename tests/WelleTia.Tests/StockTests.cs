@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ncSystem;
 using Xunit;
@@ -11,106 +10,30 @@ namespace WelleTia.Tests
 {
     // The financial export, quick upload and special reports, and the stock system (created by
     // the main window's own "Create Stock System"), each opened from its menu item against a
-    // database made from the schema. A timer answers every modal form: a report viewer's listing
-    // is kept in `listings`, an InputBox gets the next of `answers`, a form with an entry in
-    // `drive` is driven by it, any other dialog (message box) gets Yes and its text is kept in
-    // `shown`.
-    public class StockTests : IDisposable
+    // database made from the schema (Behind).
+    public class StockTests : Behind
     {
-        readonly string dir;
         readonly MainForm main;
-        readonly List<string> listings = new List<string>();
-        readonly List<string> shown = new List<string>();
-        readonly Queue<string> answers = new Queue<string>();
-        readonly Dictionary<Type, Action<Form>> drive = new Dictionary<Type, Action<Form>>();
-        readonly HashSet<Form> busy = new HashSet<Form>();
-        readonly Timer timer = new Timer { Interval = 50 };
 
         public StockTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "stock_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
             File.WriteAllText(Path.Combine(dir, "PickList.rpt"), "PItems inner join Families on Families.ID = PItems.FID");
             File.WriteAllText(Path.Combine(dir, "Inventory.rpt"), "Stock");
-            string db = Path.Combine(dir, "WelleTia.accdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
-            timer.Tick += Answer;
-            timer.Start();
-            main = new MainForm();
-            Assert.True(DB.DBConn(db));
-            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
-            MainForm.secLevel = 4;
-            MainForm.xUser = "admin";
-            MainForm.copyDB = false;
-            MainForm.jMainDir = MainForm.jCurrentDir = dir + "/";
-            MainForm.jMainDB = db;
-            MainForm.sDateFormat = "dd/MM/yyyy";
-            MainForm.xSchoolName = "Sunny School";
+            main = Main();
+            MainForm.jCurrentDir = dir + "/";
             Exec("Insert into Families (ID, FName, RP1, RP1_Cell, fAdmin) values (1, 'Lee', 'Mum', '0821234567', 0), (2, 'Ngu', 'Dad', '', 0)");
             Exec("Insert into Categories (Cat) values ('Fees'), ('Trips')");
             Exec("Insert into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) values (1, ?, 150, 'Due', 0, 'Fees, March', 0, 'Fees')", DateTime.Today);
         }
 
-        public void Dispose()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Close(); f.Dispose(); }
-            timer.Dispose();
-            Environment.CurrentDirectory = Path.GetTempPath();
-            Directory.Delete(dir, true);
-        }
-
-        void Answer(object sender, EventArgs e)
-        {
-            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (!d.Visible || !d.Modal || busy.Contains(d)) continue;
-                Control v = d.Controls.Find("crViewer", true).FirstOrDefault();
-                Action<Form> a;
-                if (v != null) { listings.Add(v.Text); d.Close(); }
-                else if (d is InputBox) { d.Controls.Find("txtInput", true)[0].Text = answers.Dequeue(); d.DialogResult = DialogResult.OK; }
-                else if (drive.TryGetValue(d.GetType(), out a))
-                {
-                    busy.Add(d);
-                    drive.Remove(d.GetType());
-                    // Run after this tick, so that the timer answers the dialogs the form opens.
-                    d.BeginInvoke((Action)(() =>
-                    {
-                        try { a(d); }
-                        catch (Exception ex) { shown.Add("ERROR: " + ex); }
-                        if (!d.IsDisposed) d.Close();
-                    }));
-                }
-                else { shown.Add(d.Text + ": " + string.Join(" ", d.Controls.Cast<Control>().Select(c => c.Text))); d.DialogResult = DialogResult.Yes; }
-            }
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        // Raises the control's Click as the user would, so the handler the designer attached runs.
-        static void Click(object form, string name)
-        {
-            object c = Get<object>(form, name);
-            if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
-            else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
         void Run(string handler)
         {
-            typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+            Handle(main, handler);
         }
 
         static T Opened<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Single();
-        }
-
-        static void Exec(string sql, params object[] values)
-        {
-            Assert.Equal("", DB.DBExec(sql, values));
         }
 
         // The rows of "Select a, b from ...", each as "a:b", joined by "|".
@@ -199,7 +122,7 @@ namespace WelleTia.Tests
             Exec("Update Stock set Retail = 90 where PNUM = 'P1'");
             drive[typeof(frmStockCreditNote)] = c =>
             {
-                c.GetType().GetMethod("txtOID_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { c, new KeyPressEventArgs((char)13) });
+                Call(c, "txtOID_KeyPress", c, new KeyPressEventArgs((char)13));
                 Click(c, "updateItemsWithLastRetailAmountToolStripMenuItem");
                 DataGridView g = Get<DataGridView>(c, "gItems");
                 g[5, 0].Value = "1";

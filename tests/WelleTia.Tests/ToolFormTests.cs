@@ -1,0 +1,345 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using ncSystem;
+using Xunit;
+
+namespace WelleTia.Tests
+{
+    // The tool forms (reminders, teachers, waiting list, subjects, maintenance, workbook import,
+    // cloud, school data, raw data), each opened from its menu item in the main window (created
+    // behind the licence, its grids loaded by its own StartMain) on a database made from the
+    // schema. A timer works the dialog the menu opens (`drive`, then closes it) and answers
+    // message boxes with Yes, keeping their text in `shown`.
+    public class ToolFormTests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        readonly string dir;
+        readonly MainForm m;
+        // Two timers: while one is inside a form's drive (Mono does not re-enter a timer's Tick),
+        // the other answers the message boxes that form shows.
+        readonly Timer timer = new Timer { Interval = 50 }, timer2 = new Timer { Interval = 50 };
+        readonly List<string> shown = new List<string>();
+        Action<Form> drive;
+        Form driven;
+
+        public ToolFormTests()
+        {
+            dir = Path.Combine(Path.GetTempPath(), "tool_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+            string db = Path.Combine(dir, "WelleTia.accdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
+            // Settings line 236 (the data folder) points the main window at the test's database.
+            Directory.CreateDirectory("c:/galvolio/welletia");
+            File.WriteAllLines("c:/galvolio/welletia/welletia.dat", Enumerable.Repeat("0", 236).Concat(new[] { dir + "/" }));
+            m = new MainForm();
+            MainForm.jMainDir = MainForm.jCurrentDir = dir + "/";
+            MainForm.jMainDB = db;
+            MainForm.jBackupFolder = dir + "/";
+            MainForm.jData = Enumerable.Repeat("", 20).ToArray();
+            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
+            MainForm.secLevel = 4;
+            MainForm.xUser = "tester";
+            MainForm.xPref = "ts";
+            MainForm.xSchoolName = "Hill School";
+            MainForm.sDateFormat = "dd/MM/yyyy";
+            Exec("Insert into SchoolDetails (ID, sNE) values (1, 'Hill School')");
+            Exec("Insert into Families (ID, FName, RP1, RP1_Cell, fAdmin) values (1, 'Lee', 'Mum', '0821', 0)");
+            Exec("Insert into Classes (ID, CName, Teacher, cInd) values (7, 'Red', 'Kim', 1)");
+            Exec("Insert into Children (ID, FID, CID, CName, CSName, Class) values (5, 1, 7, 'Ann', 'Lee', 'Red'), (6, 1, 7, 'Ben', 'Lee', 'Red')");
+            m.GetType().GetMethod("StartMain", Any).Invoke(m, null);
+            Get<Timer>(m, "myTimer").Enabled = false;
+            timer.Tick += Answer;
+            timer2.Tick += Answer;
+            timer.Start();
+            timer2.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            timer2.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m).ToList()) f.Close();
+            m.Dispose();
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Directory.Delete(dir, true);
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (d == m || d == driven || !d.Visible || !d.Modal) continue;
+                if (d.GetType().Namespace == "WelleTia" && drive != null)
+                {
+                    driven = d;
+                    drive(d);
+                    d.Close();
+                }
+                else if (d.GetType().Namespace != "WelleTia")
+                {
+                    shown.Add(d.Text + ": " + d.GetType().GetField("msgbox_text", Any)?.GetValue(d));
+                    d.DialogResult = DialogResult.Yes;
+                }
+            }
+        }
+
+        // Clicks the main window's menu item; `work` drives the modal form it opens (if any).
+        void Menu(string item, Action<Form> work = null)
+        {
+            drive = work;
+            driven = null;
+            typeof(ToolStripItem).GetMethod("OnClick", Any).Invoke(Get<ToolStripItem>(m, item), new object[] { EventArgs.Empty });
+            Assert.True(work == null || driven != null, item + " opened no form; " + string.Join(" / ", shown));
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        static void Click(Form f, string button)
+        {
+            typeof(Control).GetMethod("OnClick", Any).Invoke(Get<Control>(f, button), new object[] { EventArgs.Empty });
+        }
+
+        static void Set(Form f, string name, string text)
+        {
+            Get<Control>(f, name).Text = text;
+        }
+
+        static void Choose(Form f, string combo, string text)
+        {
+            ComboBox c = Get<ComboBox>(f, combo);
+            c.SelectedIndex = c.Items.Cast<object>().Select(x => x.ToString()).ToList().IndexOf(text);
+        }
+
+        static void Exec(string sql, params object[] values)
+        {
+            Assert.Equal("", DB.DBExec(sql, values));
+        }
+
+        static string Value(string sql, params object[] values)
+        {
+            using (var r = DB.DBView(sql, values)) return r.Read() ? Gen.CN(r["v"]) : null;
+        }
+
+        [Fact]
+        public void Reminders_adds_one_and_marks_it_done()
+        {
+            Menu("remindersToolStripMenuItem", f =>
+            {
+                Get<DateTimePicker>(f, "dtTarget").Value = new DateTime(2024, 5, 3);
+                Set(f, "txtReminder", "Order books");
+                Click(f, "btnAdd");
+                Assert.Equal("Order books", Get<DataGridView>(f, "gReminders")[2, 0].Value);
+                Click(f, "btnDone");
+            });
+            Assert.Equal("Order books|2024-05-03|Yes", Value("Select Reminder || '|' || date(dTarget) || '|' || " +
+                "(case when completed then 'Yes' else 'No' end) as v from Reminders"));
+        }
+
+        [Fact]
+        public void Teachers_adds_one_and_gives_the_class_to_the_teacher()
+        {
+            Menu("teachersToolStripMenuItem", f =>
+            {
+                Set(f, "txtTeacher", "Abigail Van der Merwe");
+                Click(f, "btnAdd");
+                Choose(f, "cClass", "Red");
+                Click(f, "btnAssign");
+            });
+            Assert.Equal("Abigail Van der Merwe", Value("Select Teacher as v from Teachers"));
+            Assert.Equal("Abigail Van der Merwe", Value("Select Teacher as v from Classes where ID = 7"));
+            Assert.Equal("Abigail Van der Merw|Abigail Van der Merw", Value("Select group_concat(Teacher, '|') as v from Children"));
+            Assert.Contains("Abigail Van der Merwe", Get<DataGridView>(m, "gClasses").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+        }
+
+        [Fact]
+        public void WaitingList_adds_a_child_entered_today()
+        {
+            Menu("waitingListToolStripMenuItem", f =>
+            {
+                Set(f, "txtCName", "Zoe");
+                Get<DateTimePicker>(f, "dtBirthday").Value = new DateTime(2022, 1, 9);
+                Set(f, "txtParent", "Dad");
+                Set(f, "txtCell", "0831");
+                Click(f, "btnAdd");
+            });
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + "|Zoe|2022-01-09|Dad|0831",
+                Value("Select date(dEntry) || '|' || CName || '|' || date(Birthday) || '|' || Parent || '|' || Cell as v from WaitingList"));
+        }
+
+        [Fact]
+        public void Subjects_made_by_the_menu_are_given_to_a_class()
+        {
+            MainForm.j_dr = DB.DBView("Select 1 as v");
+            Menu("btnCreateSubjects");
+            Assert.Contains("SUCCESS: All tables created", shown);
+            Menu("btnSubjects");
+            Form f = Application.OpenForms.OfType<frmSubjects>().Single();
+            Set(f, "txtGrade", "Grade 1");
+            Set(f, "txtLevel", "1");
+            Click(f, "btnAddGrade");
+            Set(f, "txtSubject", "Maths");
+            Set(f, "txtPeriods", "5");
+            Click(f, "btnAddSubject");
+            Set(f, "txtSubject", "Reading");
+            Click(f, "btnAddSubject");
+            Choose(f, "cClass", "Red");
+            Click(f, "btnAssign");
+            Click(f, "btnAssign");
+            string gid = Value("Select ID as v from Grades");
+            Assert.Equal("Grade 1|Maths|5", Value("Select gTitle || '|' || sTitle || '|' || Periods as v from dSubjects where sTitle = 'Maths'"));
+            Assert.Equal("5:Maths,5:Reading,6:Maths,6:Reading", Value("Select group_concat(x) as v from (Select CID || ':' || sTitle as x from Subjects " +
+                "where GID = ? and sYear = ? order by CID, sTitle)", Gen.StrInt(gid), DateTime.Today.Year));
+            Assert.Equal(gid + "|" + gid, Value("Select group_concat(F1, '|') as v from Children"));
+        }
+
+        [Fact]
+        public void Maintenance_backs_up_and_switches_the_data_folder()
+        {
+            string other = Path.Combine(dir, "other") + "/";
+            Directory.CreateDirectory(other);
+            File.Copy(MainForm.jMainDB, other + "WelleTia.accdb");
+            Exec("Delete from Children where ID = 6");
+            Menu("mnuMaintenanceSettings", f =>
+            {
+                Set(f, "txtBackupFolder", dir + "/backup/");
+                Click(f, "btnBackup");
+                Get<CheckBox>(f, "chkBackup").Checked = true;
+                Set(f, "txtDataFolder", other);
+                Click(f, "btnSave");
+            });
+            Assert.Contains("BACKUP SUCCESS: Successfully created today's backup", shown);
+            Assert.True(File.Exists(dir + "/backup/WelleTia_" + DateTime.Today.ToString("yyyyMMdd") + ".accdb"));
+            Assert.Equal(other + "WelleTia.accdb", MainForm.jMainDB);
+            Assert.Equal(dir + "/backup/", MainForm.jBackupFolder);
+            string[] dat = File.ReadAllLines(MainForm.jDAT);
+            Assert.Equal("BACKUP", dat[5]);
+            Assert.Equal(other, dat[236]);
+            Assert.Equal(2, Get<DataGridView>(m, "gChildrenAll").RowCount);
+        }
+
+        [Fact]
+        public void ImportFromExcel_adds_families_and_children_of_a_workbook()
+        {
+            string fn = Path.Combine(dir, "import.xlsx");
+            MakeWorkbook(fn, new[] { "Family", "Parent", "Cell", "Email", "Child", "Surname", "Birthday", "Gender", "Class" },
+                new[] { "Lee", "Mum", "0821", "", "Cal", "", "2021-02-03", "Boy", "Red" },
+                new[] { "O'Hara", "Pat", "0839", "pat@example.com", "Dee", "Smith", "", "Girl", "Blue" },
+                new[] { "O'Hara", "Pat", "0839", "", "Eve", "", "", "Girl", "" });
+            Menu("importEXCELIntoDBToolStripMenuItem", f =>
+            {
+                Set(f, "txtFN", fn);
+                Set(f, "txtSheet", "Kids");
+                Click(f, "btnImport");
+            });
+            Assert.Contains("FINISH: 1 families and 3 children imported", shown);
+            Assert.Equal("1:Ann,1:Ben,1:Cal,2:Dee,2:Eve", Value("Select group_concat(x) as v from (Select FID || ':' || CName as x from Children order by FID, CName)"));
+            Assert.Equal("O'Hara|pat@example.com|0", Value("Select FName || '|' || RP1_Email || '|' || fAdmin as v from Families where ID = 2"));
+            Assert.Equal("Lee|7|2021-02-03|Smith|0", Value("Select c.CSName || '|' || c.CID || '|' || date(c.Birthday) || '|' || d.CSName || '|' || d.CID as v " +
+                "from Children c, Children d where c.CName = 'Cal' and d.CName = 'Dee'"));
+        }
+
+        [Fact]
+        public void Cloud_uploads_the_database_and_downloads_it_again()
+        {
+            // The internet check asks the licence stand-in: its address goes into the loaded configuration.
+            object cs = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", Any).GetValue(null);
+            object conf = cs.GetType().GetProperty("Configuration", Any).GetValue(cs);
+            var app = (System.Configuration.AppSettingsSection)conf.GetType().GetProperty("AppSettings").GetValue(conf);
+            app.Settings.Remove("InternetCheck");
+            app.Settings.Add("InternetCheck", "http://127.0.0.1:8089/");
+            Gen.mystats[0] = "ftp://127.0.0.1:2121/galvolio_sla/";
+            Gen.mystats[6] = Gen.mystats[7] = "ncupdate";
+            typeof(Gen).GetField("ftpRoot", Any).SetValue(null, "ftp://127.0.0.1:2121/");
+            MainForm.xPref = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string folder = Gen.mystats[0] + MainForm.xPref.ToLower() + "/";
+            Exec("Update Families set FName = 'Cloudy'");
+            Menu("cloudServicesToolStripMenuItem", f =>
+            {
+                Assert.Equal(folder, Get<Label>(f, "lblFolder").Text);
+                Click(f, "btnUpload");
+                ListBox l = Get<ListBox>(f, "lFiles");
+                Assert.Equal(1, l.Items.Count);
+                l.SelectedIndex = 0;
+                Click(f, "btnDownload");
+                Ftp(folder + l.Text, WebRequestMethods.Ftp.DeleteFile);
+                Ftp(folder, WebRequestMethods.Ftp.RemoveDirectory);
+            });
+            app.Settings.Remove("InternetCheck");
+            Assert.Equal(2, shown.Count(x => x.StartsWith("SUCCESS")));
+            string got = MainForm.tempFolder + "WelleTia.accdb";
+            Assert.True(DB.DBConn(got));
+            Assert.Equal("Cloudy", Value("Select FName as v from Families"));
+        }
+
+        static void Ftp(string url, string method)
+        {
+            FtpWebRequest rq = (FtpWebRequest)WebRequest.Create(url);
+            rq.Method = method;
+            rq.Credentials = new NetworkCredential("ncupdate", "ncupdate");
+            rq.GetResponse().Close();
+        }
+
+        [Fact]
+        public void Data_edits_the_school_record()
+        {
+            Menu("mnuGALVOLIOData", f =>
+            {
+                DataGridView g = Get<DataGridView>(f, "gData");
+                g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "sNE").Cells[1].Value = "Hill College";
+                Click(f, "btnSave");
+            });
+            Assert.Equal("Hill College", Value("Select sNE as v from SchoolDetails where ID = 1"));
+            Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void Raw_runs_a_statement_and_lists_a_query()
+        {
+            Menu("rawDataToolStripMenuItem");
+            Form f = Application.OpenForms.OfType<frmRaw>().Single();
+            Set(f, "txtSQL", "Update Children set cNote = 'raw' where ID = 6");
+            Click(f, "btnRun");
+            Assert.Equal("Done", Get<Label>(f, "lblStatus").Text);
+            Set(f, "txtSQL", "Select CName, cNote from Children order by ID");
+            Click(f, "btnRun");
+            DataGridView g = Get<DataGridView>(f, "gRaw");
+            Assert.Equal("cNote", g.Columns[1].HeaderText);
+            Assert.Equal("Ben|raw", g[0, 1].Value + "|" + g[1, 1].Value);
+        }
+
+        // The plainest .xlsx: one sheet "Kids" of inline strings.
+        static void MakeWorkbook(string fn, params string[][] rows)
+        {
+            const string ns = "http://schemas.openxmlformats.org/";
+            using (ZipArchive z = ZipFile.Open(fn, ZipArchiveMode.Create))
+            {
+                Action<string, string> part = (name, xml) =>
+                {
+                    using (var w = new StreamWriter(z.CreateEntry(name).Open())) w.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + xml);
+                };
+                part("[Content_Types].xml", "<Types xmlns=\"" + ns + "package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/>" +
+                    "<Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/>" +
+                    "<Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                part("_rels/.rels", "<Relationships xmlns=\"" + ns + "package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + ns +
+                    "officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                part("xl/workbook.xml", "<workbook xmlns=\"" + ns + "spreadsheetml/2006/main\" xmlns:r=\"" + ns + "officeDocument/2006/relationships\">" +
+                    "<sheets><sheet name=\"Kids\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                part("xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"" + ns + "package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + ns +
+                    "officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                string data = string.Concat(rows.Select((r, i) => "<row r=\"" + (i + 1) + "\">" + string.Concat(r.Select((v, c) =>
+                    "<c r=\"" + (char)('A' + c) + (i + 1) + "\" t=\"inlineStr\"><is><t>" + System.Security.SecurityElement.Escape(v) + "</t></is></c>")) + "</row>"));
+                part("xl/worksheets/sheet1.xml", "<worksheet xmlns=\"" + ns + "spreadsheetml/2006/main\"><sheetData>" + data + "</sheetData></worksheet>");
+            }
+        }
+    }
+}
