@@ -4,7 +4,7 @@ set -euo pipefail
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 RUN="$ROOT/.run"
 export FTP_ROOT="$RUN/ftp" SMTP_MAILDIR="$RUN/mail" POP3_MAILDIR="$RUN/pop3/mail" POP3_PORT=1110
-RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+RUNNER="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 
 install() {
   local need=""
