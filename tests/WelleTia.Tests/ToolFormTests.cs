@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using ncSystem;
 using Xunit;
@@ -14,99 +11,30 @@ namespace WelleTia.Tests
     // The tool forms (reminders, teachers, waiting list, subjects, maintenance, workbook import,
     // cloud, school data, raw data), each opened from its menu item in the main window (created
     // behind the licence, its grids loaded by its own StartMain) on a database made from the
-    // schema. A timer works the dialog the menu opens (`drive`, then closes it) and answers
-    // message boxes with Yes, keeping their text in `shown`.
-    public class ToolFormTests : IDisposable
+    // schema (Behind, whose timer works the dialog the menu opens and answers message boxes).
+    public class ToolFormTests : Behind
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        readonly string dir;
         readonly MainForm m;
-        // Two timers: while one is inside a form's drive (Mono does not re-enter a timer's Tick),
-        // the other answers the message boxes that form shows.
-        readonly Timer timer = new Timer { Interval = 50 }, timer2 = new Timer { Interval = 50 };
-        readonly List<string> shown = new List<string>();
-        Action<Form> drive;
-        Form driven;
 
         public ToolFormTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "tool_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Environment.CurrentDirectory = dir;
-            string db = Path.Combine(dir, "WelleTia.accdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelleTia.accdb"), db);
-            // Settings line 236 (the data folder) points the main window at the test's database.
-            Directory.CreateDirectory("c:/galvolio/welletia");
-            File.WriteAllLines("c:/galvolio/welletia/welletia.dat", Enumerable.Repeat("0", 236).Concat(new[] { dir + "/" }));
-            m = new MainForm();
-            MainForm.jMainDir = MainForm.jCurrentDir = dir + "/";
-            MainForm.jMainDB = db;
-            MainForm.jBackupFolder = dir + "/";
-            MainForm.jData = Enumerable.Repeat("", 20).ToArray();
-            MainForm.jLocal = Enumerable.Repeat("0", 400).ToArray();
-            MainForm.secLevel = 4;
-            MainForm.xUser = "tester";
-            MainForm.xPref = "ts";
-            MainForm.xSchoolName = "Hill School";
-            MainForm.sDateFormat = "dd/MM/yyyy";
+            m = Main();
+            MainForm.jCurrentDir = MainForm.jBackupFolder = dir + "/";
             Exec("Insert into SchoolDetails (ID, sNE) values (1, 'Hill School')");
             Exec("Insert into Families (ID, FName, RP1, RP1_Cell, fAdmin) values (1, 'Lee', 'Mum', '0821', 0)");
             Exec("Insert into Classes (ID, CName, Teacher, cInd) values (7, 'Red', 'Kim', 1)");
             Exec("Insert into Children (ID, FID, CID, CName, CSName, Class) values (5, 1, 7, 'Ann', 'Lee', 'Red'), (6, 1, 7, 'Ben', 'Lee', 'Red')");
-            m.GetType().GetMethod("StartMain", Any).Invoke(m, null);
+            Call(m, "StartMain");
             Get<Timer>(m, "myTimer").Enabled = false;
-            timer.Tick += Answer;
-            timer2.Tick += Answer;
-            timer.Start();
-            timer2.Start();
-        }
-
-        public void Dispose()
-        {
-            timer.Dispose();
-            timer2.Dispose();
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m).ToList()) f.Close();
-            m.Dispose();
-            Environment.CurrentDirectory = Path.GetTempPath();
-            Directory.Delete(dir, true);
-        }
-
-        void Answer(object sender, EventArgs e)
-        {
-            foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (d == m || d == driven || !d.Visible || !d.Modal) continue;
-                if (d.GetType().Namespace == "WelleTia" && drive != null)
-                {
-                    driven = d;
-                    drive(d);
-                    d.Close();
-                }
-                else if (d.GetType().Namespace != "WelleTia")
-                {
-                    shown.Add(d.Text + ": " + d.GetType().GetField("msgbox_text", Any)?.GetValue(d));
-                    d.DialogResult = DialogResult.Yes;
-                }
-            }
         }
 
         // Clicks the main window's menu item; `work` drives the modal form it opens (if any).
         void Menu(string item, Action<Form> work = null)
         {
-            drive = work;
-            driven = null;
-            typeof(ToolStripItem).GetMethod("OnClick", Any).Invoke(Get<ToolStripItem>(m, item), new object[] { EventArgs.Empty });
-            Assert.True(work == null || driven != null, item + " opened no form; " + string.Join(" / ", shown));
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        static void Click(Form f, string button)
-        {
-            typeof(Control).GetMethod("OnClick", Any).Invoke(Get<Control>(f, button), new object[] { EventArgs.Empty });
+            if (work != null) fill.Enqueue(work);
+            Click(m, item);
+            if (error != null) throw new Exception(error.Message, error);
+            Assert.True(fill.Count == 0, item + " opened no form; " + string.Join(" / ", shown));
         }
 
         static void Set(Form f, string name, string text)
@@ -118,16 +46,6 @@ namespace WelleTia.Tests
         {
             ComboBox c = Get<ComboBox>(f, combo);
             c.SelectedIndex = c.Items.Cast<object>().Select(x => x.ToString()).ToList().IndexOf(text);
-        }
-
-        static void Exec(string sql, params object[] values)
-        {
-            Assert.Equal("", DB.DBExec(sql, values));
-        }
-
-        static string Value(string sql, params object[] values)
-        {
-            using (var r = DB.DBView(sql, values)) return r.Read() ? Gen.CN(r["v"]) : null;
         }
 
         [Fact]
@@ -251,15 +169,9 @@ namespace WelleTia.Tests
         [Fact]
         public void Cloud_uploads_the_database_and_downloads_it_again()
         {
-            // The internet check asks the licence stand-in: its address goes into the loaded configuration.
-            object cs = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", Any).GetValue(null);
-            object conf = cs.GetType().GetProperty("Configuration", Any).GetValue(cs);
-            var app = (System.Configuration.AppSettingsSection)conf.GetType().GetProperty("AppSettings").GetValue(conf);
-            app.Settings.Remove("InternetCheck");
-            app.Settings.Add("InternetCheck", "http://127.0.0.1:8089/");
-            Gen.mystats[0] = "ftp://127.0.0.1:2121/galvolio_sla/";
-            Gen.mystats[6] = Gen.mystats[7] = "ncupdate";
-            typeof(Gen).GetField("ftpRoot", Any).SetValue(null, "ftp://127.0.0.1:2121/");
+            // The server's folder of the schools' databases (made here on a fresh server).
+            string root = Environment.GetEnvironmentVariable("FTP_ROOT") + "/galvolio_sla/";
+            Directory.CreateDirectory(root);
             MainForm.xPref = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string folder = Gen.mystats[0] + MainForm.xPref.ToLower() + "/";
             Exec("Update Families set FName = 'Cloudy'");
@@ -271,22 +183,12 @@ namespace WelleTia.Tests
                 Assert.Equal(1, l.Items.Count);
                 l.SelectedIndex = 0;
                 Click(f, "btnDownload");
-                Ftp(folder + l.Text, WebRequestMethods.Ftp.DeleteFile);
-                Ftp(folder, WebRequestMethods.Ftp.RemoveDirectory);
             });
-            app.Settings.Remove("InternetCheck");
+            Directory.Delete(root + MainForm.xPref.ToLower(), true);
             Assert.Equal(2, shown.Count(x => x.StartsWith("SUCCESS")));
             string got = MainForm.tempFolder + "WelleTia.accdb";
             Assert.True(DB.DBConn(got));
             Assert.Equal("Cloudy", Value("Select FName as v from Families"));
-        }
-
-        static void Ftp(string url, string method)
-        {
-            FtpWebRequest rq = (FtpWebRequest)WebRequest.Create(url);
-            rq.Method = method;
-            rq.Credentials = new NetworkCredential("ncupdate", "ncupdate");
-            rq.GetResponse().Close();
         }
 
         [Fact]
