@@ -173,16 +173,19 @@ namespace WelleTia
             }
         }
 
+        // The children grid's first view, also shown at start.
+        private void ShowAllChildren()
+        {
+            MySQL = "Select * from children inner join Families on Children.FID = Families.ID where not fAdmin order by CName";
+            cSQL = "(NOT {Families.fAdmin})";
+            sCLT = "All children in the system";
+            tsChildrenHeading.Text = sCLT;
+            FillChildren(MySQL, gChildrenAll);  //Populates gChildrenAll ******
+        }
+
         private void tsCMenu_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (tsCMenu.Text == "Show all children")
-            {
-                MySQL = "Select * from children inner join Families on Children.FID = Families.ID where not fAdmin order by CName";
-                cSQL = "(NOT {Families.fAdmin})";
-                sCLT = "All children in the system";
-                tsChildrenHeading.Text = sCLT;
-                FillChildren(MySQL, gChildrenAll);  //Populates gChildrenAll ******
-            }
+            if (tsCMenu.Text == "Show all children") ShowAllChildren();
 
             if (tsCMenu.Text == "Show children with no ID")
             {

@@ -82,11 +82,7 @@ namespace WelleTia
       FillClassesGrid("Select * from classes order by cInd");
       Fill_Families(GetSQL());
       tsFamiliesHeading.Text = sFLT;
-      MySQL = "Select * from children inner join Families on Children.FID = Families.ID where not fAdmin order by CName";
-      cSQL = "(NOT {Families.fAdmin})";
-      sCLT = "All children in the system";
-      tsChildrenHeading.Text = sCLT;
-      FillChildren(MySQL, gChildrenAll);
+      ShowAllChildren();
       formLoaded = true;
       myTimer.Enabled = true;
     }
