@@ -236,11 +236,10 @@ namespace WelleTia {
           "  , D14 = '" + SqlText(txtPortNumber.Text) + "', D15 = '" + SqlText(txtPRE.Text) + "', Principal = '" + SqlText(txtPrincipal.Text) + "', EmailCopyTo = '" + SqlText(txtCopyTo.Text) + "', DeptNo = '" + SqlText(txtDepNo.Text) + "' , SchoolLogo = '" + lLogo + "', BackupFolder = '" + SqlText(txtSMSKey.Text + "##" + txtSMSpwd.Text) + "' where ID = 1";
       }
       else {
-        // BackupFolder starts empty, so after a first insert the SMS fields load empty until an
-        // update writes it.
+        // BackupFolder gets key + "##" + password, as the update above writes it.
         MySQL = "Insert into SchoolDetails (ID, sNE, sLE, sAE, sTel, sFax, " +
         "sReg, sVAT, email, DeptNo, SchoolLogo, D8, BankDetails, Motto " +
-          ", D10, D11, D12, D13, D14, D15,D2, D3 , Principal, BackupFolder) " +
+          ", D10, D11, D12, D13, D14, D15,D2, D3 , Principal, BackupFolder, EmailCopyTo) " +
         " Values(1, '" + SqlText(txtSName.Text) + "', '" + SqlText(txtLE.Text) + "', '" + SqlText(txtSAddress.Text) +
         "', '" + SqlText(txtTel.Text) + "', '" + SqlText(txtFax.Text) + "', '" + SqlText(txtRegNo.Text) + "', '" + SqlText(txtVAT.Text) +
         "', '" + SqlText(txtEmail.Text) + "', '" + SqlText(txtDepNo.Text) + "', '" + lLogo + "', '" + SqlText(txtWEBAddress.Text) +
@@ -248,7 +247,7 @@ namespace WelleTia {
         ", '" + SqlText(txtFromEmailAddress.Text) + "', '" + SqlText(txtHostName.Text) + "', '" + SqlText(txtUsername.Text) +
         "', '" + SqlText(txtPassword.Text) + "', '" + SqlText(txtPortNumber.Text) + "', '" + SqlText(txtPRE.Text) +
         "', '" + SqlText(txtSMSKey.Text.Text2Encrypt()) + "', '" + SqlText(txtSMSpwd.Text.Text2Encrypt()) + "'" +
-        ", '" + SqlText(txtPrincipal.Text) + "', '')";
+        ", '" + SqlText(txtPrincipal.Text) + "', '" + SqlText(txtSMSKey.Text + "##" + txtSMSpwd.Text) + "', '" + SqlText(txtCopyTo.Text) + "')";
       }
       // An empty string from DB.DBExec counts as success; any other text is shown as the error.
       MySQL = DB.DBExec(MySQL);
@@ -303,10 +302,10 @@ namespace WelleTia {
         MessageBox.Show("All fields to have valid data", "Invalid Data");
         return;
       }
-      MySQL = "Update SchoolDetails set EMailHost = '" + SqlText(txtHostName.Text) + "', "
-        + " EMailHostUserName = '" + SqlText(txtUsername.Text) + "', "
-        + " EMailHostPassword = '" + SqlText(txtPassword.Text) + "', "
-        + " EMailPort = '" + SqlText(txtPortNumber.Text) + "' "
+      MySQL = "Update SchoolDetails set D11 = '" + SqlText(txtHostName.Text) + "', "
+        + " D12 = '" + SqlText(txtUsername.Text) + "', "
+        + " D13 = '" + SqlText(txtPassword.Text) + "', "
+        + " D14 = '" + SqlText(txtPortNumber.Text) + "' "
         + " Where ID = 1";
       MySQL = DB.DBExec(MySQL);
       if (MySQL != "") MessageBox.Show(MySQL, "DATA ERROR?");
@@ -323,8 +322,8 @@ namespace WelleTia {
         MessageBox.Show("All fields to have valid data", "Invalid Data");
         return;
       }
-      MySQL = "Update SchoolDetails set D2 = '" + SqlText(txtSMSKey.Text.Text2Encrypt()) + "' "
-        + " Where ID = 1";
+      MySQL = "Update SchoolDetails set D2 = '" + SqlText(txtSMSKey.Text.Text2Encrypt()) + "', D3 = '" + SqlText(txtSMSpwd.Text.Text2Encrypt()) + "' "
+        + ", BackupFolder = '" + SqlText(txtSMSKey.Text + "##" + txtSMSpwd.Text) + "' Where ID = 1";
       MySQL = DB.DBExec(MySQL);
       if (MySQL != "") MessageBox.Show(MySQL, "DATA ERROR?");
       else MessageBox.Show("Settings updated", "SUCCESS");

@@ -81,9 +81,11 @@ namespace WelleTia.Tests
             Assert.Equal(File.ReadAllBytes(logo), File.ReadAllBytes(dir + "/Logo.jpg"));
         }
 
+        // Each button, and a first Submit, leaves its values where the form and the start read them.
         [Fact]
         public void SchoolDetails_mail_and_sms_buttons_save_their_settings()
         {
+            string key = new string('k', 40), pwd = new string('p', 20);
             Exec("Insert into SchoolDetails (ID, sNE) values (1, 'S')");
             Open(new frmSchoolDetails());
             C<TextBox>("txtHostName").Text = "mail.example";
@@ -92,14 +94,35 @@ namespace WelleTia.Tests
             C<TextBox>("txtPortNumber").Text = "587";
             Click("btnSubmitSettings");
             Assert.Equal(new[] { "Invalid Data" }, captions);
-            Assert.Equal("", Value("Select ifnull(EMailHost, '') as v from SchoolDetails"));
+            Assert.Equal("", Value("Select ifnull(D11, '') as v from SchoolDetails"));
             C<TextBox>("txtUsername").Text = "me";
             Click("btnSubmitSettings");
-            Assert.Equal("mail.example|me|pw|587",
-                Value("Select EMailHost || '|' || EMailHostUserName || '|' || EMailHostPassword || '|' || EMailPort as v from SchoolDetails"));
-            C<TextBox>("txtSMSKey").Text = "apikey";
+            C<TextBox>("txtSMSKey").Text = key;
+            C<TextBox>("txtSMSpwd").Text = pwd;
             Click("btnSubmitSMSSettings");
-            Assert.Equal("apikey", Gen.Encrypt2Text(Value("Select D2 as v from SchoolDetails")));
+            Assert.Equal(key + "##" + pwd, Value("Select BackupFolder as v from SchoolDetails"));
+            Assert.Equal(pwd, Gen.Encrypt2Text(Value("Select D3 as v from SchoolDetails")));
+            f.Close();
+            Open(new frmSchoolDetails());
+            Assert.Equal("mail.example|me|pw|587|" + key + "|" + pwd, string.Join("|",
+                new[] { "txtHostName", "txtUsername", "txtPassword", "txtPortNumber", "txtSMSKey", "txtSMSpwd" }.Select(t => C<TextBox>(t).Text)));
+        }
+
+        [Fact]
+        public void SchoolDetails_first_save_keeps_copy_to_and_sms_settings()
+        {
+            string key = new string('k', 40), pwd = new string('p', 20);
+            Open(new frmSchoolDetails());
+            foreach (var t in new[] { "txtSName", "txtSAddress", "txtTel", "txtFax", "txtRegNo", "txtVAT", "txtPrincipal" }) C<TextBox>(t).Text = "x";
+            C<TextBox>("txtEmail").Text = "office@school.example";
+            C<TextBox>("txtCopyTo").Text = "copy@school.example";
+            C<TextBox>("txtSMSKey").Text = key;
+            C<TextBox>("txtSMSpwd").Text = pwd;
+            Click("btnSubmit");
+            Assert.Contains("School Details changed", captions);
+            Open(new frmSchoolDetails());
+            Assert.Equal("copy@school.example|" + key + "|" + pwd, string.Join("|",
+                new[] { "txtCopyTo", "txtSMSKey", "txtSMSpwd" }.Select(t => C<TextBox>(t).Text)));
         }
 
         [Fact]
