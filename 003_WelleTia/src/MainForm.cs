@@ -36,6 +36,7 @@ namespace WelleTia
       jMainDB = jMainDir + "WelleTia.accdb";
       fLogo = jMainDir + "Logo.jpg";
       aFolder = jMainDir + "Attachments/";
+      Directory.CreateDirectory(aFolder);
       sDateFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
       if (!DB.DBConn(jMainDB)) MessageBox.Show("Cannot connect to database???", "ERROR");
     }

@@ -416,6 +416,13 @@ namespace WelleTia
                 }
             }
 
+            // *balance* is refused unless the balance column is visible, since only visible
+            // columns reach the bulk-mail file.
+            if (txtEMessage.Text.IndexOf("*balance*") >= 0 && !hkShowArrears.Checked)
+            {   MessageBox.Show("You are using the tag *balance*, but the balances are not shown", "Check the balances");
+                return;
+            }
+
             // Check 2nd attachments
             for (int i = 0; i < gS.RowCount; i++)
             {   if (gS.Rows[i].Selected)
@@ -443,13 +450,6 @@ namespace WelleTia
                     } //END 2nd attachment
                 } //END IF Selected
             } //END 2nd attachment checks
-
-            // *balance* is refused unless the balance column is visible, since only visible
-            // columns reach the bulk-mail file.
-            if (txtEMessage.Text.IndexOf("*balance*") >= 0 && !hkShowArrears.Checked)
-            {   MessageBox.Show("You are using the tag *balance*, but the balances are not shown", "Check the balances");
-                return;
-            }
 
             // Create first record in grid for the sender and message details
             gS.Rows.Insert(0,1);
@@ -519,11 +519,12 @@ namespace WelleTia
                             }
                             else
                             {
-                                if (j == 0) jL = gS[j, i].Value.ToString();
+                                // A comma inside a value becomes a semicolon: BulkEmail splits each line on ','.
+                                if (j == 0) jL = gS[j, i].Value.ToString().Replace(",", ";");
                                 else
                                 {
                                     if (gS[j, i].Value == null) jL += ",";
-                                    else jL = jL + "," + gS[j, i].Value.ToString();
+                                    else jL = jL + "," + gS[j, i].Value.ToString().Replace(",", ";");
                                 }
                             } 
                         }

@@ -82,7 +82,10 @@ namespace WelleTia.Tests
         {
             Assert.True(File.Exists(MainForm.jCurrentDir + "BulkEmail.exe"), "BulkEmail.exe must sit beside WelleTia.exe");
             File.WriteAllText(MainForm.jMainDir + "Statement2.rpt", "");
+            string extra = dir + "/rules.pdf";
+            File.WriteAllText(extra, "rules");
             Exec("Insert into PItems (FID, PDate, Amount) values (1, '2026-01-01', 150.5)");
+            Exec("Update Families set fNote = 'Prefers email, no SMS' where ID = 1");
             ShowFamilies();
             answer = "March statement";
             Dialog<frmEMails>(() => Handle(m, "tsEmailManagement_Click"), f =>
@@ -92,11 +95,17 @@ namespace WelleTia.Tests
                 DataGridView g = Get<DataGridView>(f, "gS");
                 g.ClearSelection();
                 g.Rows[0].Selected = true;
-                Get<CheckBox>(f, "hkShowArrears").Checked = true;
+                Get<CheckBox>(f, "chkAttach").Checked = true;
                 Get<Button>(f, "btnAttachStatements").PerformClick();
+                g[6, 0].ToolTipText = extra;  // as "Attach file" leaves a second file
+                Get<Button>(f, "btnSendEmail").PerformClick();
+                Assert.Contains("Check the balances", captions);
+                Get<CheckBox>(f, "hkShowArrears").Checked = true;
                 Get<Button>(f, "btnSendEmail").PerformClick();
             });
-            Assert.DoesNotContain(shown, s => s.StartsWith("REPORT ERROR") || s.StartsWith("File Error"));
+            Assert.DoesNotContain(shown, s => s.StartsWith("REPORT ERROR") || s.StartsWith("File Error") || s.StartsWith("Invalid"));
+            Assert.Equal("1_1.pdf", Value("Select aPath as v from Attachments where FID = 1"));
+            Assert.True(File.Exists(dir + "/Attachments/1_1.pdf"));
             // BulkEmail.exe, started by frmEMails, shows the batch; its "Start BULK sending" is clicked.
             string win = Run("timeout", "30 xdotool search --sync --name \"Data folder\"").Split('\n')[0];
             Assert.NotEqual("", win);
@@ -115,6 +124,7 @@ namespace WelleTia.Tests
             Assert.Contains("To: mum@example.com", eml);
             Assert.Contains("Dear Mum, you owe R 150.50 on ABC00001.", eml);
             Assert.Contains("1_Lee_" + DateTime.Today.ToString("yyyyMMdd") + ".pdf", eml);
+            Assert.Contains("rules.pdf", eml);
         }
 
         [Fact]
