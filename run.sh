@@ -42,10 +42,9 @@ servers() {
   done
 }
 
-program() {  # program EXE ARGS...: runs it from the working folder that holds c:/galvolio/...
-  mkdir -p "$RUN/work"
-  cd "$RUN/work"
-  if [ -n "${DISPLAY:-}" ]; then mono "$ROOT/build/$@"; else xvfb-run -a mono "$ROOT/build/$@"; fi
+program() {  # program EXE ARGS...: runs it from its program folder, which holds c:/galvolio/... and the database, as on an install
+  cd "$ROOT/build"
+  if [ -n "${DISPLAY:-}" ]; then mono "$@"; else xvfb-run -a mono "$@"; fi
 }
 
 tests() {
