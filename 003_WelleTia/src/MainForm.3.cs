@@ -850,7 +850,7 @@ namespace WelleTia
         {
             if (InitializeMailBee(jData[1]))
             {
-                SmtpServer MyServer = new SmtpServer(System.Configuration.ConfigurationManager.AppSettings["TestMailServer"], "noreply.school@mail.example", "<SMTP_PASSWORD>")
+                SmtpServer MyServer = new SmtpServer(System.Configuration.ConfigurationManager.AppSettings["TestMailServer"], System.Configuration.ConfigurationManager.AppSettings["TestMailUser"], System.Configuration.ConfigurationManager.AppSettings["TestMailPassword"])
                 {
                     SslMode = MailBee.Security.SslStartupMode.UseStartTls,
                     Port = ncSystem.Gen.StrInt(System.Configuration.ConfigurationManager.AppSettings["TestMailPort"])

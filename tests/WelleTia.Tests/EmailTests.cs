@@ -179,9 +179,9 @@ namespace WelleTia.Tests
         [Fact]
         public void TestMail_GoesToTheConfiguredServer()
         {
-            Handle(m, "testGMAILEmailToolStripMenuItem_Click");
-            // The item's own account is refused by the local server: it was reached.
-            Assert.Contains(shown, s => s.Contains("uthentication"));
+            Raise(Get<ToolStripMenuItem>(m, "testGMAILEmailToolStripMenuItem"), "OnClick");
+            Assert.Equal(new[] { ": success" }, shown);
+            Assert.Contains("Subject: GMAIL TEST", File.ReadAllText(Directory.GetFiles(SmtpDir).OrderBy(File.GetLastWriteTime).Last()));
         }
 
         [Fact]
