@@ -17,8 +17,8 @@ namespace WelleTia
             lChildren.Items.Clear();
 
             // Single quotes in the quarter value are doubled for the SQL string literal.
-            mySQL = "Select * from Children left outer join cECD on cECD.CID = Children.ID where (cECD.CID is NULL) and (cECD.Quarter = '" +
-                    (sRID ?? "").Replace("'", "''") + "')";
+            mySQL = "Select * from Children left outer join cECD on cECD.CID = Children.ID and (cECD.Quarter = '" +
+                    (sRID ?? "").Replace("'", "''") + "') where (cECD.CID is NULL)";
 
             if (dr != null) dr.Close();
             dr = DB.DBView(mySQL);

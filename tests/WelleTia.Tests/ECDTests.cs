@@ -243,6 +243,19 @@ namespace WelleTia.Tests
         }
 
         [Fact]
+        public void Lists_the_children_not_in_a_report_of_the_quarter()
+        {
+            SeedReport();
+            Exec("Insert into Children (ID, FID, CID, CName, CSName, Birthday, Class) values (6, 1, 7, 'Ben', 'Lee', '2020-05-01', 'Red')");
+            Exec("Insert into cECD (ID, CID, RID, Remark, DOB, cName, Quarter, FID) values (21, 5, 1, '', '2021-03-01', 'ANN LEE', ?, 1)", DateTime.Today.Year + "-1");
+            Open();
+            ChooseReport();
+            Click("btnAddChild");
+            Click("btnAllNOT");
+            Assert.StartsWith("Ben Lee (", Assert.Single(Get<CheckedListBox>("lChildren").Items.Cast<object>()).ToString());
+        }
+
+        [Fact]
         public void Prints_and_files_the_results()
         {
             SeedReport();
