@@ -113,9 +113,13 @@ namespace WelleTia
             int okc = 0;
             int added = 0;
             int newrID = DB.getLastID("rECD") + 1;
-            mySQL = "Insert into rECD (eTitle, aTitle, eFocus, aFocus,Teacher, rYear, Quarter, ID, rOpen) Values('"+sqlText(nt)+"', '"+sqlText(nt)+"', ";
+            mySQL = "Insert into rECD (eTitle, aTitle, eFocus, aFocus,Teacher, rYear, Quarter, ID, rOpen, GradeR, Scale, SE1,SE2,SE3,SE4,SE5,SE6,SE7,SE8,SE9,SA1,SA2,SA3,SA4,SA5,SA6,SA7,SA8,SA9) Values('"+sqlText(nt)+"', '"+sqlText(nt)+"', ";
             mySQL = mySQL + "'" + sqlText(dr["eFocus"].ToString()) + "', '" + sqlText(dr["aFocus"].ToString()) + "', '" + sqlText(dr["Teacher"].ToString()) ;
-            mySQL = mySQL + "', " + dr["rYear"].ToString() + ", " + dr["Quarter"].ToString() + ", "+newrID.ToString()+", True)";
+            mySQL = mySQL + "', " + dr["rYear"].ToString() + ", " + dr["Quarter"].ToString() + ", "+newrID.ToString()+", True, "+Gen.jsTF(Gen.jbTF(dr["GradeR"].ToString()))+", "+Gen.StrInt(dr["Scale"].ToString());
+            mySQL = mySQL + ", '" + sqlText(dr["SE1"].ToString()) + "', '" + sqlText(dr["SE2"].ToString()) + "', '" + sqlText(dr["SE3"].ToString()) + "', '" + sqlText(dr["SE4"].ToString()) + "', '" + sqlText(dr["SE5"].ToString()) + "', ";
+            mySQL = mySQL + "'" + sqlText(dr["SE6"].ToString()) + "', '" + sqlText(dr["SE7"].ToString()) + "', '" + sqlText(dr["SE8"].ToString()) + "', '" + sqlText(dr["SE9"].ToString()) + "', ";
+            mySQL = mySQL + "'" + sqlText(dr["SA1"].ToString()) + "', '" + sqlText(dr["SA2"].ToString()) + "', '" + sqlText(dr["SA3"].ToString()) + "', '" + sqlText(dr["SA4"].ToString()) + "', '" + sqlText(dr["SA5"].ToString()) + "', ";
+            mySQL = mySQL + "'" + sqlText(dr["SA6"].ToString()) + "', '" + sqlText(dr["SA7"].ToString()) + "', '" + sqlText(dr["SA8"].ToString()) + "', '" + sqlText(dr["SA9"].ToString()) + "')";
             mySQL = DB.DBExec(mySQL);
             if (mySQL != "") { MessageBox.Show(mySQL, "Data Error"); return; };
             mySQL = "Select * from riECD where RID = " + rID + " order by Ind";

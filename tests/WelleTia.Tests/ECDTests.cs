@@ -175,7 +175,7 @@ namespace WelleTia.Tests
         public void Builds_edits_and_copies_the_items_of_a_report()
         {
             SeedLibrary();
-            Exec("Insert into rECD (ID, eTitle, aTitle, eFocus, aFocus, Teacher, rYear, Quarter, rOpen, Scale) values (1, 'Term', 'Termyn', 'f', 'f', 'Kim', ?, 1, -1, 4)", DateTime.Today.Year);
+            Exec("Insert into rECD (ID, eTitle, aTitle, eFocus, aFocus, Teacher, rYear, Quarter, rOpen, Scale, GradeR, SE3, SA3) values (1, 'Term', 'Termyn', 'f', 'f', 'Kim', ?, 1, -1, 3, -1, 'Yes', 'Ja')", DateTime.Today.Year);
             Open();
             var gReports = Get<DataGridView>("gReports");
             var gECD = Get<DataGridView>("gECD");
@@ -203,6 +203,7 @@ namespace WelleTia.Tests
             Click("btnCopyReport");
             Assert.Contains("Completed", captions);
             Assert.Equal("2", Value("Select count(*) as v from riECD where RID = (Select ID from rECD where eTitle = 'Copy')"));
+            Assert.Equal("3|Yes|Ja", Value("Select Scale || '|' || SE3 || '|' || SA3 as v from rECD where eTitle = 'Copy' and GradeR"));
         }
 
         [Fact]
