@@ -703,14 +703,16 @@ namespace WelleTia
             }
             if (cc > 3 && cc < gChildren.ColumnCount - 2)
             {
-                if (gChildren[cc, rr].Value == null) return;
-                string NewVal = MainForm.jInput("Edit mark (1-4):", "UPDATE MARK", gChildren[cc, rr].Value.ToString());
+                // A cell with no result yet (ZZ, no crECD row in its tooltip) is left alone.
+                if (gChildren[cc, rr].Value == null || gChildren[cc, rr].ToolTipText == "") return;
+                int score = ((itemData)cReports.SelectedItem)._itemData;
+                string NewVal = MainForm.jInput("Edit mark (1-" + score.ToString() + "):", "UPDATE MARK", gChildren[cc, rr].Value.ToString());
                 if (NewVal == "") return;
                 int iCnt = Gen.StrInt(NewVal);
-                // Marks are restricted to 1–4 here, independent of the scale value in txtScale.
-                if (iCnt < 1 || iCnt > 4)
+                // Marks are restricted to 1 up to the selected report's scale, as Save checks them.
+                if (iCnt < 1 || iCnt > score)
                 {
-                    MessageBox.Show("Mark outside scale of 1 - 4", "Data Error");
+                    MessageBox.Show("Mark outside scale of 1 - " + score.ToString(), "Data Error");
                 }
                 else
                 {

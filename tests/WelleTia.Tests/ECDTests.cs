@@ -44,12 +44,12 @@ namespace WelleTia.Tests
             Exec("Insert into ECD (Age, E1, E2, E3, E4, A1, A2, A3, A4) values (4, 'Fine', 'Grip', 'Pencil', 'Holds a pencil', 'a1', 'a2', 'a3', 'a4')");
         }
 
-        // A family with one child in class 7 and an open report (scale 4) for this year with two items.
+        // A family with one child in class 7 and an open report (scale 3) for this year with two items.
         void SeedReport()
         {
             Exec("Insert into Families (ID, FName, RP1, email) values (1, 'Lee', 'Mum', 'mum@example.com')");
             Exec("Insert into Children (ID, FID, CID, CName, CSName, Birthday, Class) values (5, 1, 7, 'Ann', 'Lee', '2021-03-01', 'Red')");
-            Exec("Insert into rECD (ID, eTitle, aTitle, eFocus, aFocus, Teacher, rYear, Quarter, rOpen, Scale) values (1, 'Term', 'Termyn', 'f', 'f', 'Kim', ?, 1, -1, 4)", DateTime.Today.Year);
+            Exec("Insert into rECD (ID, eTitle, aTitle, eFocus, aFocus, Teacher, rYear, Quarter, rOpen, Scale) values (1, 'Term', 'Termyn', 'f', 'f', 'Kim', ?, 1, -1, 3)", DateTime.Today.Year);
             Exec("Insert into riECD (ID, Ind, RID, E1, E2, E3, E4, A1, A2, A3, A4) values (11, 1, 1, 'Gross', 'Balance', 'Hop', 'Hops', 'a', 'a', 'a', 'a')");
             Exec("Insert into riECD (ID, Ind, RID, E1, E2, E3, E4, A1, A2, A3, A4) values (12, 2, 1, 'Fine', 'Grip', 'Pencil', 'Holds', 'a', 'a', 'a', 'a')");
         }
@@ -230,10 +230,17 @@ namespace WelleTia.Tests
             Assert.Equal("Good", Value("Select Remark as v from cECD"));
             Assert.Equal("False", Value("Select rOpen as v from rECD"));
 
-            // Edit the assessment: one mark, then the remark.
+            // Edit the assessment: a mark above the scale is refused, one within it saved, a cell
+            // with no result left alone; then the remark.
+            answers.Enqueue("4");
+            Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(4, 0));
+            Assert.Contains("Data Error", captions);
+            Assert.Equal("3", Value("Select Result as v from crECD where ci_ID = 11"));
             answer = "2";
             Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(4, 0));
             Assert.Equal("2", Value("Select Result as v from crECD where ci_ID = 11"));
+            Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(5, 0));
+            Assert.Null(Value("Select Result as v from crECD where ci_ID = 12"));
             g.CurrentCell = g[6, 0];
             Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(6, 0));
             Assert.True(Get<Panel>("pRemark").Visible);
