@@ -278,6 +278,7 @@ namespace WelleTia.Tests
             string pdf = g[g.ColumnCount - 1, 0].Value.ToString();
             Assert.True(File.Exists(pdf));
             Assert.Contains("{cECD.ID} = 21", File.ReadAllText(pdf));
+            Assert.Contains("Rows: 2", File.ReadAllText(pdf));
             Assert.Equal("mum@example.com", g[g.ColumnCount - 1, 0].ToolTipText);
 
             Click("btnAttachments");
@@ -287,6 +288,10 @@ namespace WelleTia.Tests
             Click("btnPrintReport");
             Assert.Contains("Report: ECDTeacher.rpt", Assert.Single(listings));
             Assert.Contains("Selection: {rECD.ID} = 1", listings[0]);
+
+            Click("btnPrintChildReport");
+            Assert.Contains("Selection: {rECD.ID} = 1 and {cECD.ID} = 21", listings[1]);
+            Assert.Contains("Rows: 2", listings[1]);
         }
 
         // The plainest .xlsx: one sheet of inline strings and numbers.
