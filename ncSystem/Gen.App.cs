@@ -149,9 +149,17 @@ namespace ncSystem
             tb.Focus();
         }
 
+        // Leaves one blank row (every cell ""), the row the callers' checks take for an empty grid;
+        // a fill that follows (RowCount = y + 1) writes its first row into it.
         public static void ClearGrid(DataGridView g)
         {
             g.Rows.Clear();
+            object[] blank = new object[g.ColumnCount];
+            for (int i = 0; i < blank.Length; i++) blank[i] = "";
+            // The row holds its "" before it is added, so the selection it gets sees no null cell.
+            DataGridViewRow row = (DataGridViewRow)g.RowTemplate.Clone();
+            row.CreateCells(g, blank);
+            g.Rows.Add(row);
         }
 
         // The grid's fonts (header bold), row header width and header alignment (L, C or R), and

@@ -427,8 +427,8 @@ namespace WelleTia
       if (gFamilies.RowCount > 0)
       {
         gFamilies.Rows[0].Selected = true;
-        // This reads the cell without a null check. Fill_Families always writes column 0, so it is
-        // set whenever rows exist.
+        // This reads the cell without a null check. Fill_Families always writes column 0 and a
+        // cleared grid's blank row holds "", so it is set whenever rows exist.
         if (gFamilies[0, 0].Value.ToString() != "")
         {
           FillChildren("select * from children inner join families on families.id = children.fid where FID = " + gFamilies[0, 0].Value.ToString() +

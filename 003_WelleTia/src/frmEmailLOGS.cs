@@ -36,7 +36,7 @@ namespace WelleTia
                 this.Text = "Email logs: account " + sAcc;
                 dr = DB.DBView(lSql + " where LID = ? order by eDate desc", Gen.StrInt(sAcc));
             }
-            Gen.ClearGrid(gLogs);
+            gLogs.Rows.Clear();
             while (dr.Read())
             {
                 gLogs.Rows.Add(Gen.CN(dr["ID"]), Gen.CN(dr["LID"]), Gen.CN(dr["eRecipients"]), Gen.CN(dr["eDate"]),

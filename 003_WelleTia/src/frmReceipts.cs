@@ -417,9 +417,9 @@ namespace WelleTia
             lLast = gReceipts.SelectedRows.Count - 1;
             lLast = gReceipts.SelectedRows[lLast].Index;
             // Setting either series box also fires its TextChanged handler, which switches the
-            // filter to Series mode.
-            if (gReceipts[2, lFirst].Value != null) txtSerieStart.Text = gReceipts[2, lLast].Value.ToString();
-            if (gReceipts[2, lLast].Value != null) txtSerieEnd.Text = gReceipts[2, lFirst].Value.ToString();
+            // filter to Series mode; a cleared grid's blank row leaves the boxes as they are.
+            if (ncSystem.Gen.CN(gReceipts[2, lFirst].Value) != "") txtSerieStart.Text = gReceipts[2, lLast].Value.ToString();
+            if (ncSystem.Gen.CN(gReceipts[2, lLast].Value) != "") txtSerieEnd.Text = gReceipts[2, lFirst].Value.ToString();
         }
 
         private void frmReceipts_Load(object sender, EventArgs e)

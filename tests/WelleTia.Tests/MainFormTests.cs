@@ -30,6 +30,15 @@ namespace WelleTia.Tests
             return f;
         }
 
+        // The main window after the start, shown as the start shows it (its checks already behind).
+        MainForm Shown()
+        {
+            MainForm f = Started();
+            f.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, typeof(MainForm).GetMethod("MainForm_Load", Any));
+            f.Show();
+            return f;
+        }
+
         static string[] Col(MainForm f, string grid, int col)
         {
             DataGridView g = Get<DataGridView>(f, grid);
@@ -51,8 +60,11 @@ namespace WelleTia.Tests
         [Fact]
         public void FamilySearches_FillTheFamiliesGrid_AndFamilyWithChildNameNoLongerCrashes()
         {
-            MainForm f = Started();
+            MainForm f = Shown();
             Assert.Equal(new[] { "Jones", "Smith" }, Col(f, "gFamilies", 1));
+            Get<ToolStripTextBox>(f, "tsAcc").Text = "9";
+            Click(f, "btnAccNumber");
+            Assert.Equal(new[] { "" }, Col(f, "gFamilies", 1));
             Get<ToolStripTextBox>(f, "tsAcc").Text = "1";
             Click(f, "btnAccNumber");
             Assert.Equal(new[] { "Smith" }, Col(f, "gFamilies", 1));
@@ -139,7 +151,8 @@ namespace WelleTia.Tests
         [Fact]
         public void ClassesTab_ShowsCounts_RefusesToDeleteAClassWithChildren_DeletesAnEmptyOne_ReloadsAndGoesToExcel()
         {
-            MainForm f = Started();
+            MainForm f = Shown();
+            Get<TabControl>(f, "tabMainForm").SelectedIndex = 1;
             Assert.Equal(new[] { "3", "1", "0" }, Col(f, "gClasses", 3));
             Select(f, "gClasses", 1);
             Assert.Equal(new[] { "Smith Tim" }, Col(f, "gClassChildren", 2));

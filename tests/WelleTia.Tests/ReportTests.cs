@@ -214,6 +214,10 @@ namespace WelleTia.Tests
             g.Rows[0].Selected = true;
             Click(f, "btnPrintReceipt");
             Listed(listings[1], "Receipt.rpt", "rTitle = RECEIPT XXX", 1);
+            Get<TextBox>(f, "txtSerieStart").Text = "101";
+            Get<TextBox>(f, "txtSerieEnd").Text = "102";
+            Click(f, "btnUpdate");
+            Assert.Equal("102", Assert.Single(g.Rows.Cast<DataGridViewRow>()).Cells[2].Value);
             Assert.Empty(shown);
         }
 
