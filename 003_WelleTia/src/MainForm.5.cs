@@ -597,8 +597,8 @@ namespace WelleTia
             frmTeachers f = new frmTeachers(MainForm.xSchoolName, MainForm.jMainDir, MainForm.jMainDB);
             f.ShowDialog();
             FillClassesGrid("Select * from classes order by cInd");
-            FillChildren("Select * from children inner join families on families.id = children.fid where fid = " + gFamilies.SelectedRows[0].Cells[0].Value.ToString() + " order by birthday", gChildren);
-            FillChildren("Select * from children inner join families on families.id = children.fid where cid = " + gClasses.SelectedRows[0].Cells[0].Value.ToString() + " order by csname, cname", gClassChildren);
+            if (gFamilies.SelectedRows.Count > 0) FillChildren("Select * from children inner join families on families.id = children.fid where fid = " + gFamilies.SelectedRows[0].Cells[0].Value.ToString() + " order by birthday", gChildren);
+            if (gClasses.SelectedRows.Count > 0) FillChildren("Select * from children inner join families on families.id = children.fid where cid = " + gClasses.SelectedRows[0].Cells[0].Value.ToString() + " order by csname, cname", gClassChildren);
             FillChildren("Select * from children inner join families on families.id = children.fid where not fadmin order by csname, cname", gChildrenAll);
         }
 

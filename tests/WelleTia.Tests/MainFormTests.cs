@@ -169,6 +169,15 @@ namespace WelleTia.Tests
         }
 
         [Fact]
+        public void ToolsTeachers_OnASchoolWithNoFamilyOrClass()
+        {
+            MainForm f = Main();
+            Call(f, "StartMain");
+            Click(f, "teachersToolStripMenuItem");
+            Assert.Equal(new[] { "frmTeachers" }, shown);
+        }
+
+        [Fact]
         public void ToolsSettings_NameOrderAndGridFonts()
         {
             MainForm f = Started();
