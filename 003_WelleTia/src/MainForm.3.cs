@@ -230,10 +230,8 @@ namespace WelleTia
 
             if (tsCMenu.Text == "Show children born on...")
             {
-                // The default answer comes from formatting last year's number with the custom
-                // format "2010-05-20". The digits in that format are literals, so the prompt
-                // always starts with the same fixed date whatever the current year is.
-                string sDayOn = jInput("Year to display (YYYY-MM-DD)", "Born on day", (DateTime.Today.Year-1).ToString("2010-05-20"));
+                // The default answer is 20 May of last year, for example 2024-05-20 in 2025.
+                string sDayOn = jInput("Year to display (YYYY-MM-DD)", "Born on day", (DateTime.Today.Year-1).ToString("0000") + "-05-20");
                 // Only the length is checked here. The separators at positions 4 and 7 are never
                 // looked at, so "2010/05/20" is read the same as "2010-05-20".
                 if (sDayOn.Length != 10) { MessageBox.Show("Date format: 'YYYY-MM-DD'", "Invalid Day");  return; }
