@@ -22,14 +22,14 @@ namespace WelleTia
             {
                 // The LIKE pattern matches any family whose email contains the line, so only the
                 // first family found is taken for each line.
-                MySQL = "Select ID from families where email like '%" + allEmails[x].Replace("'", "''") + "%'";
+                MySQL = "Select ID from families where RP1_Email like '%" + allEmails[x].Replace("'", "''") + "%'";
                 if (j_dr != null) j_dr.Close();
                 j_dr = ncSystem.DB.DBView(MySQL);
                 if (j_dr.Read()) emails = emails + "," + j_dr["ID"].ToString();
                 else MessageBox.Show("cannot find " + allEmails[x]);
             }
-            // If no email was matched, emails is empty and Substring(1) throws. The IN list then
-            // needs at least one ID.
+            // With no email matched there is no family to list.
+            if (emails == "") return;
             emails = emails.Substring(1);
             MySQL = "select * from families where ID in (" + emails + ")";
             Fill_Families(MySQL);
@@ -78,8 +78,8 @@ namespace WelleTia
             {
                 string jOpps;
                 string tRep = j_dr["Gender"].ToString().ToUpper();
-                // Any gender other than B or M, including empty, becomes "Girl".
-                if (tRep == "B" || tRep == "M") tRep = "Boy";
+                // Any gender other than B, M or Boy, including empty, becomes "Girl".
+                if (tRep == "B" || tRep == "M" || tRep == "BOY") tRep = "Boy";
                 else tRep = "Girl";
 
                 MySQL = "Update Children set Gender = '" + tRep + "' where ID = " + j_dr["ID"].ToString();

@@ -217,6 +217,7 @@ namespace WelleTia.Tests
             MainForm f = Started();
             Exec("Insert into SMS_Logs (LID, Cell) values (0, '083222'), (0, '084 333'), (0, '099')");
             Exec("Insert into EMAIL_Logs (LID, eRecipients) values (0, 'jo@y.com'), (0, 'nobody@q.com')");
+            Exec("Update Children set Gender = 'Boy' where CName = 'Kim'");
             foreach (string item in new[] { "removeFromKPSOTHERFieldToolStripMenuItem", "updateChildrenWithCLASSAndTEACHERDataToolStripMenuItem1",
                 "updateChildrenSetMBoyAndFGirlAndBBoyAndGGirlToolStripMenuItem", "moveRPEmailToRPEmailToolStripMenuItem",
                 "updateSMSEMAILLOGSToolStripMenuItem" })
@@ -257,8 +258,10 @@ namespace WelleTia.Tests
             Click(f, "getFieldSizeToolStripMenuItem");
             Assert.Equal(new[] { "", Gen.Text2Encrypt("secret"), "", "secret", "cname", "children" }, boxes);
             Assert.Equal(new[] { ": children.cname.Length = 50" }, shown.Where(s => s.Contains("Length")));
+            File.WriteAllLines("c:/galvolio/temp/email errors.txt", new[] { "no@q" });
+            Click(f, "listEmailErrorstxtFamiliesToolStripMenuItem1");
+            Assert.Equal(": cannot find no@q", shown.Last());
             File.WriteAllLines("c:/galvolio/temp/email errors.txt", new[] { "jo@y" });
-            Exec("Update Families set email = RP1_Email");
             Click(f, "listEmailErrorstxtFamiliesToolStripMenuItem1");
             Assert.Equal(new[] { "Jones" }, Col(f, "gFamilies", 1));
         }
