@@ -707,9 +707,9 @@ namespace WelleTia
                 MessageBox.Show("Invalid date", "dd MMM yyy");
                 return;
             }
-            // getlastDay(...).AddDays(1) reaches the first day of the next month. Birthdays on
-            // that day can therefore pass the DateTime check.
-            DateTime xDT2 = ncSystem.Gen.getlastDay(xDT1).AddDays(1);
+            // The range ends on the month's last day (the checks are inclusive), so December does
+            // not wrap past 31 December.
+            DateTime xDT2 = ncSystem.Gen.getlastDay(xDT1);
             sendBirthdaySMS(xDT1, xDT2);
             #endregion today
             return;

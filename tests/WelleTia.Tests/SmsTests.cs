@@ -213,6 +213,7 @@ namespace WelleTia.Tests
             Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell) values (3, 'Lee', 'Cal', '7706165000081', '0821110003')");
             Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell) values (4, 'Vos', 'Dee', '8006285000081', '0821110004')");
             Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell) values (5, 'Zulu', 'Eve', '8007155000081', '0821110005')");
+            Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell) values (6, 'Fox', 'Fay', '8512245000081', '0821110006')");
             var names = new List<string>();
             sms = f => { var g = Get<DataGridView>(f, "gS"); names.Add(string.Join(",", Enumerable.Range(0, g.RowCount).Select(i => g[2, i].Value))); };
             answer = "10 Jun 2025";
@@ -221,7 +222,9 @@ namespace WelleTia.Tests
             Call(m, "next7DaysToolStripMenuItem_Click");
             answer = "01 Jun 2025";
             Call(m, "allInThisMonthToolStripMenuItem_Click");
-            Assert.Equal(new[] { "Ann", "Ann,Ben", "Ann,Ben,Cal", "Ann,Ben,Cal,Dee" }, names);
+            answer = "01 Dec 2025";
+            Call(m, "allInThisMonthToolStripMenuItem_Click");
+            Assert.Equal(new[] { "Ann", "Ann,Ben", "Ann,Ben,Cal", "Ann,Ben,Cal,Dee", "Fay" }, names);
 
             answer = "10 Jun 2025";
             sms = f => SendAll(f, "Happy birthday *name*");
