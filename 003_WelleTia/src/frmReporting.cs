@@ -464,8 +464,7 @@ namespace WelleTia
                     return;
 
                 case "Special Notes":
-                    rSN = "Special Notes";
-                    MyCRV = new CrystalViewer(rMainDir + "Special.rpt", "{Children.Special}", rMainDB, "Children Special Notes", "rTitle", rSN);
+                    MyCRV = new CrystalViewer(rMainDir + "Special.rpt", "{Children.Special}", rMainDB, "Children Special Notes", "rTitle", "Special Notes");
                     MyCRV.ShowDialog();
                     return;
 

@@ -139,6 +139,9 @@ namespace WelleTia.Tests
             Click(f, "btnPreviewStatements");
             Assert.Empty(shown);
             Listed(Assert.Single(listings), file, parameter, rows);
+            Get<ComboBox>(f, "cReports").SelectedItem = "Class List";   // a later report of the form is still titled with the school
+            Click(f, "btnPreviewStatements");
+            Listed(listings[1], "Classes.rpt", "rTitle = Sunny School", 1);
         }
 
         frmReporting Reporting(string report)
