@@ -119,6 +119,8 @@ namespace WelleTia
             if (lTitle == "") return;
             
             GetSQL();
+            // GetSQL has shown its refusal (an empty mySQL): nothing is printed.
+            if (mySQL == "") return;
           
             CrystalViewer cv = new CrystalViewer(MainForm.jMainDir + "Receipts.rpt", rSQL, jMainDB, lTitle);
             cv.ShowDialog();

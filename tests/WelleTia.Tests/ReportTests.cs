@@ -222,6 +222,11 @@ namespace WelleTia.Tests
             Click(f, "btnUpdate");
             Assert.Equal("102", Assert.Single(g.Rows.Cast<DataGridViewRow>()).Cells[2].Value);
             Assert.Empty(shown);
+            Get<CheckBox>(f, "chkText").Checked = true;
+            answers.Enqueue("Batch");
+            Click(f, "btnPrint");
+            Assert.Equal(new[] { "Invalid text: No text to search?" }, shown);
+            Assert.Equal(2, listings.Count);
         }
 
         [Fact]
