@@ -47,17 +47,6 @@ namespace WelleTia
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (txtBackupFolder.Text != sBackupFolder)
-            {
-                if (!Gen.checkifFOLDERExists(txtBackupFolder.Text, true))
-                {
-                    MessageBox.Show("Cannot find or create the backup folder", "ERROR");
-                    return;
-                }
-                string s = DB.DBExec("Update SchoolDetails set BackupFolder = ? where ID = 1", txtBackupFolder.Text);
-                if (s != "") { MessageBox.Show(s, "DB ERROR"); return; }
-                MainForm.jBackupFolder = txtBackupFolder.Text;
-            }
             string folder = txtDataFolder.Text.Trim();
             if (folder == "") folder = sCurrentDir;
             if (!folder.EndsWith("/")) folder += "/";
@@ -72,6 +61,17 @@ namespace WelleTia
                 }
                 MainForm.jMainDir = folder;
                 MainForm.jMainDB = db;
+            }
+            if (txtBackupFolder.Text != sBackupFolder)
+            {
+                if (!Gen.checkifFOLDERExists(txtBackupFolder.Text, true))
+                {
+                    MessageBox.Show("Cannot find or create the backup folder", "ERROR");
+                    return;
+                }
+                string s = DB.DBExec("Update SchoolDetails set BackupFolder = ? where ID = 1", txtBackupFolder.Text);
+                if (s != "") { MessageBox.Show(s, "DB ERROR"); return; }
+                MainForm.jBackupFolder = txtBackupFolder.Text;
             }
             sLocal[236] = folder;
             sLocal[5] = chkBackup.Checked ? "BACKUP" : "0";

@@ -139,6 +139,7 @@ namespace WelleTia.Tests
             Assert.True(File.Exists(dir + "/backup/WelleTia_" + DateTime.Today.ToString("yyyyMMdd") + ".accdb"));
             Assert.Equal(other + "WelleTia.accdb", MainForm.jMainDB);
             Assert.Equal(dir + "/backup/", MainForm.jBackupFolder);
+            Assert.Equal(dir + "/backup/", Value("Select BackupFolder as v from SchoolDetails where ID = 1"));
             string[] dat = File.ReadAllLines(MainForm.jDAT);
             Assert.Equal("BACKUP", dat[5]);
             Assert.Equal(other, dat[236]);
