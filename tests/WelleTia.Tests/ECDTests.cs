@@ -251,16 +251,29 @@ namespace WelleTia.Tests
         }
 
         [Fact]
-        public void Lists_the_children_not_in_a_report_of_the_quarter()
+        public void Lists_the_children_not_in_a_report_of_the_quarter_and_adds_them_with_their_family()
         {
             SeedReport();
-            Exec("Insert into Children (ID, FID, CID, CName, CSName, Birthday, Class) values (6, 1, 7, 'Ben', 'Lee', '2020-05-01', 'Red')");
+            Exec("Insert into Families (ID, FName, RP1, email) values (3, 'Botha', 'Anna', 'anna@example.com')");
+            Exec("Insert into Children (ID, FID, CID, CName, CSName, Birthday, Class) values (6, 3, 7, 'Ben', 'Botha', '2020-05-01', 'Red')");
             Exec("Insert into cECD (ID, CID, RID, Remark, DOB, cName, Quarter, FID) values (21, 5, 1, '', '2021-03-01', 'ANN LEE', ?, 1)", DateTime.Today.Year + "-1");
             Open();
             ChooseReport();
             Click("btnAddChild");
             Click("btnAllNOT");
-            Assert.StartsWith("Ben Lee (", Assert.Single(Get<CheckedListBox>("lChildren").Items.Cast<object>()).ToString());
+            var l = Get<CheckedListBox>("lChildren");
+            Assert.StartsWith("Ben Botha (", Assert.Single(l.Items.Cast<object>()).ToString());
+
+            // Added from that list, the child keeps its family.
+            l.SetItemChecked(0, true);
+            Click("btnAddChildToReport");
+            Assert.Equal("3", Value("Select FID as v from cECD where CID = 6"));
+            var g = Get<DataGridView>("gChildren");
+            g.ClearSelection();
+            g.Rows[1].Selected = true;
+            Click("btnCreatePDF");
+            Assert.Equal("Anna", g[3, 1].ToolTipText);
+            Assert.Equal("anna@example.com", g[g.ColumnCount - 1, 1].ToolTipText);
         }
 
         [Fact]
