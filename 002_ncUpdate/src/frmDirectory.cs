@@ -93,6 +93,7 @@ namespace ncUpdate
 
         private void thisTimer_Tick(object sender, EventArgs e)
         {
+            thisTimer.Enabled = false;
             lblStatus.Text = "... looking on the web for a list of database files ...";
             this.getWebFiles();
             lblStatus.Text = "... reading web notes ...";
