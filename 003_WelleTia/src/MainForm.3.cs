@@ -242,10 +242,10 @@ namespace WelleTia
                 int mm = ncSystem.Gen.StrInt(sMonth);
                 int dd = ncSystem.Gen.StrInt(sDay);
                 // A zero from StrInt on any part makes the product zero, so one check catches an
-                // empty or non-numeric year, month or day. A month of 13 or a day of 31 in a short
-                // month still passes this check and reaches the DateTime constructor, which throws
-                // for them.
-                if (yy * mm * dd == 0) { MessageBox.Show("Date incorrect?" + NewLine + "Year = " + sYear + NewLine + "Month = " + sMonth + NewLine + "Day = " + sDay, "Invalid Day"); return; }
+                // empty or non-numeric year, month or day. A month outside 1 to 12 or a day beyond
+                // the month's length is also refused here, before the DateTime constructor, which
+                // would throw for them.
+                if (yy * mm * dd == 0 || yy < 1 || mm < 1 || mm > 12 || dd < 1 || dd > DateTime.DaysInMonth(yy, mm)) { MessageBox.Show("Date incorrect?" + NewLine + "Year = " + sYear + NewLine + "Month = " + sMonth + NewLine + "Day = " + sDay, "Invalid Day"); return; }
                 DateTime dtOn = new DateTime(yy, mm, dd);
 
                 // Access date literals between # are built from the chosen day as "dd MMM yyyy",
@@ -725,6 +725,7 @@ namespace WelleTia
             }
             if (okToGo)
             {
+                myTimer.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
                 frmStatus f = new frmStatus("Backup Database in progress...");
                 f.Show();

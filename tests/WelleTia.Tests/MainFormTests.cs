@@ -146,6 +146,10 @@ namespace WelleTia.Tests
             Assert.Equal(new[] { "DELETE CHILD: Sure to delete: Smith Tim" }, shown);
             Assert.Equal("0", Value("Select count(*) as v from Children where CName = 'Tim'"));
             Assert.Equal(new[] { "Smith Tom" }, Col(f, "gChildren", 2));
+            answers.Enqueue("2020-13-01");
+            views.SelectedIndex = 2;
+            Assert.Equal("Invalid Day", captions.Last());
+            views.SelectedIndex = 0;
             drive[typeof(InputBox)] = d => d.DialogResult = DialogResult.OK;   // the offered day accepted
             views.SelectedIndex = 2;
             Assert.Equal("Children born on: " + new DateTime(DateTime.Today.Year - 1, 5, 20).ToString("dd MMM yyyy"), Get<ToolStripLabel>(f, "tsChildrenHeading").Text);
