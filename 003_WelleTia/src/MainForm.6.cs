@@ -153,8 +153,8 @@ namespace WelleTia
                 else
                 {
                     // The # delimiters mark a date literal for the database. "MMM" takes its month
-                    // name from the current culture.
-                    MySQL = "Update profileslink set dstart = #" + myd.ToString("dd MMM yyyy") + "#";
+                    // name from the invariant culture.
+                    MySQL = "Update profileslink set dstart = #" + myd.ToString("dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
                     MySQL = ncSystem.DB.DBExec(MySQL);
                     if (MySQL != "")
                     {
