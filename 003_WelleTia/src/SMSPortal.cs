@@ -241,11 +241,10 @@ namespace WelleTia
 
                 String jsonString = String.Empty;
                 jsonString = JsonConvert.SerializeObject(smse);
-                // Integer division plus the <= loop gives lgroups+1 passes. For example, 250
-                // messages give lgroups 2, so the passes are 0-99, 100-199 and 200-249. Exactly
-                // 200 messages also give three passes, and the last one has an empty Messages
-                // list.
-                Int32 lgroups = smse.Count / maxs;
+                // Rounded-up division minus one plus the <= loop gives one pass per group. For
+                // example, 250 messages give lgroups 2, so the passes are 0-99, 100-199 and
+                // 200-249. Exactly 200 messages give two passes, and no messages give none.
+                Int32 lgroups = (smse.Count + maxs - 1) / maxs - 1;
 
                 if (lPB != null)
                 {
@@ -270,7 +269,6 @@ namespace WelleTia
                     SMSMessages v = new SMSMessages();
                     v.Messages = new List<SMSPortalMessage>();
                     v.Messages.AddRange(foo);
-                    if (v.Messages.Count == 0) break; // a full last group leaves nothing to send
                     v.SendOptions = new sendOptions();
                     // TestMode is the inverse of lallowsending, so passing false asks the gateway
                     // not to deliver.
@@ -306,6 +304,7 @@ namespace WelleTia
             {
                 response.cost = 0;
                 response.messages = ex.Message;
+                lmessages = lmessages + "errors: " + ex.Message;
             }
             if (lmessages.Length > 0) 
             {
