@@ -21,6 +21,7 @@ namespace WelleTia
         public string[] myParams;
         public int iParms;
         private List<cr1> reportdata;
+        private ReportDocument crReportDocument;
 
         /// <summary>
         /// Leaves ReportFileName, myParams and reportdata null and iParms 0. A caller must set
@@ -95,7 +96,7 @@ namespace WelleTia
                 // Set before anything that can throw, so a failed load is not retried on a later
                 // Load event.
                 jLoaded = true;
-                ReportDocument crReportDocument = new ReportDocument();
+                crReportDocument = new ReportDocument();
                 crReportDocument.Load(ReportFileName);
                 crViewer.SelectionFormula = "";
 
@@ -251,6 +252,12 @@ namespace WelleTia
             // The report source is detached before the viewer is disposed, and the field is
             // nulled. Any code running after FormClosing must not touch crViewer.
             crViewer.ReportSource = null;
+            if (crReportDocument != null)
+            {
+                crReportDocument.Close();
+                crReportDocument.Dispose();
+                crReportDocument = null;
+            }
             crViewer.Dispose();
             crViewer = null;
         }
