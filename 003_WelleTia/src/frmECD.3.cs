@@ -544,7 +544,7 @@ namespace WelleTia
                 {
                     if (gChildren[iR, x].Value == null || gChildren[iR, x].Value.ToString() == "") ix = 0;
                     else ix = Gen.StrInt(gChildren[iR, x].Value.ToString());
-                    if (ix<1 || ix>score) if (gChildren[iR, x].Value.ToString() != "ZZ") gChildren[iR, x].Value = "XX";
+                    if (ix<1 || ix>score) if (Convert.ToString(gChildren[iR, x].Value) != "ZZ") gChildren[iR, x].Value = "XX";
                 }
             }
             // ok to update now
