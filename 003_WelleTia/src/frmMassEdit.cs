@@ -2,6 +2,7 @@ namespace WelleTia
 {
     using System;
     using System.Data.OleDb;
+    using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
 
@@ -294,7 +295,7 @@ namespace WelleTia
                 this.gChildren[5, y].Value = "";
                 this.gChildren[6, y].Value = "";
 
-                while (j_dr.Read())
+                while (lC < 3 && j_dr.Read())
                 {
                     // The first profile goes into column 4, the next into 5, then 6, in reader
                     // order.
@@ -351,9 +352,9 @@ namespace WelleTia
             string lacc, lcad;
             string sPass = this.cCats.Text;
             string lDsc;
-            // "MMM" uses the current culture's month names. The value goes between # delimiters as
+            // "MMM" uses the invariant culture's month names. The value goes between # delimiters as
             // a date literal.
-            string lD = this.dpDueDate.Value.ToString("dd MMM yyyy");
+            string lD = this.dpDueDate.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
             int lCount = 0;
 
             for (int y = 0; y < this.gChildren.Rows.Count; y++)
@@ -543,7 +544,7 @@ namespace WelleTia
             string lacc, lcad;
             string sPass = "";
             string lDsc;
-            string lD = this.dpDueDate.Value.ToString("dd MMM yyyy");
+            string lD = this.dpDueDate.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
             string lpd, lcat;
 
             for (int y = 0; y < this.gChildren.Rows.Count; y++)

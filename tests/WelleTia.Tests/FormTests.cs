@@ -192,6 +192,9 @@ namespace WelleTia.Tests
             Assert.Equal("1:25:0:Outing (Ann):School|1:25:0:Outing (Ben):School", Items("RNo = 0"));
             Exec("Insert into ProfilesLink (PID, CID) values (1, 5), (1, 5)");
             Click("btnLoadProfiles");
+            Exec("Insert into ProfilesLink (PID, CID) values (2, 5)");
+            Click("btnLoadProfiles");
+            Assert.Equal("Lee", g[7, 0].Value);
             Call(f, "gChildren_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 0));
             Assert.Equal(new[] { "" }, statementEmails);
             selectAll();
