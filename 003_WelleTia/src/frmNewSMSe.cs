@@ -402,7 +402,7 @@ namespace WelleTia
             if (j == 8)
             {
                 int x = e.RowIndex;
-                txtMessage.Text = gS[8, x].Value.ToString();
+                if (gS[8, x].Value != null) txtMessage.Text = gS[8, x].Value.ToString();
             }
 
             // === SHOW STATEMENT
@@ -602,6 +602,7 @@ namespace WelleTia
             // Glo through all the rows
             for (int i = 0; i < gS.RowCount; i++)
             {
+                if (gS[6, i].Value == null) continue;
                 jGet = gS[6, i].Value.ToString();
                 if (jGet.IndexOf("-") == -1)
                 {

@@ -172,6 +172,7 @@ namespace WelleTia.Tests
             f.Show();
             Wait(f);
             Assert.Equal(4, Get<DataGridView>(f, "gS").RowCount);
+            Get<ToolStripButton>(f, "btnSelectArrears").PerformClick();
             Get<ToolStripButton>(f, "btnMessages").PerformClick();
             Get<TextBox>(f, "txtMessage").Text = "Hi *name*";
             Get<ToolStripButton>(f, "Save2").PerformClick();
