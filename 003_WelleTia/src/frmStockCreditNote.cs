@@ -268,7 +268,7 @@ namespace WelleTia
                 int lCID = ncSystem.DB.getLastID("CN") + 1;
                 // The date is written as a #dd MMM yyyy# literal, and lblFID is the value loaded
                 // by updateOrder.
-                MySQL = "Insert into CN (ID,cnDate, OID, FID, cnReason) Values(" + lCID.ToString() + ", #" + lDate + "#, " + SqlInt(txtOID.Text) + ", " + lblFID.Text + ", '" + SqlText(lReason) + "')";
+                MySQL = "Insert into CN (ID,cnDate, OID, FID, cnReason) Values(" + lCID.ToString() + ", #" + lDate + "#, " + SqlInt(lblOID.Text) + ", " + lblFID.Text + ", '" + SqlText(lReason) + "')";
                 MySQL = ncSystem.DB.DBExec(MySQL);
                 if (MySQL != "")
                 {

@@ -127,6 +127,8 @@ namespace WelleTia.Tests
                 DataGridView g = Get<DataGridView>(c, "gItems");
                 g[5, 0].Value = "1";
                 Get<TextBox>(c, "txtReason").Text = "Too small";
+                Get<TextBox>(c, "txtOID").Text = "9";
+                Call(c, "txtOID_KeyPress", c, new KeyPressEventArgs((char)13));
                 Click(c, "btnSubmit");
             };
             Click(f, "btnCreditNote");
