@@ -38,6 +38,7 @@ namespace WelleTia
         private void CrystalViewer_Load(object sender, EventArgs e)
         {
             ReportDocument rpt = new ReportDocument();
+            FormClosed += (s, a) => { rpt.Close(); rpt.Dispose(); };
             try
             {
                 rpt.Load(sReport);
