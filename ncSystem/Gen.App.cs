@@ -61,10 +61,10 @@ namespace ncSystem
         }
 
         // A database date's text written in the given format; "" when there is no date.
-        public static string GetDateStr(string dateText, string outFormat)
+        public static string GetDateStr(string dateText, string outFormat, IFormatProvider provider = null)
         {
             DateTime d = GetDateDT(dateText, null);
-            return d == DateTime.MinValue ? "" : d.ToString(outFormat);
+            return d == DateTime.MinValue ? "" : d.ToString(outFormat, provider);
         }
 
         // The age in years, one decimal ("4.7"), between two dates given in either order; "" when

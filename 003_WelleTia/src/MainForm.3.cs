@@ -251,7 +251,7 @@ namespace WelleTia
                 // Access date literals between # are built from the chosen day as "dd MMM yyyy",
                 // so 2010-05-20 becomes #20 May 2010#. The Crystal formula on the next line gets
                 // the raw year, month and day text instead.
-                MySQL = "Select * from children inner join Families on Children.FID = Families.ID where (Children.Birthday = #" + dtOn.ToString("dd MMM yyyy") + "#) and (not fAdmin) order by CName";
+                MySQL = "Select * from children inner join Families on Children.FID = Families.ID where (Children.Birthday = #" + dtOn.ToString("dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#) and (not fAdmin) order by CName";
                 cSQL = "({Children.Birthday} = DateTime (" + sYear + ", " + sMonth + ", " + sDay + ")) AND (NOT {Families.fAdmin})";
                 sCLT = "Children born on: " + dtOn.ToString("dd MMM yyyy");
                 tsChildrenHeading.Text = sCLT;
@@ -679,7 +679,7 @@ namespace WelleTia
                 DateTime dt = DateTime.Today;
                 // Only reminders whose target day is strictly before today are listed. Reminders
                 // due today are not shown until tomorrow.
-                string rSQL = "Select * from reminders where not completed and dTarget < #" + dt.ToString("dd MMM yyyy") + "# order by dtarget asc";
+                string rSQL = "Select * from reminders where not completed and dTarget < #" + dt.ToString("dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# order by dtarget asc";
                 // A single shared reader, j_dr, serves every query on this form. It has to be
                 // closed before it is reused, or the next DBView would open a second reader over
                 // the old one.

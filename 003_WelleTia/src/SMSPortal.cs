@@ -107,7 +107,7 @@ namespace WelleTia
                 
                 // The date is wrapped in # delimiters and formatted as dd MMM yyyy HH:mm:ss.
                 // Changing either the delimiters or the format changes how the database parses it.
-                String lm = "INSERT INTO sms_logs(lid, cell, rname, sdate, message) VALUES(" + lidNumber.ToString() + ", '" + lcell + "', '" + lname + "', #" + ldt.ToString("dd MMM yyyy HH:mm:ss") + "#, '" + lmessage + "')";
+                String lm = "INSERT INTO sms_logs(lid, cell, rname, sdate, message) VALUES(" + lidNumber.ToString() + ", '" + lcell + "', '" + lname + "', #" + ldt.ToString("dd MMM yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, '" + lmessage + "')";
 
                 lm = ncSystem.DB.DBExec(lm);
 

@@ -224,7 +224,7 @@ namespace WelleTia
                Row++;
                lblCreateReportStatus.Text = "Creating report record " + Row;
                fname = dr["cName"].ToString().ToUpper()+" "+dr["cSName"].ToString().ToUpper();
-               mySQL = "INSERT INTO cECD (CID,RID,Remark,DOB,cName, Quarter, FID) Values(" + dr["Children.ID"].ToString() + ", "+rID+", '', #" + Gen.GetDateStr(dr["Birthday"].ToString(), "dd MMM yyyy") + "#, '"+sqlText(fname)+"', '"+thisQtr+"', "+dr["FID"].ToString()+")";
+               mySQL = "INSERT INTO cECD (CID,RID,Remark,DOB,cName, Quarter, FID) Values(" + dr["Children.ID"].ToString() + ", "+rID+", '', #" + Gen.GetDateStr(dr["Birthday"].ToString(), "dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#, '"+sqlText(fname)+"', '"+thisQtr+"', "+dr["FID"].ToString()+")";
                mySQL = DB.DBExec(mySQL);
                if (mySQL == "") { okc++; lCRE.Items.Add(okc.ToString() + ". " + fname); }
                else { bad++; lCRE.Items.Add("*** Error for: " + fname); };
@@ -400,7 +400,7 @@ namespace WelleTia
             {
                 age = Gen.CalcAge(DateTime.Today.ToString(), dr["Birthday"].ToString(), MainForm.sDateFormat);
                 fid = Gen.StrInt(dr["FID"].ToString());                
-                dob = Gen.GetDateStr(dr["Birthday"].ToString(), "dd MMM yyyy");
+                dob = Gen.GetDateStr(dr["Birthday"].ToString(), "dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 lChildren.Items.Add(new itemData(dr["cName"].ToString() + " " + dr["cSName"].ToString() + " (" + age + ")", Gen.StrInt(dr["Children.ID"].ToString()), dob,"True", fid));
             }
         }

@@ -27,7 +27,7 @@ namespace WelleTia
             {
                 string sDate;
                 string sAge = Gen.CalcAge(dr["Birthday"].ToString(), DateTime.Today.ToString(), MainForm.sDateFormat);
-                sDate = Gen.GetDateStr(dr["Birthday"].ToString(), "dd MMM yyyy");
+                sDate = Gen.GetDateStr(dr["Birthday"].ToString(), "dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 lChildren.Items.Add(new itemData(dr["cName"].ToString() + " " + dr["cSName"].ToString() + " (" + sAge + ")", Gen.StrInt(dr["Children.ID"].ToString()), sDate, "True", Gen.StrInt(dr["Children.FID"].ToString())));
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -84,8 +85,8 @@ namespace WelleTia
 
             lMonthly.Items.Add("2. Select all the valid families to do a statement for on: " + dpMonthly.Value.ToString("dd MMM yyyy") + " ...");
             // Dates go into the SQL as #dd MMM yyyy# literals, for example #01 Apr 2024#. The
-            // month abbreviation comes from the current culture.
-            string ds = dpMonthly.Value.ToString("dd MMM yyyy");
+            // month abbreviation comes from the invariant culture.
+            string ds = dpMonthly.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
             mySQL = "SELECT Families.fAdmin, Families.fName, Children.ID, Children.FID, Children.CName, Children.CSName, Profiles.PDesc, Profiles.Tariff, Profiles.Cat FROM Families INNER JOIN (Profiles INNER JOIN (Children INNER JOIN ProfilesLink ON Children.ID = ProfilesLink.CID) ON Profiles.ID = ProfilesLink.PID) ON (Families.ID = Children.FID) AND (Families.ID = Children.FID) where not fAdmin and dStart <= #" + ds + "# Order by Children.Birthday desc";
             // This query replaces the one above. Each ProfilesLink row gives one charge, so a
             // child with two linked profiles is charged twice, both to the family account (FID).
@@ -204,7 +205,7 @@ namespace WelleTia
             if (j_dr != null) j_dr.Close();
             j_dr = ncSystem.DB.DBView(mySQL);
 
-            string ds = dpAdHoc.Value.ToString("dd MMM yyyy");
+            string ds = dpAdHoc.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
             lblMonthly.Text = "Starting to do the ad-hoc run ...";
             lAdHoc.Items.Clear();
             try
@@ -260,7 +261,7 @@ namespace WelleTia
         private void btnPreviewMonthlyStatements_Click(object sender, EventArgs e)
         {
             int c = 0;
-            string ds = dpMonthly.Value.ToString("dd MMM yyyy");
+            string ds = dpMonthly.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
             mySQL = "SELECT Families.fAdmin, Families.fName, Children.ID, Children.FID, Children.CName, Children.CSName, Profiles.PDesc, Profiles.Tariff FROM Families INNER JOIN (Profiles INNER JOIN (Children INNER JOIN ProfilesLink ON Children.ID = ProfilesLink.CID) ON Profiles.ID = ProfilesLink.PID) ON (Families.ID = Children.FID)) where not fAdmin and dStart <= #" + ds + "# Order by fName, Children.ID";
             mySQL = "SELECT Families.fAdmin, Families.fName, Children.ID, Children.FID, Children.CName, Children.CSName, Profiles.PDesc, Profiles.Tariff FROM Families INNER JOIN (Profiles INNER JOIN (Children INNER JOIN ProfilesLink ON Children.ID = ProfilesLink.CID) ON Profiles.ID = ProfilesLink.PID) ON (Families.ID = Children.FID)) where not fAdmin Order by fName, Children.ID";
             // Only this last query runs. Its columns, joins and filter match the real run's query,
@@ -412,7 +413,7 @@ namespace WelleTia
                 return;
             }
 
-            string ds = dpAdHoc.Value.ToString("dd MMM yyyy");
+            string ds = dpAdHoc.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
             lblMonthly.Text = "Starting to do the note run ...";
             lAdHoc.Items.Clear();
             try
@@ -523,7 +524,7 @@ namespace WelleTia
                     a1 = a1.Replace("\u00A0", "");
                     a1 = a1.Replace(",", "");
                     mySQL = "INSERT into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values("
-                         + gFamilies[0, i].Value.ToString() + ", #" + dpRollOver.Value.ToString("dd MMM yyyy") + "#, "
+                         + gFamilies[0, i].Value.ToString() + ", #" + dpRollOver.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "#, "
                          + a1 + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(cCat.Text) + ": " + ncSystem.Gen.jRepIC(s) + "', False, '" + ncSystem.Gen.jRepIC(cCat.Text) + "')";
                     mySQL = ncSystem.DB.DBExec(mySQL);
                     if (mySQL == "")
@@ -552,7 +553,7 @@ namespace WelleTia
                 if (newA == decimal.Zero)
                 {
                     mySQL = "INSERT into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values("
-                             + gFamilies[0, i].Value.ToString() + ", #" + dpRollOver.Value.ToString("dd MMM yyyy") + "#, 0, 'Due', 0, '" + ncSystem.Gen.jRepIC(s) + "', False, '" + ncSystem.Gen.jRepIC(cCat.Text) + "')";
+                             + gFamilies[0, i].Value.ToString() + ", #" + dpRollOver.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "#, 0, 'Due', 0, '" + ncSystem.Gen.jRepIC(s) + "', False, '" + ncSystem.Gen.jRepIC(cCat.Text) + "')";
                     mySQL = ncSystem.DB.DBExec(mySQL);
                     if (mySQL == "")
                         gFamilies[3, i].Value = "Success";
@@ -572,7 +573,7 @@ namespace WelleTia
                     if (newA != decimal.Zero)
                     {
                         mySQL = "INSERT into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values("
-                             + gFamilies[0, i].Value.ToString() + ", #" + dpRollOver.Value.ToString("dd MMM yyyy") + "#, "
+                             + gFamilies[0, i].Value.ToString() + ", #" + dpRollOver.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "#, "
                              + newA.ToString() + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(gFamilies.Columns[j].Name) + ": " + ncSystem.Gen.jRepIC(s) + "', False, '" + ncSystem.Gen.jRepIC(gFamilies.Columns[j].Name) + "')";
                         mySQL = ncSystem.DB.DBExec(mySQL);
 

@@ -72,7 +72,7 @@ namespace WelleTia
             else if (radPrnPeriod.Checked) 
             {
                 // Both ends are inclusive in the SQL date filter.
-                mySQL += " and pdate >= #" + dpPrintPeriodStart.Value.ToString("dd MMM yyyy") + "# and pdate <= #" + dpPrintPeriodEnd.Value.ToString("dd MMM yyyy") + "#";
+                mySQL += " and pdate >= #" + dpPrintPeriodStart.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "# and pdate <= #" + dpPrintPeriodEnd.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "#";
                 rSQL += " and {PItems.PDate} in DateTime (" + dpPrintPeriodStart.Value.Year.ToString() + ", " + dpPrintPeriodStart.Value.Month.ToString() + ", " + dpPrintPeriodStart.Value.Day.ToString() + ", 00, 00, 00)"
                               + " to DateTime (" + dpPrintPeriodEnd.Value.Year.ToString() + ", " + dpPrintPeriodEnd.Value.Month.ToString() + ", " + dpPrintPeriodEnd.Value.Day.ToString() + ", 00, 00, 00)";
             }
@@ -346,7 +346,7 @@ namespace WelleTia
                 if (MessageBox.Show("New date correct: " + lDate.ToString("dd MMM yyyy") + " ?", "CORRECT?",
                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-                lVal = lDate.ToString("dd MMM yyyy");
+                lVal = lDate.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
 
                 mySQL = "Update PITEMS set " + lT + " = #" + lVal + "# where ID = " + lRID;
             }

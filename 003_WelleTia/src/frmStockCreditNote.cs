@@ -263,7 +263,7 @@ namespace WelleTia
             else
             {
                 // write credit note
-                string lDate = dpDate.Value.ToString("dd MMM yyyy");
+                string lDate = dpDate.Value.ToString("dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 // The new ID is one above the last ID in CN.
                 int lCID = ncSystem.DB.getLastID("CN") + 1;
                 // The date is written as a #dd MMM yyyy# literal, and lblFID is the value loaded

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -22,8 +23,8 @@ namespace WelleTia
                 MySQL = "delete * from " + UserTable;
                 MySQL = ncSystem.DB.DBExec(MySQL);
                 DateTime current = DateTime.Today;
-                addNewUser("admin", ncSystem.Gen.Text2Encrypt(level3pwd), 3, current.ToString("dd MMM yyyy"));
-                addNewUser("galvolio", ncSystem.Gen.Text2Encrypt(MainForm.nPassword), 4, current.ToString("dd MMM yyyy"));
+                addNewUser("admin", ncSystem.Gen.Text2Encrypt(level3pwd), 3, current.ToString("dd MMM yyyy", CultureInfo.InvariantCulture));
+                addNewUser("galvolio", ncSystem.Gen.Text2Encrypt(MainForm.nPassword), 4, current.ToString("dd MMM yyyy", CultureInfo.InvariantCulture));
                 txtUsername.Text = "admin";
                 txtPassword.Focus();
                 lblFirstTime.Visible = true;
@@ -257,7 +258,7 @@ namespace WelleTia
             DateTime current = DateTime.Today;
             MySQL = "INSERT INTO " + UserTable + " (username, passwords, levels, lastchange, useractive) Values('"
                 + userresult.ToLower().Replace("'", "''") + "', '" + ncSystem.Gen.Text2Encrypt(pwdresult).Replace("'", "''") + "', " + level.ToString() + ", #"
-                + current.ToString("dd MMM yyyy") + "#, true)";
+                + current.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "#, true)";
             MySQL = ncSystem.DB.DBExec(MySQL);
             if (MySQL == "")
             {
@@ -341,7 +342,7 @@ namespace WelleTia
                 result = ncSystem.Gen.Text2Encrypt(result);
                 DateTime current = DateTime.Today;
                 MySQL = "Update " + UserTable + " set passwords = '" + result.Replace("'", "''") + "', lastchange = #" +
-                    current.ToString("dd MMM yyyy") + "# where ID = " + uid;
+                    current.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "# where ID = " + uid;
                 MySQL = ncSystem.DB.DBExec(MySQL);
                 if (MySQL == "")
                 {
@@ -383,8 +384,8 @@ namespace WelleTia
             int count = -1;
             ncSystem.Gen.ClearGrid(gLogs);
             MySQL =
-            "Select * from userlogs where logdate >= #" + dpFrom.Value.ToString("dd MMM yyyy") + "# and logdate < #" +
-             dpTo.Value.AddDays(1).ToString("dd MMM yyyy") + "#";
+            "Select * from userlogs where logdate >= #" + dpFrom.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "# and logdate < #" +
+             dpTo.Value.AddDays(1).ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "#";
             if (chkUsers.Checked)
             {
                 if (cUsers.SelectedIndex == -1)
