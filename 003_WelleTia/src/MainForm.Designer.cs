@@ -43,7 +43,7 @@ namespace WelleTia
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        // The controls that InitializeComponent (MainForm.7.cs) creates.
+        // The controls that InitializeComponent (MainForm.InitializeComponent.cs) creates.
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel SL1;
         private System.Windows.Forms.ToolStripStatusLabel SL2;

@@ -52,13 +52,13 @@ namespace ncSystem.Tests
             Assert.Equal("1 3 True", r["ID"] + " " + r["levels"] + " " + r["useractive"]);
             Assert.Equal(new DateTime(2026, 12, 13), r["lastchange"]);
             Assert.True(DB.DBTableOK("APPUSERS"));
-            // MainForm.5.cs:98, :105: a part number is unique without regard to case
+            // MainForm.FamiliesGridAndModules.cs:98, :105: a part number is unique without regard to case
             Exec("CREATE TABLE STOCK ([ID] AUTOINCREMENT NOT NULL PRIMARY KEY, [sDesc]  VARCHAR (40), [Stock]  INTEGER,[sMin] INTEGER, [Cost] CURRENCY, " +
                 "[Retail]  CURRENCY, [sCat] VARCHAR (20), [sBin] VARCHAR (20), lSupplier VARCHAR (30), [PNUM] VARCHAR (20), [sNotes] VARCHAR (255), [Markup] SINGLE)");
             Exec("CREATE UNIQUE INDEX idx_partnumber ON stock (pnum)");
             Exec("Insert into stock (PNUM) Values('ab1')");
             Assert.NotEqual("", DB.DBExec("Insert into stock (PNUM) Values('AB1')"));
-            // MainForm.6.cs:146-161 on a ProfilesLink made before dStart
+            // MainForm.DataUpgrades.cs:146-161 on a ProfilesLink made before dStart
             Exec("Drop table ProfilesLink");
             Exec("CREATE TABLE ProfilesLink ([ID] AUTOINCREMENT NOT NULL PRIMARY KEY, [PID] INTEGER, [CID] INTEGER, [Cat] TEXT(50))");
             Exec("Insert into ProfilesLink (Cat, CID, PID) Values('Fees', 1, 1)");
@@ -75,7 +75,7 @@ namespace ncSystem.Tests
             NewDb();
             Exec("Insert into Families (FName) Values('Smith')");
             Exec("Insert into Children (FID, CName, Birthday) Values(1, 'Ann', #20 May 2010#)");
-            // MainForm.3.cs:263; frmMonthly.cs:106; frmReceipts.cs:63; frmReporting.cs:118
+            // MainForm.EventHandlers.cs:263; frmMonthly.cs:106; frmReceipts.cs:63; frmReporting.cs:118
             Assert.Equal("Ann", Col("Select * from children inner join Families on Children.FID = Families.ID where (Children.Birthday = #20 May 2010#) and (not fAdmin) order by CName", "CName"));
             Exec("INSERT into PITEMS (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values(1, #05 Mar 2026#, 350.50, 'Due', -1, 'Fees (Ann)', False, 'Fees')");
             Exec("INSERT into PItems (FID, pDate, Amount, Method, RNo, Comment, Paid, Cat) Values (1, #31 Mar 2026#, -100.00, 'CN', 7, 'x', False, 'Fees')");
@@ -85,7 +85,7 @@ namespace ncSystem.Tests
             // SMSPortal.cs:109 (with the time)
             Exec("INSERT INTO sms_logs(lid, cell, rname, sdate, message) VALUES(1, '082', 'Smith', #13 Dec 2026 14:05:09#, 'Hi')");
             Assert.Equal(new DateTime(2026, 12, 13, 14, 5, 9).ToString(), Col("Select * from SMS_Logs", "sdate"));
-            // A date given as a parameter meets a date literal (MainForm.3.cs:691)
+            // A date given as a parameter meets a date literal (MainForm.EventHandlers.cs:691)
             Assert.Equal("", DB.DBExec("Insert into Reminders (Reminder, dTarget) Values(?, ?)", "Pay", new DateTime(2026, 1, 2)));
             Assert.Equal("Pay", Col("Select * from reminders where not completed and dTarget < #03 Jan 2026# order by dtarget asc", "Reminder"));
         }
@@ -98,7 +98,7 @@ namespace ncSystem.Tests
             Exec("Insert into Families (FName, RP1_Email, RP1_ID) Values('B', '', '0811305000080')");
             Exec("Insert into Children (FID, CName, Class) Values(1, 'Ann', 'Grade 1')");
             Exec("Insert into Children (FID, CName, Class) Values(2, 'Ben', 'Left 2025')");
-            // frmPrinter.cs:228, MainForm.4.cs:502, frmMonthly.cs:138
+            // frmPrinter.cs:228, MainForm.ToolsMenu.cs:502, frmMonthly.cs:138
             Assert.Equal("B", Col("Select * from families where not fadmin and len(rp1_email) < 5 order by fname", "fname"));
             Assert.Equal("A", Col("select ID, RP1, RP1_ID, FName from families where (((mid(rp1_id, 3, 4) >= '0501') and (mid(rp1_id, 3, 4) <= '0531')))", "FName"));
             Assert.Equal("Ann", Col("SELECT * FROM Families inner join (Children left join Profileslink on Profileslink.CID = Children.ID) on Families.ID = Children.FID " +
@@ -110,7 +110,7 @@ namespace ncSystem.Tests
         {
             NewDb();
             foreach (string c in new[] { "fees", "Books", "aftercare" }) Exec("Insert into Categories (Cat) Values('" + c + "')");
-            // frmCategories.cs:15, :72, :117; MainForm.3.cs:639; frmMonthly.cs:500
+            // frmCategories.cs:15, :72, :117; MainForm.EventHandlers.cs:639; frmMonthly.cs:500
             Assert.Equal("aftercare,Books,fees", Col("Select * from Categories order by Cat", "CAT"));
             Exec("Delete * from Categories where ID = 2");
             Exec("Update Categories set Cat = 'School fees' where Cat = 'FEES'");
@@ -130,12 +130,12 @@ namespace ncSystem.Tests
             Exec("Insert into Children (FID, CName) Values(2, 'Ann')");
             Exec("Insert into Profiles (pDesc, Tariff, Cat) Values('Full day', 350.50, 'Fees')");
             Exec("Insert into ProfilesLink (Cat, CID, PID) Values('Fees', 1, 1)");
-            // MainForm.2.cs:87: a column both tables have goes by Table.Column
+            // MainForm.Actions.cs:87: a column both tables have goes by Table.Column
             OleDbDataReader r = DB.DBView("Select * from children inner join families on families.id = children.fid where fid = 2 order by birthday");
             Assert.True(r.Read());
             Assert.Equal("1 2 Ann Smith False", r["Children.ID"] + " " + r["FAMILIES.id"] + " " + r["cname"] + " " + r["FName"] + " " + r["fAdmin"]);
             Assert.Equal(DBNull.Value, r["Birthday"]);
-            // frmMonthly.cs:268 (parenthesised joins), MainForm.2.cs:114 (a sum over no rows)
+            // frmMonthly.cs:268 (parenthesised joins), MainForm.Actions.cs:114 (a sum over no rows)
             r = DB.DBView("SELECT Families.fAdmin, Families.fName, Children.ID, Children.FID, Children.CName, Children.CSName, Profiles.PDesc, Profiles.Tariff, Profiles.Cat " +
                 "FROM Families INNER JOIN(Profiles INNER JOIN(Children INNER JOIN ProfilesLink ON Children.ID = ProfilesLink.CID) ON Profiles.ID = ProfilesLink.PID) " +
                 "ON (Families.ID = Children.FID) AND (Families.ID = Children.FID) where not fAdmin Order by fname");
@@ -155,7 +155,7 @@ namespace ncSystem.Tests
             Assert.Equal(0, DB.getLastID("Attachments"));
             Exec("Insert into Attachments (ID, FID, aPath, aTitle) Values (5, 1, 's.pdf', 'Statement 1')");
             Assert.Equal(5, DB.getLastID("Attachments"));
-            // MainForm.4.cs:286-312: rows deleted while the reader over them is open
+            // MainForm.ToolsMenu.cs:286-312: rows deleted while the reader over them is open
             Exec("INSERT INTO sms_logs(lid, cell) VALUES(0, '1')");
             Exec("INSERT INTO sms_logs(lid, cell) VALUES(0, '2')");
             OleDbDataReader r = DB.DBView("Select ID, LID, Cell from SMS_Logs");
@@ -176,7 +176,7 @@ namespace ncSystem.Tests
             // frmBulkEmail.cs:546 hands the body with its inverted commas doubled
             Assert.True(DB.addEmailLog("7", "a@b.co", "Statement", "It''s due", "s.pdf"));
             Assert.Equal("7 It's due", Col("Select * from EMAIL_Logs", "LID") + " " + Col("Select * from EMAIL_Logs", "eBody"));
-            // MainForm.3.cs:741
+            // MainForm.EventHandlers.cs:741
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(db), "backup")).FullName;
             Assert.Equal("", DB.DB_Backup(db, folder, "welleTia"));
             Assert.NotEqual("", DB.DB_Backup(db, Path.Combine(folder, "missing"), "welleTia"));
