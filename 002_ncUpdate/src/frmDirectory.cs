@@ -29,13 +29,13 @@ namespace ncUpdate
         private System.Windows.Forms.TextBox txtNotes;
         private System.ComponentModel.IContainer components = null;
 
-        public frmDirectory(string ltempFolder, string lPwd, string lTargetFolder,
+        public frmDirectory(string ltempFolder, string lCompany, string lTargetFolder,
             string lApp, string lUser)
         {
             InitializeComponent();
             sAppName = lApp;
             stempFolder = ltempFolder;
-            sCompany = lPwd;
+            sCompany = lCompany;
             sTargetFolder = lTargetFolder;
             sUsername = lUser;
             txtFTPFolder.Text = this.sCompany.ToLower() + "/";
@@ -57,26 +57,26 @@ namespace ncUpdate
             StreamReader reader = new StreamReader(responseStream);
             names = reader.ReadToEnd();
 
-            string[] nxaa = Regex.Split(names, "\r\n");
-            List<string> eet = new List<string>();
-            int eetm;
-            eetm = 0;
-            for (int q = 0; q < nxaa.Length; q++)
+            string[] listingLines = Regex.Split(names, "\r\n");
+            List<string> dbFiles = new List<string>();
+            int dbFileCount;
+            dbFileCount = 0;
+            for (int q = 0; q < listingLines.Length; q++)
             {
-                if (nxaa[q].Length > 5)
+                if (listingLines[q].Length > 5)
                 {
-                    if (nxaa[q].IndexOf("txt") == -1)
+                    if (listingLines[q].IndexOf("txt") == -1)
                     {
-                        eetm = eetm + 1;
-                        eet.Add(nxaa[q]);
+                        dbFileCount = dbFileCount + 1;
+                        dbFiles.Add(listingLines[q]);
                     }
                 }
             }
-            eet.Sort();
-            eet.Reverse();
-            for (int q = 0; q < eetm; q++)
+            dbFiles.Sort();
+            dbFiles.Reverse();
+            for (int q = 0; q < dbFileCount; q++)
             {
-                lFiles.Items.Add(eet[q]);
+                lFiles.Items.Add(dbFiles[q]);
             }
 
             if (lFiles.Items.Count > 0) lFiles.SelectedIndex = 0;
@@ -193,8 +193,7 @@ namespace ncUpdate
                 using (FileStream fs = File.OpenRead(targetFile))
                 using (StreamReader sr = new StreamReader(fs))
                 {
-                    string jsonStr = sr.ReadToEnd();
-                    tb.Text = jsonStr;
+                    tb.Text = sr.ReadToEnd();
                 }
             }
 
