@@ -205,7 +205,7 @@ namespace ncUpdate
                             foreach (FileInfo f in fls)
                             {
                                 lTemp = f.Name;//without any directorypaths
-                                lTarget = lTarget = targetFolder + lTemp;
+                                lTarget = targetFolder + lTemp;
                                 lTemp = lTempFolder + lTemp;//full path
                                 File.Copy(lTemp, lTarget, true);
                             }
