@@ -199,7 +199,7 @@ namespace WelleTia
         private void btnRemoveProfiles_Click(object sender, EventArgs e)
         {
             if (this.lProfiles.SelectedIndex == -1) return;
-            int ocontinue = 0;
+            int lCount = 0;
             int pid = ((ncSystem.itemData)this.lProfiles.SelectedItem)._itemData;
             string lid;
 
@@ -226,18 +226,18 @@ namespace WelleTia
                             continue;
                         }
 
-                        ocontinue++;
+                        lCount++;
                     }
                 }
             }
 
-            MessageBox.Show("Success with: " + ocontinue + " children", "Finish");
+            MessageBox.Show("Success with: " + lCount + " children", "Finish");
         }
 
         private void btnLinkProfile_Click(object sender, EventArgs e)
         {
             if (this.lProfiles.SelectedIndex == -1) return;
-            int ocontinue = 0;
+            int lCount = 0;
             int pid = ((ncSystem.itemData)this.lProfiles.SelectedItem)._itemData;
             string cat = ((ncSystem.itemData)this.lProfiles.SelectedItem)._itemString;
             string lid;
@@ -264,12 +264,12 @@ namespace WelleTia
                             continue;
                         }
 
-                        ocontinue++;
+                        lCount++;
                     }
                 }
             }
 
-            MessageBox.Show("Success with: " + ocontinue + " children", "Finish");
+            MessageBox.Show("Success with: " + lCount + " children", "Finish");
         }
 
         private void btnLoadProfiles_Click(object sender, EventArgs e)
@@ -349,8 +349,8 @@ namespace WelleTia
                     MessageBoxButtons.YesNo, 
                     MessageBoxIcon.Question);
             if (dr == DialogResult.No) return;
-            string lacc, lcad;
-            string sPass = this.cCats.Text;
+            string lacc, lChildName;
+            string sCat = this.cCats.Text;
             string lDsc;
             // "MMM" uses the invariant culture's month names. The value goes between # delimiters as
             // a date literal.
@@ -362,13 +362,13 @@ namespace WelleTia
                 if (this.gChildren.Rows[y].Selected)
                 {
                     lacc = this.gChildren[1, y].Value as string;
-                    lcad = this.gChildren[9, y].Value as string;
+                    lChildName = this.gChildren[9, y].Value as string;
                     // The child's first name from column 9 is appended to the description.
-                    lDsc = this.txtDesc.Text + " (" + lcad + ")";
+                    lDsc = this.txtDesc.Text + " (" + lChildName + ")";
 
                     // RNo is 0 for ad-hoc items and -1 for statement-run items.
                     this.mySQL = "INSERT INTO PITEMS (FID, pDate, Amount, Method, RNo, Comment, Paid, Cat) Values(" + lacc + ", #" + lD + "#, " +
-                                 lAmt + ", 'Due', 0, '" + lDsc.Replace("'", "''") + "', FALSE, '" + sPass.Replace("'", "''") + "')";
+                                 lAmt + ", 'Due', 0, '" + lDsc.Replace("'", "''") + "', FALSE, '" + sCat.Replace("'", "''") + "')";
                     this.mySQL = DB.DBExec(this.mySQL);
 
                     if (this.mySQL != "")
@@ -378,7 +378,7 @@ namespace WelleTia
                     }
 
                     // The log entry is written only after the insert succeeds.
-                    DB.addUserLog(lacc, MainForm.xUser, "Ad-hoc", "0", lAmt, "", "Ad-hoc=" + lDsc + ", Cat=" + sPass);
+                    DB.addUserLog(lacc, MainForm.xUser, "Ad-hoc", "0", lAmt, "", "Ad-hoc=" + lDsc + ", Cat=" + sCat);
                     lCount++;
                 }
             }
@@ -397,8 +397,8 @@ namespace WelleTia
         {
             DialogResult dr = MessageBox.Show("Sure to remove all profiles from selected children?", "REMOVE ALL", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.No) return;
-            int ocontinue = 0;
-            int optyped = this.gChildren.SelectedRows.Count;
+            int lCount = 0;
+            int lSelected = this.gChildren.SelectedRows.Count;
             string lid;
 
             for (int lC = 0; lC < this.gChildren.Rows.Count; lC++)
@@ -413,12 +413,12 @@ namespace WelleTia
                     // selected count.
                     if (this.mySQL == "")
                     {
-                        ocontinue++;
+                        lCount++;
                     }
                 }
             }
 
-            MessageBox.Show("Success with: " + ocontinue + " from " + optyped + " children", "Finish");
+            MessageBox.Show("Success with: " + lCount + " from " + lSelected + " children", "Finish");
         }
 
         private void cClasses_SelectedIndexChanged(object sender, EventArgs e)
@@ -541,17 +541,17 @@ namespace WelleTia
             if (dr == DialogResult.No) return;
             float lT;
             int lCount = 0;
-            string lacc, lcad;
-            string sPass = "";
+            string lacc, lChildID;
+            string sCat = "";
             string lDsc;
             string lD = this.dpDueDate.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
-            string lpd, lcat;
+            string lpd, lProfileDesc;
 
             for (int y = 0; y < this.gChildren.Rows.Count; y++)
             {
                 if (this.gChildren.Rows[y].Selected)
                 {
-                    lcad = this.gChildren[0, y].Value as string;
+                    lChildID = this.gChildren[0, y].Value as string;
                     lacc = this.gChildren[1, y].Value as string;
                     lDsc = this.gChildren[9, y].Value as string;
                     lpd = this.gChildren[7, y].Value as string;
@@ -560,7 +560,7 @@ namespace WelleTia
                     // child without linked profiles also gets none.
                     this.mySQL = "SELECT Children.ID, Profiles.PDesc, Profiles.Tariff, Profiles.Cat FROM Families INNER JOIN " +
                                  "(Profiles INNER JOIN (Children INNER JOIN ProfilesLink ON Children.ID = ProfilesLink.CID) " +
-                                 "ON Profiles.ID = ProfilesLink.PID) ON (Families.ID = Children.FID) where Children.ID = " + lcad;
+                                 "ON Profiles.ID = ProfilesLink.PID) ON (Families.ID = Children.FID) where Children.ID = " + lChildID;
                     if (j_dr != null) j_dr.Close();
                     j_dr = DB.DBView(this.mySQL);
                     
@@ -568,11 +568,11 @@ namespace WelleTia
                     while (j_dr.Read())
                     {
                         lT = Gen.StrFloat(j_dr["Tariff"].ToString());
-                        lcat = j_dr["pDesc"].ToString();
-                        sPass = j_dr["Cat"].ToString();
+                        lProfileDesc = j_dr["pDesc"].ToString();
+                        sCat = j_dr["Cat"].ToString();
 
                         this.mySQL = "INSERT into PITEMS (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values(" + lacc + ", #" + lD + "#, " + lT.ToString("0.00") +
-                                     ", 'Due', -1, '" + (lcat + " (" + lDsc + ")").Replace("'", "''") + "', False, '" + sPass.Replace("'", "''") + "')";
+                                     ", 'Due', -1, '" + (lProfileDesc + " (" + lDsc + ")").Replace("'", "''") + "', False, '" + sCat.Replace("'", "''") + "')";
                         this.mySQL = DB.DBExec(this.mySQL);
                         if (this.mySQL != "")
                         {
@@ -583,7 +583,7 @@ namespace WelleTia
                             // This counts inserted items, not children. One child with three
                             // profiles adds three.
                             lCount++;
-                            DB.addUserLog(lacc, MainForm.xUser, "S-run", "0", lT.ToString("0.00"), "", "S-run=" + lcat + " (" + lDsc + "), Cat=" + sPass);
+                            DB.addUserLog(lacc, MainForm.xUser, "S-run", "0", lT.ToString("0.00"), "", "S-run=" + lProfileDesc + " (" + lDsc + "), Cat=" + sCat);
                         }
                     }
                 }
