@@ -70,12 +70,12 @@ namespace WelleTia
             int X;
             string jS;
 
-            // Slots 1 to 5 match Speed_Emails IDs 1 to 5. Index 0 of sEMSM and PimReset is never
+            // Slots 1 to 5 match Speed_Emails IDs 1 to 5. Index 0 of sEMSM and slotFound is never
             // used.
-            bool[] PimReset = new bool[6];
+            bool[] slotFound = new bool[6];
             for (int i = 1; i <= 5; i++)
             {
-                PimReset[i] = false;
+                slotFound[i] = false;
                 sEMSM[1, i] = ""; sEMSM[2, i]="";
             }
 
@@ -87,7 +87,7 @@ namespace WelleTia
             {
                 jS = dr["ID"].ToString();
                 X = jS.StrInt();
-                PimReset[X] = true;
+                slotFound[X] = true;
                 sEMSM[1, X] = dr["Subject"].ToString();
                 sEMSM[2, X] = dr["Body"].ToString();
             } //END READ WHILE
@@ -96,7 +96,7 @@ namespace WelleTia
             // in-memory slot for an inserted row stays "".
             for (int i = 1; i <= 5; i++)
             {
-                if (!PimReset[i])
+                if (!slotFound[i])
                 {
                     MySQL = "Insert into Speed_Emails (ID,Subject, Body) Values(" + i.ToString() + ", 'Subject " + i.ToString() + "', 'Body " + i.ToString() + "')";
                     MySQL = DB.DBExec(MySQL);
