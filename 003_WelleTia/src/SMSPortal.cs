@@ -265,10 +265,10 @@ namespace WelleTia
                     // the UI thread.
                     Application.DoEvents();
 
-                    IEnumerable<SMSPortalMessage> foo = smse.Skip(i * maxs).Take(maxs);
+                    IEnumerable<SMSPortalMessage> group = smse.Skip(i * maxs).Take(maxs);
                     SMSMessages v = new SMSMessages();
                     v.Messages = new List<SMSPortalMessage>();
-                    v.Messages.AddRange(foo);
+                    v.Messages.AddRange(group);
                     v.SendOptions = new sendOptions();
                     // TestMode is the inverse of lallowsending, so passing false asks the gateway
                     // not to deliver.
@@ -331,15 +331,15 @@ namespace WelleTia
             {
                 String PortalURL = ConfigurationManager.AppSettings["SMSGateway"];
                 
-                SMSPortalMessage foo = new SMSPortalMessage();
+                SMSPortalMessage message = new SMSPortalMessage();
 
-                foo.content = lMessage.content;
-                foo.destination = lMessage.destination;
-                foo.callname = lMessage.callname;
-                foo.sid = lMessage.sid;
+                message.content = lMessage.content;
+                message.destination = lMessage.destination;
+                message.callname = lMessage.callname;
+                message.sid = lMessage.sid;
                 SMSMessages v = new SMSMessages();
                 v.Messages = new List<SMSPortalMessage>();
-                v.Messages.Add(foo);
+                v.Messages.Add(message);
 
                 v.SendOptions = new sendOptions();
                 v.SendOptions.TestMode = !lallowsending;
