@@ -260,15 +260,15 @@ namespace WelleTia
 
             if (tsCMenu.Text == "Show children born in...")
             {
-                string Year20 = jInput("Year to display (YYYY)", "Born in year", (DateTime.Today.Year - 1).ToString("0000"));
+                string sBornYear = jInput("Year to display (YYYY)", "Born in year", (DateTime.Today.Year - 1).ToString("0000"));
                 // StrInt turns text it cannot read into a number below 1, so a cancelled or
                 // non-numeric answer is stopped by the 1990 floor. The same StrInt value goes into
                 // both the SQL and the report formula, so the two filters stay in step.
-                if (ncSystem.Gen.StrInt(Year20)<1990) { MessageBox.Show("Year to be 1990 or later", "Invalid year"); return; }
+                if (ncSystem.Gen.StrInt(sBornYear)<1990) { MessageBox.Show("Year to be 1990 or later", "Invalid year"); return; }
 
-                MySQL = "Select * from children inner join Families on Children.FID = Families.ID where (YEAR(Children.Birthday) = " + ncSystem.Gen.StrInt(Year20).ToString() + ") and (not fAdmin) order by CName";
-                cSQL = "(YEAR({Children.Birthday}) = " + ncSystem.Gen.StrInt(Year20).ToString() + ") AND (NOT {Families.fAdmin})";
-                sCLT = "Children born in" + Year20;
+                MySQL = "Select * from children inner join Families on Children.FID = Families.ID where (YEAR(Children.Birthday) = " + ncSystem.Gen.StrInt(sBornYear).ToString() + ") and (not fAdmin) order by CName";
+                cSQL = "(YEAR({Children.Birthday}) = " + ncSystem.Gen.StrInt(sBornYear).ToString() + ") AND (NOT {Families.fAdmin})";
+                sCLT = "Children born in" + sBornYear;
                 tsChildrenHeading.Text = sCLT;
                 FillChildren(MySQL, gChildrenAll);
             }
@@ -417,16 +417,16 @@ namespace WelleTia
             // opens with empty text.
             if (j_dr != null) j_dr.Close();
             j_dr = ncSystem.DB.DBView(MySQL);
-            string skm;
+            string sMealMenu;
             if (j_dr.Read())
             {
-                skm = j_dr["MealMenu"].ToString();
+                sMealMenu = j_dr["MealMenu"].ToString();
             }
             else
             {
-                skm = "";
+                sMealMenu = "";
             }
-            frmMenu f = new frmMenu(xSchoolName, skm, jMainDir, jMainDB);
+            frmMenu f = new frmMenu(xSchoolName, sMealMenu, jMainDir, jMainDB);
             f.ShowDialog();
         }
 
