@@ -152,7 +152,7 @@ namespace WelleTia
             // the read loop, tCount goes past the array bounds.
             string[] xData = new string[tRecords];
 
-            int maxFam;
+            int famID;
 
             #region add family
             int tCount = -1;
@@ -162,8 +162,8 @@ namespace WelleTia
             while (j_dr.Read())
             {
                 tCount++;
-                maxFam = ncSystem.Gen.StrInt(j_dr["ID"].ToString());
-                string tRep = maxFam.ToString("00000");
+                famID = ncSystem.Gen.StrInt(j_dr["ID"].ToString());
+                string tRep = famID.ToString("00000");
                 // Commas are replaced with dots so each value stays in a single CSV column. fNote
                 // is not cleaned this way.
                 string jRes = "HB," + tRep + "," + j_dr["FName"].ToString().Replace(",", ".") + "," + j_dr["RP1"].ToString().Replace(",", ".") + "," + j_dr["RP1_Cell"].ToString().Replace(",", ".") + "," + j_dr["RP2"].ToString().Replace(",", ".") + "," + j_dr["RP1_Cell"].ToString().Replace(",", ".") + "," + j_dr["MedAidScheme"].ToString().Replace(",", ".") + "," + j_dr["MedAidNo"].ToString().Replace(",", ".") + "," + j_dr["fNote"].ToString() + ",";
@@ -274,7 +274,7 @@ namespace WelleTia
                 pList.Items.Add(new ncSystem.itemData(j_dr["ID"].ToString(), 0, j_dr["RP1_Cell"].ToString().Replace(" ", ""), j_dr["RP2_Cell"].ToString().Replace(" ", ""), 0, j_dr["RP1_Email"].ToString()));
             }
             string xOriginalRow;
-            string xAcc1;
+            string xRecipient;
             int xOK = 0;
             int xDiff = 0;
             int xDel = 0;
@@ -286,14 +286,14 @@ namespace WelleTia
             while (j_dr.Read())
             {
                 xOriginalRow = j_dr["ID"].ToString();
-                xAcc1 = j_dr["Cell"].ToString().Replace(" ", "");
+                xRecipient = j_dr["Cell"].ToString().Replace(" ", "");
                 bool xKey = false;
                 // The first family whose cell matches claims the log row. The break stops a later
                 // family with the same number from overwriting LID.
                 for (int ix = 0; ix < pList.Items.Count; ix++)
                 {
-                    if (xAcc1 == ((ncSystem.itemData)pList.Items[ix])._itemString ||           // cell 1
-                        xAcc1 == ((ncSystem.itemData)pList.Items[ix])._itemString2)
+                    if (xRecipient == ((ncSystem.itemData)pList.Items[ix])._itemString ||           // cell 1
+                        xRecipient == ((ncSystem.itemData)pList.Items[ix])._itemString2)
                     {
                         MySQL = "Update sms_logs set LID = " + ((ncSystem.itemData)pList.Items[ix])._item + " where ID = " + xOriginalRow;
                         MySQL = ncSystem.DB.DBExec(MySQL);
@@ -327,14 +327,14 @@ namespace WelleTia
                 xOriginalRow = j_dr["ID"].ToString();
                 // An empty eRecipients string is contained in every email, so such a row matches
                 // every family.
-                xAcc1 = j_dr["eRecipients"].ToString().Replace(" ", "");
+                xRecipient = j_dr["eRecipients"].ToString().Replace(" ", "");
                 bool xKey = false;
                 for (int ix = 0; ix < pList.Items.Count; ix++)
                 {
                     jItem = ((ncSystem.itemData)pList.Items[ix])._itemString3;
                     // Contains lets a family email that holds several addresses match. There is no
                     // break, so every matching family updates LID in turn and the last one wins.
-                    if (jItem.Contains(xAcc1))
+                    if (jItem.Contains(xRecipient))
                     {
                         MySQL = "Update email_logs set LID = " + ((ncSystem.itemData)pList.Items[ix])._item + " where ID = " + xOriginalRow;
                         MySQL = ncSystem.DB.DBExec(MySQL);
@@ -392,8 +392,8 @@ namespace WelleTia
         {
             int i = gFamilies.SelectedCells[0].RowIndex;
             if (i == -1) return;
-            string fFileName = gFamilies[0, i].Value.ToString();
-            frmDemandLetter myForm = new frmDemandLetter(fFileName);
+            string sFID = gFamilies[0, i].Value.ToString();
+            frmDemandLetter myForm = new frmDemandLetter(sFID);
             myForm.ShowDialog();
         }
         #region //remove from kp other field
@@ -508,7 +508,7 @@ namespace WelleTia
             // MMdd, RP1 cell, RP2, RP2 MMdd, RP2 cell, RP3, RP3 MMdd, RP3 cell, display name,
             // email.
             string[,] xFamily = new string[12, 200];
-            string xChild;
+            string xBirthdays;
             DateTime xx;
             int TCount = 0;
             while (j_dr.Read())
@@ -516,7 +516,7 @@ namespace WelleTia
                 try
                 {
                     TCount++;
-                    xChild = "";
+                    xBirthdays = "";
                     if (TCount > 200)
                     {
                         MessageBox.Show("Too many SMS messages. Max 200", "Contact your administrator");
@@ -538,7 +538,7 @@ namespace WelleTia
                         // clears the MMdd of each parent who is outside it, so that parent gets no
                         // SMS.
                         if (xx < lDT1 || xx > lDT2) xFamily[2, TCount - 1] = "";
-                        else xChild = xFamily[2, TCount - 1];
+                        else xBirthdays = xFamily[2, TCount - 1];
                     }
                     xFamily[3, TCount - 1] = j_dr["RP1_Cell"].ToString();
 
@@ -552,7 +552,7 @@ namespace WelleTia
                         xFamily[5, TCount - 1] = xFamily[5, TCount - 1].Substring(2, 4);
                         xx = new DateTime(xYear, ncSystem.Gen.StrInt(xFamily[5, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[5, TCount - 1].Substring(2, 2)));
                         if (xx < lDT1 || xx > lDT2) xFamily[5, TCount - 1] = "";
-                        else xChild = xChild + " + " + xFamily[5, TCount - 1];
+                        else xBirthdays = xBirthdays + " + " + xFamily[5, TCount - 1];
                     }
                     xFamily[6, TCount - 1] = j_dr["RP2_Cell"].ToString();
                     // A missing or invalid RP2 cell falls back to RP1's cell. RP3 does the same
@@ -567,12 +567,12 @@ namespace WelleTia
                         xFamily[8, TCount - 1] = xFamily[8, TCount - 1].Substring(2, 4);
                         xx = new DateTime(xYear, ncSystem.Gen.StrInt(xFamily[8, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[8, TCount - 1].Substring(2, 2)));
                         if (xx < lDT1 || xx > lDT2) xFamily[8, TCount - 1] = "";
-                        else xChild = xChild + " + " + xFamily[8, TCount - 1];
+                        else xBirthdays = xBirthdays + " + " + xFamily[8, TCount - 1];
                     }
                     xFamily[9, TCount - 1] = j_dr["RP3_Cell"].ToString();
                     if (!ncSystem.Gen.CheckCellNumber(xFamily[9, TCount - 1])) xFamily[9, TCount - 1] = xFamily[3, TCount - 1];
 
-                    xFamily[10, TCount - 1] = j_dr["FName"].ToString() + " [" + xChild + "]";
+                    xFamily[10, TCount - 1] = j_dr["FName"].ToString() + " [" + xBirthdays + "]";
                     xFamily[11, TCount - 1] = j_dr["RP1_Email"].ToString();
                 }
                 catch (Exception ee)
