@@ -364,7 +364,7 @@ namespace WelleTia
         }
         private void sendMail()
         {
-            string sTo,sEmail,sSM;
+            string sTo,sParentName,sSM;
             int iCnt = 0;
             int jCnt = 0;
 
@@ -413,11 +413,11 @@ namespace WelleTia
                             iCnt++;
                             jCnt++;
                             
-                            // sTo is the family email address and sEmail is the parent name, both
+                            // sTo is the family email address and sParentName is the parent name, both
                             // set by btnCreatePDF_Click.
                             sTo = gChildren[gChildren.ColumnCount - 1, curRow].ToolTipText;
-                            sEmail = gChildren[3, curRow].ToolTipText;
-                            lblEmailProgress.Text = "Sending " + jCnt.ToString() + " of " + gChildren.SelectedRows.Count.ToString() + " email to " + sEmail + " = " + sTo +" ...";
+                            sParentName = gChildren[3, curRow].ToolTipText;
+                            lblEmailProgress.Text = "Sending " + jCnt.ToString() + " of " + gChildren.SelectedRows.Count.ToString() + " email to " + sParentName + " = " + sTo +" ...";
 
                             // Clear the attachments first so that each message carries only the
                             // current child's PDF.
@@ -436,11 +436,11 @@ namespace WelleTia
                             }
                             // A selected row whose parent name tooltip is empty gets no email,
                             // even when the user chose to continue in btnSendMail_Click.
-                            if (sEmail != "")
+                            if (sParentName != "")
                             {
                                 // "*name*" in the message text is replaced by the parent name
                                 // taken from the RP1 column.
-                                sSM = sSM.Replace("*name*", sEmail);
+                                sSM = sSM.Replace("*name*", sParentName);
                                 mailer.Message.BodyPlainText = sSM;
                                 mailer.To.AsString = sTo;
                                 mailer.Message.Attachments.Add(gChildren[gChildren.ColumnCount - 1, curRow].Value.ToString());
