@@ -106,11 +106,11 @@ namespace WelleTia
             MySQL = "Select sum(amount) as jsum from pitems where FID = " + sFID;
             if (j_dr != null) j_dr.Close();
             j_dr = DB.DBView(MySQL);
-            float nCount = 0;
+            float balance = 0;
             if (j_dr.Read())
             {
-                nCount = Gen.StrFloat(j_dr["jsum"].ToString());
-                if (nCount != 0)
+                balance = Gen.StrFloat(j_dr["jsum"].ToString());
+                if (balance != 0)
                 {
                     MessageBox.Show("Family balance not zero: Ensure account is settled before delete is allowed", "ACCOUNT NOT ZERO");
                     return;
