@@ -61,15 +61,14 @@ namespace WelleTia
             // reportdata ends up as the caller's own list, not a copy, so later changes to that
             // list show in the next load. A null rdata leaves reportdata null, and no data source
             // is set.
-            reportdata = new List<cr1>();
             reportdata = rdata;
             iParms = 11;
         }
 
         /// <summary>
-        /// Takes four pairs into 8 slots. The fourth pair's value comes from par_Value5.
+        /// Takes four pairs into 8 slots.
         /// </summary>
-        public frmCrystalClass(string l_ReportFileName, string l_CR_Title, string par_Name1, string par_Value1, string par_Name2, string par_Value2, string par_Name3, string par_Value3, string par_Name4, string par_Value5, List<cr1> rdata)
+        public frmCrystalClass(string l_ReportFileName, string l_CR_Title, string par_Name1, string par_Value1, string par_Name2, string par_Value2, string par_Name3, string par_Value3, string par_Name4, string par_Value4, List<cr1> rdata)
         {
             InitializeComponent();
 
@@ -81,9 +80,8 @@ namespace WelleTia
             myParams[0] = par_Name1; myParams[1] = par_Value1;
             myParams[2] = par_Name2; myParams[3] = par_Value2;
             myParams[4] = par_Name3; myParams[5] = par_Value3;
-            myParams[6] = par_Name4; myParams[7] = par_Value5;
+            myParams[6] = par_Name4; myParams[7] = par_Value4;
 
-            reportdata = new List<cr1>();
             reportdata = rdata;
             // iParms counts pairs and must not exceed myParams.Length / 2. A larger count reads
             // past the array, and the error box shows the exception.
