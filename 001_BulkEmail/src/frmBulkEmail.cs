@@ -32,7 +32,7 @@ namespace BulkEmail
             setMainFolder();
             // sDB still holds the folder here, because openDB has not yet appended the file name.
             Text = Application.ProductName + "  {Version: " +
-                           Application.ProductVersion.ToString() + "}     [Data folder: " + sDB + " ]";
+                           Application.ProductVersion + "}     [Data folder: " + sDB + " ]";
 
             pSendEmail.Left = 12;
             pSendEmail.Top = 51;

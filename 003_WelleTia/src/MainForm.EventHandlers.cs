@@ -133,7 +133,7 @@ namespace WelleTia
             f.ShowDialog();
 
             //Check if the DB was changed/database file added:  Ensure all new info/window based on the new file (e.g. the title bar!)
-            this.Text = Application.ProductName + "  {Version: " + Application.ProductVersion.ToString() + "}     [Data file: " + jMainDB + " ]"; 
+            this.Text = Application.ProductName + "  {Version: " + Application.ProductVersion + "}     [Data file: " + jMainDB + " ]"; 
             lblSchool.Text = xSchoolName + " [" + xPref + "]";
             // Grids are only reloaded when the data file changed. The title bar and school label
             // above are refreshed every time because maintenance may have edited them.

@@ -73,7 +73,7 @@ namespace WelleTia
       lDr.Close();
       if (isDemo) lblDemo.Text = "DEMO VERSION";
       lblCurrentUser.Text = "User: " + xUser;
-      this.Text = Application.ProductName + "  {Version: " + Application.ProductVersion.ToString() + "}     [Data file: " + jMainDB + " ]";
+      this.Text = Application.ProductName + "  {Version: " + Application.ProductVersion + "}     [Data file: " + jMainDB + " ]";
       lblSchool.Text = xSchoolName + " [" + xPref + "]";
       if (File.Exists(fLogo)) pLogo.Image = Image.FromFile(fLogo);
       configSN.Checked = jLocal[210] == "0";

@@ -64,7 +64,7 @@ namespace WelleTia
                 }
                 jmonth = ncSystem.Gen.StrInt(dr["jM"].ToString());
                 jyear = ncSystem.Gen.StrInt(dr["jY"].ToString());
-                jperiod = mfi.GetAbbreviatedMonthName(jmonth).ToString() + " - " + jyear.ToString();
+                jperiod = mfi.GetAbbreviatedMonthName(jmonth) + " - " + jyear.ToString();
                 
                 iRow++;
                 gSummary.RowCount = iRow;

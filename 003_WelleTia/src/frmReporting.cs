@@ -589,7 +589,7 @@ namespace WelleTia
             if (cProfiles.SelectedItem.ToString() == "<< Select Profile to Preview >>") return;
             // The filter uses the profile ID stored with the selected item, and the title uses its
             // description.
-            string S = ((itemData)(cProfiles.SelectedItem))._itemString.ToString();
+            string S = ((itemData)(cProfiles.SelectedItem))._itemString;
             MyCRV = new CrystalViewer(rMainDir + "Profiles.rpt", "{Profiles.ID} = " + S, rMainDB, "Profiles", "rTitle", "PROFILE LIST: " + ((itemData)(cProfiles.SelectedItem))._item.ToString());
             MyCRV.ShowDialog();
         }
@@ -607,7 +607,7 @@ namespace WelleTia
             else
             {
                 // The filter uses the class ID stored with the selected item.
-                string S = "{Children.CID} = " + ((itemData)(cClass.SelectedItem))._itemString.ToString();
+                string S = "{Children.CID} = " + ((itemData)(cClass.SelectedItem))._itemString;
                 MyCRV = new CrystalViewer(rMainDir + "Department.rpt", S, rMainDB, "Department Summary");
                 MyCRV.ShowDialog();
             }
@@ -786,7 +786,7 @@ namespace WelleTia
         private void btnPreviewProfileSummary_Click(object sender, EventArgs e)
         {
             if (cProfiles.SelectedItem.ToString() == "<< Select Profile to Preview >>") return;
-            string selD = ((itemData)(cProfiles.SelectedItem))._itemString.ToString();
+            string selD = ((itemData)(cProfiles.SelectedItem))._itemString;
             string sel = ((itemData)(cProfiles.SelectedItem))._item.ToString();
 
 

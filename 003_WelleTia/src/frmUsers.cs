@@ -175,7 +175,7 @@ namespace WelleTia
                         gUsers[2, row].Value = ((ncSystem.itemData)LB.Items[k])._itemString;
                     else gUsers[2, row].Value = "*****";
                     gUsers[3, row].Value = ((ncSystem.itemData)LB.Items[k])._itemData.ToString();
-                    gUsers[4, row].Value = ((ncSystem.itemData)LB.Items[k])._itemString3.ToString();
+                    gUsers[4, row].Value = ((ncSystem.itemData)LB.Items[k])._itemString3;
                     gUsers[5, row].Value = ((ncSystem.itemData)LB.Items[k])._itemString2;
                     gUsers.Rows[row].HeaderCell.Value = (row+1).ToString();
                     row++;
