@@ -263,8 +263,7 @@ namespace ncUpdate
             }
 
             string tff = "galvolio_sla/" + this.sREF.ToLower() + "/";
-            string sour = tf;
-            ncSystem.Gen.UploadFileToFTP(sour, tff, false, null);
+            ncSystem.Gen.UploadFileToFTP(tf, tff, false, null);
 
         }
         private void timer1_Tick(object sender, EventArgs e)

@@ -597,10 +597,9 @@ namespace WelleTia
 
       SPB.Value = 0;
 
-      string jSQL = lSQL;
       Gen.ClearGrid(DGV);
       if (j_dr != null) j_dr.Close();
-      j_dr = DB.DBView(jSQL);
+      j_dr = DB.DBView(lSQL);
       while (j_dr.Read())
       {
         y++;

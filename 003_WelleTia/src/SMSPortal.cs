@@ -193,8 +193,6 @@ namespace WelleTia
                 lheaders.Add(HttpRequestHeader.Authorization, "Bearer " + bsettings.smstoken);
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(PortalURL);
-                
-                request = (HttpWebRequest)WebRequest.Create(PortalURL);
                 request.Method = "GET";
                 request.ContentType = "application/json";
                 request.Headers = lheaders;
@@ -237,10 +235,7 @@ namespace WelleTia
             try
             {
                 String PortalURL = ConfigurationManager.AppSettings["SMSGateway"];
-                String lPath = String.Empty;
 
-                String jsonString = String.Empty;
-                jsonString = JsonConvert.SerializeObject(smse);
                 // Rounded-up division minus one plus the <= loop gives one pass per group. For
                 // example, 250 messages give lgroups 2, so the passes are 0-99, 100-199 and
                 // 200-249. Exactly 200 messages give two passes, and no messages give none.
@@ -277,7 +272,7 @@ namespace WelleTia
                     RestClient client = new RestClient(PortalURL);
                     RestRequest Srequest = new RestRequest("/v1/bulkmessages", Method.POST);
                     String AuthHeader = "Bearer " + ltoken;
-                    Srequest.AddHeader("Authorization", AuthHeader ?? "");
+                    Srequest.AddHeader("Authorization", AuthHeader);
                     Srequest.AddJsonBody(v);
                     IRestResponse resp = client.Execute(Srequest);
                     
@@ -347,7 +342,7 @@ namespace WelleTia
                 RestClient client = new RestClient(PortalURL);
                 RestRequest Srequest = new RestRequest("/v1/bulkmessages", Method.POST);
                 String AuthHeader = "Bearer " + lsettings.smstoken;
-                Srequest.AddHeader("Authorization", AuthHeader ?? "");
+                Srequest.AddHeader("Authorization", AuthHeader);
                 Srequest.AddJsonBody(v);
                 IRestResponse resp = client.Execute(Srequest);
 
