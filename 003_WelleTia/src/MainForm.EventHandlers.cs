@@ -241,11 +241,10 @@ namespace WelleTia
                 int yy = ncSystem.Gen.StrInt(sYear);
                 int mm = ncSystem.Gen.StrInt(sMonth);
                 int dd = ncSystem.Gen.StrInt(sDay);
-                // A zero from StrInt on any part makes the product zero, so one check catches an
-                // empty or non-numeric year, month or day. A month outside 1 to 12 or a day beyond
-                // the month's length is also refused here, before the DateTime constructor, which
-                // would throw for them.
-                if (yy * mm * dd == 0 || yy < 1 || mm < 1 || mm > 12 || dd < 1 || dd > DateTime.DaysInMonth(yy, mm)) { MessageBox.Show("Date incorrect?" + NewLine + "Year = " + sYear + NewLine + "Month = " + sMonth + NewLine + "Day = " + sDay, "Invalid Day"); return; }
+                // StrInt gives 0 for an empty or non-numeric year, month or day, so the checks below
+                // 1 refuse those. A month above 12 or a day beyond the month's length is also
+                // refused here, before the DateTime constructor, which would throw for them.
+                if (yy < 1 || mm < 1 || mm > 12 || dd < 1 || dd > DateTime.DaysInMonth(yy, mm)) { MessageBox.Show("Date incorrect?" + NewLine + "Year = " + sYear + NewLine + "Month = " + sMonth + NewLine + "Day = " + sDay, "Invalid Day"); return; }
                 DateTime dtOn = new DateTime(yy, mm, dd);
 
                 // Access date literals between # are built from the chosen day as "dd MMM yyyy",
