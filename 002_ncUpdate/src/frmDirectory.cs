@@ -99,7 +99,6 @@ namespace ncUpdate
             lblStatus.Text = "... reading web notes ...";
             this.readWebNotesIntoTextBox(this.txtNotes);
             lblStatus.Text = "... select data base file to download ...";
-            thisTimer.Enabled = false;
             this.Cursor = Cursors.Default;
         }
 

@@ -734,7 +734,6 @@ namespace WelleTia
                 if (MySQL == "") MessageBox.Show("Successfully created today's backup", "BACKUP SUCCESS");
                 else MessageBox.Show(MySQL, "BACKUP ERROR");
                 //End backup
-                myTimer.Enabled = false; //No need to test again!
                 this.Cursor = Cursors.Default;
             }
         }
