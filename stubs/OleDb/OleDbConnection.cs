@@ -1,7 +1,8 @@
 // A replacement over Mono.Data.Sqlite (ships with Mono) for the System.Data.OleDb members the
 // programs and ncSystem.DB call: the Access database WelleTia.accdb is an SQLite file here.
 // OleDbCommand turns the Access SQL of the code into SQLite; OleDbDataReader gives values as
-// Access does. The Access functions that the code's SQL calls are registered below.
+// Access does. The Access functions that the code's SQL calls are registered below, and sum,
+// which adds as Access adds currency.
 using System;
 using System.Data.Common;
 using System.Globalization;
@@ -21,6 +22,7 @@ namespace System.Data.OleDb
             SqliteFunction.RegisterFunction(typeof(LenFunction));
             SqliteFunction.RegisterFunction(typeof(MidFunction));
             SqliteFunction.RegisterFunction(typeof(UcaseFunction));
+            SqliteFunction.RegisterFunction(typeof(SumFunction));
         }
 
         public OleDbConnection()
@@ -104,6 +106,23 @@ namespace System.Data.OleDb
             public override object Invoke(object[] args)
             {
                 return args[0] == null || args[0] is DBNull ? null : Convert.ToString(args[0], CultureInfo.InvariantCulture).ToUpper();
+            }
+        }
+
+        // sum(x) adds exactly, to four decimal places, as Access sums a CURRENCY column (the code sums
+        // only the CURRENCY column Amount); the total comes back as a double, as SQLite's sum gives it.
+        [SqliteFunction(Name = "sum", Arguments = 1, FuncType = FunctionType.Aggregate)]
+        private sealed class SumFunction : SqliteFunction
+        {
+            public override void Step(object[] args, int stepNumber, ref object contextData)
+            {
+                if (args[0] == null || args[0] is DBNull) return;
+                contextData = (contextData == null ? 0m : (decimal)contextData) + Math.Round(Convert.ToDecimal(args[0], CultureInfo.InvariantCulture), 4);
+            }
+
+            public override object Final(object contextData)
+            {
+                return contextData == null ? null : (object)(double)(decimal)contextData;
             }
         }
     }

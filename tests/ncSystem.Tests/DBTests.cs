@@ -143,6 +143,9 @@ namespace ncSystem.Tests
             Assert.Equal(1, r["ID"]);
             Assert.Equal(350.5m, r["Tariff"]);
             Assert.Equal("", Col("Select sum(amount) as jsum from pitems where FID = 2", "jsum"));
+            // MainForm.Actions.cs:106: currency adds up exactly, as in Access
+            foreach (string a in new[] { "150.10", "150.20", "-300.30" }) Exec("Insert into PItems (FID, Amount) Values(2, " + a + ")");
+            Assert.Equal("0", Col("Select sum(amount) as jsum from pitems where FID = 2", "jsum"));
         }
 
         [Fact]
