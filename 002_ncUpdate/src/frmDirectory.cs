@@ -231,7 +231,7 @@ namespace ncUpdate
             this.lFiles.Name = "lFiles";
             this.lFiles.Size = new System.Drawing.Size(468, 164);
             this.lFiles.TabIndex = 0;
-            this.lFiles.Click += new System.EventHandler(this.lFiles_Click);
+            this.lFiles.SelectedIndexChanged += new System.EventHandler(this.lFiles_Click);
             // 
             // txtFTPFolder
             // 

@@ -184,15 +184,22 @@ namespace ncUpdate.Tests
         {
             MakeSchoolFolder();
             string[] listed = null;
+            List<bool> downloadable = new List<bool>();
 
             Run(StartDirectory, f =>
             {
-                if (!Listed(f) || listed != null) return;
-                listed = ((ListBox)Get(f, "lFiles")).Items.Cast<string>().ToArray();
+                if (!Listed(f) || listed != null || !f.Enabled) return;   // the notes' error box closed
+                ListBox files = (ListBox)Get(f, "lFiles");
+                listed = files.Items.Cast<string>().ToArray();
+                files.SelectedIndex = 1;   // as the Down key does, without a click
+                downloadable.Add(((Button)Get(f, "btnDownload")).Enabled);
+                files.SelectedIndex = 0;
+                downloadable.Add(((Button)Get(f, "btnDownload")).Enabled);
                 ClickLater(f, "btnExit");
             });
 
             Assert.Equal(new[] { "welletia_20240301.zip", "welletia_20240101.zip" }, listed);
+            Assert.Equal(new[] { false, true }, downloadable);
         }
 
         [Fact]
@@ -212,7 +219,6 @@ namespace ncUpdate.Tests
                 if (Listed(f) && !clicked)
                 {
                     clicked = true;
-                    f.GetType().GetMethod("lFiles_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
                     ClickLater(f, "btnDownload");
                 }
                 if (f is frmDBDownload && result == null && !((System.Windows.Forms.Timer)Get(f, "timer1")).Enabled
