@@ -104,7 +104,7 @@ namespace ncUpdate
 
         private void btnDownload_Click(object sender, EventArgs e)
         {
-            sUsername = "Downloaded by "+sUsername+" on " + System.DateTime.Now.ToString("dd MMM yyyy hh:mm:ss");
+            sUsername = "Downloaded by "+sUsername+" on " + System.DateTime.Now.ToString("dd MMM yyyy HH:mm:ss");
             sUsername = sUsername + Environment.NewLine + this.txtNotes.Text;
 
             frmDBDownload f = new frmDBDownload(stempFolder, sCompany, sTargetFolder, this.lFiles.Text, sAppName, sUsername, sCompany);

@@ -213,6 +213,9 @@ namespace ncUpdate.Tests
             File.WriteAllLines("c:/galvolio/welletia/welletia.dat", Enumerable.Repeat("0", 236).Concat(new[] { data }));
             bool clicked = false;
             string[] result = null;
+            // An afternoon clock (local time is UTC + 15 - the UTC hour, up to UTC + 14).
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (Math.Max(DateTime.UtcNow.Hour, 1) - 15).ToString("+0;-0"));
+            TimeZoneInfo.ClearCachedData();
 
             Run(StartDirectory, f =>
             {
@@ -233,7 +236,11 @@ namespace ncUpdate.Tests
             Assert.Equal("march db", File.ReadAllText(data + "WelleTia.accdb"));
             string backup = Directory.GetFiles(data).Single(p => Regex.IsMatch(Path.GetFileName(p), @"^WelleTia_\d{8}_\d{6}\.accdb$"));
             Assert.Equal("old db", File.ReadAllText(backup));
-            Assert.StartsWith("Downloaded by tester on ", File.ReadAllText(sla + school.ToLower() + ".txt"));
+            Environment.SetEnvironmentVariable("TZ", null);
+            TimeZoneInfo.ClearCachedData();
+            string note = File.ReadAllText(sla + school.ToLower() + ".txt");
+            Assert.StartsWith("Downloaded by tester on ", note);
+            Assert.Equal(Path.GetFileName(backup).Substring(18, 2), Regex.Match(note, @" (\d\d):\d\d:\d\d").Groups[1].Value);   // the backup's 24-hour clock
         }
     }
 }
