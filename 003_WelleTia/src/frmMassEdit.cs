@@ -152,7 +152,7 @@ namespace WelleTia
             while (j_dr.Read())
             {
                 // _itemString holds Cat, which btnLinkProfile copies into the new link row.
-                this.lProfiles.Items.Add(new itemData(j_dr["pDesc"].ToString() + " - R " + j_dr["Tariff"] + " {" + Gen.StrInt(j_dr["Cat"].ToString()) + "}", Gen.StrInt(j_dr["ID"].ToString()), j_dr["Cat"].ToString()));
+                this.lProfiles.Items.Add(new itemData(j_dr["pDesc"].ToString() + " - R " + j_dr["Tariff"] + " {" + j_dr["Cat"] + "}", Gen.StrInt(j_dr["ID"].ToString()), j_dr["Cat"].ToString()));
             }
         }
 

@@ -176,6 +176,7 @@ namespace WelleTia.Tests
             C<ListBox>("lClasses").SelectedIndex = 0;
             Click("btnSelectClass");
             Assert.Equal("5:3:Red:Kim|6:3:Red:Kim", Value("Select group_concat(ID || ':' || CID || ':' || Class || ':' || Teacher, '|') as v from Children where FID = 1"));
+            Assert.Equal("Fees - R 150 {School}", C<ListBox>("lProfiles").Items[0].ToString());
             C<ListBox>("lProfiles").SelectedIndex = 1;
             Click("btnLinkProfile");
             Assert.Equal("2", Value("Select count(*) as v from ProfilesLink where PID = 2 and Cat = 'Transport'"));
