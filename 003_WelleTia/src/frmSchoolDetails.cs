@@ -145,6 +145,8 @@ namespace WelleTia {
         txtEmail.Text = "";
         txtCopyTo.Text = "";
         txtDepNo.Text = "";
+        txtMottoEng.Text = ""; txtBankDetails.Text = ""; txtWEBAddress.Text = ""; txtPrincipal.Text = "";
+        txtSMSKey.Text = ""; txtSMSpwd.Text = ""; txtFolder.Text = "";
         lblAction.Text = "Update School Details (first time data)";
 
         txtFromEmailAddress.Text = "";

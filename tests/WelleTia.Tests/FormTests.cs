@@ -113,8 +113,12 @@ namespace WelleTia.Tests
         {
             string key = new string('k', 40), pwd = new string('p', 20);
             Open(new frmSchoolDetails());
-            foreach (var t in new[] { "txtSName", "txtSAddress", "txtTel", "txtFax", "txtRegNo", "txtVAT", "txtPrincipal" }) C<TextBox>(t).Text = "x";
+            Assert.All(new[] { "txtMottoEng", "txtBankDetails", "txtWEBAddress", "txtPrincipal", "txtSMSKey", "txtSMSpwd", "txtFolder" }, t => Assert.Equal("", C<TextBox>(t).Text));
+            foreach (var t in new[] { "txtSName", "txtSAddress", "txtTel", "txtFax", "txtRegNo", "txtVAT" }) C<TextBox>(t).Text = "x";
             C<TextBox>("txtEmail").Text = "office@school.example";
+            Click("btnSubmit");
+            Assert.Equal(new[] { "Invalid school principal name" }, captions);
+            C<TextBox>("txtPrincipal").Text = "x";
             C<TextBox>("txtCopyTo").Text = "copy@school.example";
             C<TextBox>("txtSMSKey").Text = key;
             C<TextBox>("txtSMSpwd").Text = pwd;
