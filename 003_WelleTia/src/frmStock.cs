@@ -171,7 +171,7 @@ namespace WelleTia
             string err = "";
             foreach (object[] l in lines)
             {
-                if ((int)l[2] <= (int)l[3]) total += (int)l[2] * (decimal)l[5];
+                if ((int)l[2] <= (int)l[3]) { total += (int)l[2] * (decimal)l[5]; foreach (object[] m in lines) if (m != l && m[0].Equals(l[0])) m[3] = (int)m[3] - (int)l[2]; }
                 else err = DB.DBExec("Insert into BackOrders (FID, boDate, boComp, Comment, PNUM, QTY, sDesc, sCat, Family, callName, Cell) values (?, ?, False, '', ?, ?, ?, ?, ?, ?, ?)",
                     fid, DateTime.Today, l[0], l[2], l[1], l[6], family, callName, cell);
                 if (err != "")

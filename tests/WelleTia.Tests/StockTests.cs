@@ -116,6 +116,7 @@ namespace WelleTia.Tests
             Click(f, "btnReceive");
             Fill(Get<DataGridView>(f, "gLines"), "P1", "2");
             Fill(Get<DataGridView>(f, "gLines"), "P2", "1");
+            Fill(Get<DataGridView>(f, "gLines"), "P1", "4");
             Get<TextBox>(f, "txtFID").Text = "1";
             Click(f, "btnOrder");
             Click(f, "btnCollect");
@@ -135,7 +136,7 @@ namespace WelleTia.Tests
             Assert.Equal("P1:4|P2:0", Rows("Select PNUM, Stock from Stock order by PNUM"));
             Assert.Equal("INV1:P1:5:1", Rows("Select Invoice, PNUM, QTY, SID from M_IN"));
             Assert.Equal("1:Lee:200:True", Rows("Select FID, Family, oTotal, Collected from Orders"));
-            Assert.Equal("1:P2:1:Lee:0821234567", Rows("Select FID, PNUM, QTY, Family, Cell from BackOrders"));
+            Assert.Equal("1:P2:1:Lee:0821234567|1:P1:4:Lee:0821234567", Rows("Select FID, PNUM, QTY, Family, Cell from BackOrders"));
             Assert.Equal("1:P1:2:100|-1:P1:-1:90", Rows("Select OID, PNUM, QTY, Retail from M_OUT order by ID"));
             Assert.Equal("1:1:1:Too small", Rows("Select ID, OID, FID, cnReason from CN"));
             Assert.Equal("200:Due:Store order 001|-90:CN:Credit Note 001 for order: 1 (Too small)", Rows("Select Amount, Method, Comment from PItems where Cat = 'Store' order by ID"));
