@@ -181,7 +181,7 @@ namespace WelleTia
                 }
             }
             gLines.Rows.Clear();
-            if (total == 0)
+            if (Array.TrueForAll(lines, l => (int)l[2] > (int)l[3]))
             {
                 MessageBox.Show("Not in stock: all lines are back orders", "BACK ORDER");
                 return;

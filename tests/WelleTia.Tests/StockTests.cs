@@ -133,13 +133,17 @@ namespace WelleTia.Tests
                 Click(c, "btnSubmit");
             };
             Click(f, "btnCreditNote");
-            Assert.Equal("P1:4|P2:0", Rows("Select PNUM, Stock from Stock order by PNUM"));
+            Exec("Insert into Stock (PNUM, sDesc, Stock, Cost, Retail, sCat) values ('P3', 'Diary (free)', 10, 0, 0, 'Uniform')");
+            Fill(Get<DataGridView>(f, "gLines"), "P3", "1");
+            Get<TextBox>(f, "txtFID").Text = "2";
+            Click(f, "btnOrder");
+            Assert.Equal("P1:4|P2:0|P3:9", Rows("Select PNUM, Stock from Stock order by PNUM"));
             Assert.Equal("INV1:P1:5:1", Rows("Select Invoice, PNUM, QTY, SID from M_IN"));
-            Assert.Equal("1:Lee:200:True", Rows("Select FID, Family, oTotal, Collected from Orders"));
+            Assert.Equal("1:Lee:200:True|2:Ngu:0:False", Rows("Select FID, Family, oTotal, Collected from Orders"));
             Assert.Equal("1:P2:1:Lee:0821234567|1:P1:4:Lee:0821234567", Rows("Select FID, PNUM, QTY, Family, Cell from BackOrders"));
-            Assert.Equal("1:P1:2:100|-1:P1:-1:90", Rows("Select OID, PNUM, QTY, Retail from M_OUT order by ID"));
+            Assert.Equal("1:P1:2:100|-1:P1:-1:90|2:P3:1:0", Rows("Select OID, PNUM, QTY, Retail from M_OUT order by ID"));
             Assert.Equal("1:1:1:Too small", Rows("Select ID, OID, FID, cnReason from CN"));
-            Assert.Equal("200:Due:Store order 001|-90:CN:Credit Note 001 for order: 1 (Too small)", Rows("Select Amount, Method, Comment from PItems where Cat = 'Store' order by ID"));
+            Assert.Equal("200:Due:Store order 001|-90:CN:Credit Note 001 for order: 1 (Too small)|0:Due:Store order 002", Rows("Select Amount, Method, Comment from PItems where Cat = 'Store' order by ID"));
             Assert.StartsWith("SUCCESS:", shown.Last());
         }
 
