@@ -76,6 +76,7 @@ namespace WelleTia
                 {
                     MessageBox.Show("Category deleted successfully", "SUCCESS");
                     Fill_Categories("Select * from Categories order by Cat");
+                    lCats.Enabled = true;
                     pCategory.Visible = false;
                 }
                 else

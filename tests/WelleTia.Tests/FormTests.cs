@@ -273,8 +273,10 @@ namespace WelleTia.Tests
             Click("btnSubmit");
             Assert.Equal("Bus,School", Value("Select group_concat(Cat) as v from (select Cat from Categories order by Cat)"));
             list.SelectedIndex = 0;
+            Click("btnEdit");
             Click("btnDelete");
             Assert.Equal("School", Value("Select group_concat(Cat) as v from Categories"));
+            Assert.True(list.Enabled);
         }
     }
 }
