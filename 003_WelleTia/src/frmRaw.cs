@@ -34,7 +34,7 @@ namespace WelleTia
             while (dr.Read())
             {
                 object[] row = new object[t.Rows.Count];
-                for (int i = 0; i < row.Length; i++) row[i] = dr[t.Rows[i]["ColumnName"].ToString()].ToString();
+                for (int i = 0; i < row.Length; i++) row[i] = dr[i].ToString();
                 gRaw.Rows.Add(row);
             }
             dr.Close();

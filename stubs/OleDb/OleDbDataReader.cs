@@ -1,5 +1,5 @@
 // A replacement over Mono.Data.Sqlite (see OleDbConnection.cs): the rows of a query, read by
-// column name without regard to case. As with Access, a column of a join that two tables have
+// position or by column name without regard to case. As with Access, a column of a join that two tables have
 // is also named Table.Column, and values come typed by the column's Access type: DateTime for
 // dates, bool for Yes/No, decimal for currency, int for counters and longs, DBNull for NULL.
 using System;
@@ -70,6 +70,14 @@ namespace System.Data.OleDb
             {
                 int i;
                 if (!names.TryGetValue(name, out i)) throw new IndexOutOfRangeException(name);
+                return this[i];
+            }
+        }
+
+        public object this[int i]
+        {
+            get
+            {
                 if (closed || row < 0 || row >= rows.Count) throw new InvalidOperationException("No data exists for the row/column.");
                 return rows[row][i];
             }

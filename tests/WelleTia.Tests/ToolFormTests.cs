@@ -213,11 +213,11 @@ namespace WelleTia.Tests
             Set(f, "txtSQL", "Update Children set cNote = 'raw' where ID = 6");
             Click(f, "btnRun");
             Assert.Equal("Done", Get<Label>(f, "lblStatus").Text);
-            Set(f, "txtSQL", "Select CName, cNote from Children order by ID");
+            Set(f, "txtSQL", "Select CName, cNote, Families.ID, Children.ID from Children inner join Families on Families.ID = FID order by Children.ID");
             Click(f, "btnRun");
             DataGridView g = Get<DataGridView>(f, "gRaw");
             Assert.Equal("cNote", g.Columns[1].HeaderText);
-            Assert.Equal("Ben|raw", g[0, 1].Value + "|" + g[1, 1].Value);
+            Assert.Equal("Ben|raw|1|6", g[0, 1].Value + "|" + g[1, 1].Value + "|" + g[2, 1].Value + "|" + g[3, 1].Value);
         }
 
         // The plainest .xlsx: one sheet "Kids" of inline strings.
