@@ -72,15 +72,14 @@ namespace WelleTia
 
         private void cShowYear_SelectedIndexChanged(object sender, EventArgs e)
         {
-           if (cShowYear.Text=="Show All") FillReports("Select * from rECD order by rYear, Quarter");
-           else FillReports("Select * from rECD where rYear = " + cShowYear.Text + " order by Quarter");
+           loadAvailableReports();
         }
 
         private void loadAvailableReports()
         {
             if (cShowYear.Text == "Show All") FillReports("Select * from rECD order by rYear, Quarter");
             else { 
-                if (cShowQuarter.Text == "Show All") FillReports("Select * from rECD where rYear = "+cShowYear.Text+" order by Quarter");
+                if (cShowQuarter.SelectedIndex < 1) FillReports("Select * from rECD where rYear = "+cShowYear.Text+" order by Quarter");
                 else FillReports("Select * from rECD where rYear = " + cShowYear.Text + " and Quarter = " + cShowQuarter.SelectedIndex.ToString() + " order by Quarter");
             }
         }

@@ -204,6 +204,12 @@ namespace WelleTia.Tests
             Assert.Contains("Completed", captions);
             Assert.Equal("2", Value("Select count(*) as v from riECD where RID = (Select ID from rECD where eTitle = 'Copy')"));
             Assert.Equal("3|Yes|Ja", Value("Select Scale || '|' || SE3 || '|' || SA3 as v from rECD where eTitle = 'Copy' and GradeR"));
+            Assert.Equal(2, gReports.RowCount);
+            // Quarter 2 chosen, a change of year keeps it: no report of quarter 2.
+            Get<ComboBox>("cShowQuarter").SelectedIndex = 2;
+            Get<ComboBox>("cShowYear").SelectedIndex--;
+            Get<ComboBox>("cShowYear").SelectedIndex++;
+            Assert.Equal("", gReports[1, 0].Value);
         }
 
         [Fact]
