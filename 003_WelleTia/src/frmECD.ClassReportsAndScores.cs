@@ -340,6 +340,7 @@ namespace WelleTia
             {
                 gChildren[gChildren.ColumnCount - 2, Row].Value = gChildren.Rows[Row].HeaderCell.ToolTipText;
                 gChildren.Rows[Row].HeaderCell.ToolTipText = "";
+                gChildren[gChildren.ColumnCount - 1, Row].Value = "";
             }
             gChildren.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }

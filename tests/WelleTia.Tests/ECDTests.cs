@@ -311,6 +311,13 @@ namespace WelleTia.Tests
             Click("btnPrintChildReport");
             Assert.Contains("Selection: {rECD.ID} = 1 and {cECD.ID} = 21", listings[1]);
             Assert.Contains("Rows: 2", listings[1]);
+
+            // Loaded again, the report has no PDFs: Attach and Send say so.
+            ChooseReport();
+            g.Rows[0].Selected = true;
+            Click("btnAttachments");
+            Click("btnSendMail");
+            Assert.Equal(new[] { "Invalid attachments", "Reload the PDF reports please" }, captions.Skip(captions.Count - 2));
         }
 
         // The plainest .xlsx: one sheet of inline strings and numbers.
