@@ -721,7 +721,7 @@ namespace WelleTia
                     string sID = gChildren[cc, rr].ToolTipText.Substring(2);
                     mySQL = "Update crECD set Result = " + iCnt.ToString() + " where ID = " + sID;
                     mySQL = DB.DBExec(mySQL);
-                    if (mySQL == "") gChildren[cc, rr].Value = NewVal; else MessageBox.Show(mySQL, "Data Error");
+                    if (mySQL == "") { gChildren[cc, rr].Value = NewVal; gChildren[cc, rr].ToolTipText = iCnt.ToString() + "-" + sID; } else MessageBox.Show(mySQL, "Data Error");
                 }
             }
         }

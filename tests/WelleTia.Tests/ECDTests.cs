@@ -245,6 +245,10 @@ namespace WelleTia.Tests
             answer = "2";
             Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(4, 0));
             Assert.Equal("2", Value("Select Result as v from crECD where ci_ID = 11"));
+            Click("btnUpdateScores");
+            g[4, 0].Value = "3";
+            Click("btnUpdateReportData");
+            Assert.Equal("3", Value("Select Result as v from crECD where ci_ID = 11"));
             Raise(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(5, 0));
             Assert.Null(Value("Select Result as v from crECD where ci_ID = 12"));
             g.CurrentCell = g[6, 0];
