@@ -434,25 +434,20 @@ namespace WelleTia
                                 mailer.Subject = txtSubjectE.Text;
                                 sSM = txtMessageE.Text;
                             }
-                            // A selected row whose parent name tooltip is empty gets no email,
-                            // even when the user chose to continue in btnSendMail_Click.
-                            if (sParentName != "")
-                            {
-                                // "*name*" in the message text is replaced by the parent name
-                                // taken from the RP1 column.
-                                sSM = sSM.Replace("*name*", sParentName);
-                                mailer.Message.BodyPlainText = sSM;
-                                mailer.To.AsString = sTo;
-                                mailer.Message.Attachments.Add(gChildren[gChildren.ColumnCount - 1, curRow].Value.ToString());
+                            // "*name*" in the message text is replaced by the parent name
+                            // taken from the RP1 column.
+                            sSM = sSM.Replace("*name*", sParentName);
+                            mailer.Message.BodyPlainText = sSM;
+                            mailer.To.AsString = sTo;
+                            mailer.Message.Attachments.Add(gChildren[gChildren.ColumnCount - 1, curRow].Value.ToString());
 
-                                // The path in the last cell is replaced by the send result, after
-                                // the progress text has also overwritten it. After sending,
-                                // btnAttachments_Click no longer finds a file for these rows, so
-                                // attachments must be stored before emailing.
-                                if (mailer.Send())
-                                     gChildren[gChildren.ColumnCount-1, curRow].Value = "Report Sent to " + sTo;
-                                else gChildren[gChildren.ColumnCount - 1, curRow].Value = "Error";
-                            }
+                            // The path in the last cell is replaced by the send result, after
+                            // the progress text has also overwritten it. After sending,
+                            // btnAttachments_Click no longer finds a file for these rows, so
+                            // attachments must be stored before emailing.
+                            if (mailer.Send())
+                                 gChildren[gChildren.ColumnCount-1, curRow].Value = "Report Sent to " + sTo;
+                            else gChildren[gChildren.ColumnCount - 1, curRow].Value = "Error";
                         }
                     }
                 }

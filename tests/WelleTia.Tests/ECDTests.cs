@@ -293,6 +293,7 @@ namespace WelleTia.Tests
             Exec("Insert into cECD (ID, CID, RID, Remark, DOB, cName, Quarter, FID) values (21, 5, 1, '', '2021-03-01', 'ANN LEE', '2026-1', 1)");
             Exec("Insert into crECD (cECD_ID, ci_ID, Result, RID) values (21, 11, 3, 1)");
             Exec("Insert into crECD (cECD_ID, ci_ID, Result, RID) values (21, 12, 2, 1)");
+            Exec("Update Families set RP1 = ''");
             Open();
             ChooseReport();
             var g = Get<DataGridView>("gChildren");
@@ -315,6 +316,11 @@ namespace WelleTia.Tests
             Click("btnPrintChildReport");
             Assert.Contains("Selection: {rECD.ID} = 1 and {cECD.ID} = 21", listings[1]);
             Assert.Contains("Rows: 2", listings[1]);
+
+            // Mailed though the family has no parent name, once told to continue.
+            "school@school.example|127.0.0.1|school|school|2525".Split('|').CopyTo(MainForm.jData, 10);
+            Click("btnSendMail");
+            Assert.Equal("Report Sent to mum@example.com", g[g.ColumnCount - 1, 0].Value);
 
             // Loaded again, the report has no PDFs: Attach and Send say so.
             ChooseReport();
