@@ -172,7 +172,7 @@ namespace WelleTia
             int ix = info.ColumnIndex;
             int ix2 = info.RowIndex;
             // figure out cell
-            if (ix < 2) return;
+            if (ix < 2 || ix2 < 0) return;
             string xText = grItems[ix, ix2].Value.ToString();
             if (xText == "") return;
             xText = MainForm.jInput("Update text", "Change Text", xText);

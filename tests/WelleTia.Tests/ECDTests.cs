@@ -198,6 +198,8 @@ namespace WelleTia.Tests
             answer = "Motor";
             Raise(grItems, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, cell.X + 3, cell.Y + 3, 0));
             Assert.Equal("Motor|Throw", Value("Select E1 || '|' || E2 as v from riECD where Ind = 1"));
+            // A double-click on the E2 header does nothing.
+            Raise(grItems, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, grItems.GetCellDisplayRectangle(3, 0, false).X + 3, 3, 0));
 
             answer = "Copy";
             Click("btnCopyReport");
