@@ -343,6 +343,7 @@ namespace WelleTia
                 gChildren[gChildren.ColumnCount - 1, Row].Value = "";
             }
             gChildren.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            foreach (DataGridViewColumn c in gChildren.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
         }
         private void cReports_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -227,6 +227,8 @@ namespace WelleTia.Tests
             ChooseReport();
             var g = Get<DataGridView>("gChildren");
             Assert.Equal(8, g.ColumnCount);
+            // The I1 header clicked: the grid stays as loaded.
+            Raise(g, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(4, -1, 3, 3, new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0)));
             Click("btnUpdateScores");
             Assert.True(Get<Panel>("pUpdate").Visible);
             g[4, 0].Value = "3";
