@@ -529,12 +529,12 @@ namespace WelleTia {
             //Delete records, and clear rows
             string ids = "";
             for (int ix = 0; ix < gECD.Rows.Count; ix++) {
-                if (gECD.Rows[ix].Selected)
+                if (gECD.Rows[ix].Selected && gECD[0, ix].Value.ToString() != "")
                     ids += "," + gECD[0, ix].Value.ToString();
             }
-            // Drops the leading comma, so ",12,15" becomes "12,15". The Selected-rows check above
-            // means at least one ID is present here.
-            ids = ids.Substring(1);
+            // Drops the leading comma, so ",12,15" becomes "12,15". Rows blanked by an earlier
+            // delete add no ID, so none may be present here.
+            ids = ids.TrimStart(',');
             if (ids != "") {
                 // All selected items are removed in a single statement.
                 mySQL = "Delete * from ECD where ID IN (" + ids + ")";

@@ -101,6 +101,16 @@ namespace WelleTia.Tests
             Click("btnSubmit");
             Assert.Equal("Changed", Value("Select E1 as v from ECD"));
             Assert.Equal("Changed", gECD[2, 0].Value);
+
+            // Deleted, one item then all rows: the blanked row is left out.
+            SeedLibrary();
+            Click("btnRefreshItems");
+            gECD.ClearSelection();
+            gECD.Rows[1].Selected = true;
+            Click("btnDeleteECD");
+            gECD.SelectAll();
+            Click("btnDeleteECD");
+            Assert.Equal("0", Value("Select count(*) as v from ECD"));
         }
 
         [Fact]
