@@ -756,6 +756,8 @@ namespace WelleTia
 
             mySQL = "Delete * from rECD where ID = " + sID;
             mySQL = DB.DBExec(mySQL);
+            if (mySQL == "") mySQL = DB.DBExec("Delete * from riECD where RID = ?", sID);
+            if (mySQL == "") mySQL = DB.DBExec("Delete * from cECD where RID = ?", sID);
             if (mySQL == "") { Gen.ClearGrid(grItems); loadAvailableReports(); }
             else MessageBox.Show(mySQL, "Data Error");
         }

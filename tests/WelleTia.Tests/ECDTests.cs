@@ -217,6 +217,13 @@ namespace WelleTia.Tests
             Assert.Equal("2", Value("Select count(*) as v from riECD where RID = (Select ID from rECD where eTitle = 'Copy')"));
             Assert.Equal("3|Yes|Ja", Value("Select Scale || '|' || SE3 || '|' || SA3 as v from rECD where eTitle = 'Copy' and GradeR"));
             Assert.Equal(2, gReports.RowCount);
+            // The copy deleted, with its items and its children's rows.
+            Exec("Insert into cECD (ID, CID, RID, cName) values (21, 5, 2, 'ANN')");
+            gReports.ClearSelection();
+            gReports.Rows[1].Selected = true;
+            Click("btnDeleteReport");
+            Assert.Equal("0", Value("Select count(*) as v from riECD where RID = 2"));
+            Assert.Equal("0", Value("Select count(*) as v from cECD where RID = 2"));
             // Quarter 2 chosen, a change of year keeps it: no report of quarter 2.
             Get<ComboBox>("cShowQuarter").SelectedIndex = 2;
             Get<ComboBox>("cShowYear").SelectedIndex--;
