@@ -628,6 +628,7 @@ namespace WelleTia
             gChildren.ReadOnly = true;
             gChildren.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             pUpdate.Visible = false;
+            loadChildren();
         }
         private void tsReporting_Click(object sender, EventArgs e)
         {

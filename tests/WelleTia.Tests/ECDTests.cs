@@ -246,6 +246,11 @@ namespace WelleTia.Tests
             Assert.Equal(8, g.ColumnCount);
             // The I1 header clicked: the grid stays as loaded.
             Raise(g, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(4, -1, 3, 3, new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0)));
+            // Cancel in Scores shows the results as stored.
+            Click("btnUpdateScores");
+            g[4, 0].Value = "2";
+            Click("btnCancelReportData");
+            Assert.Equal("ZZ", g[4, 0].Value);
             Click("btnUpdateScores");
             Assert.True(Get<Panel>("pUpdate").Visible);
             g[4, 0].Value = "3";
