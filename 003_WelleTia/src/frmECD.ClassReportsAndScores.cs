@@ -347,7 +347,7 @@ namespace WelleTia
         }
         private void cReports_SelectedIndexChanged(object sender, EventArgs e)
         {
-            loadChildren();
+            btnCancelReportData_Click(sender, e);
         }
         private void btnPrintReportTeacher_Click(object sender, EventArgs e)
         {

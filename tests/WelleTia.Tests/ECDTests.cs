@@ -251,6 +251,10 @@ namespace WelleTia.Tests
             g[4, 0].Value = "2";
             Click("btnCancelReportData");
             Assert.Equal("ZZ", g[4, 0].Value);
+            // A report picked while in Scores leaves score mode first.
+            Click("btnUpdateScores");
+            ChooseReport();
+            Assert.False(Get<Panel>("pUpdate").Visible);
             Click("btnUpdateScores");
             Assert.True(Get<Panel>("pUpdate").Visible);
             g[4, 0].Value = "3";
