@@ -430,6 +430,7 @@ namespace WelleTia {
             grItems.Columns[7].Name = "A2";
             grItems.Columns[8].Name = "A3";
             grItems.Columns[9].Name = "A4";
+            foreach (DataGridViewColumn c in grItems.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
             i = 1;
             // Saved widths for grItems columns 1–9 live in jLocal[141..149].
             for (; i < grItems.ColumnCount; i++)

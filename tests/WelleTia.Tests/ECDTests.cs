@@ -210,6 +210,9 @@ namespace WelleTia.Tests
             Assert.Equal("Motor|Throw", Value("Select E1 || '|' || E2 as v from riECD where Ind = 1"));
             // A double-click on the E2 header does nothing.
             Raise(grItems, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, grItems.GetCellDisplayRectangle(3, 0, false).X + 3, 3, 0));
+            // The E1 header clicked: the items keep their order.
+            Raise(grItems, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(2, -1, 3, 3, new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0)));
+            Assert.Equal("1", grItems[1, 0].Value);
 
             answer = "Copy";
             Click("btnCopyReport");
