@@ -63,9 +63,10 @@ namespace WelleTia
                 gInbox.RowCount = i + 1;
                 MailBee.Mime.MailMessage msg;
 
-                // POP3 message numbers start at 1 while grid rows start at 0, so row i holds
-                // message i + 1.
+                // POP3 message numbers start at 1 while grid rows start at 0, so row i is filled
+                // with message i + 1, and its Tag keeps that number when the grid is sorted.
                 msg = pop3.DownloadEntireMessage(i + 1);
+                gInbox.Rows[i].Tag = i + 1;
 
                 gInbox[0, i].Value = msg.UidOnServer.ToString();
                 gInbox[1, i].Value = msg.DateReceived.ToString();
@@ -208,9 +209,9 @@ namespace WelleTia
             }
             for (int n = 0; n < gInbox.RowCount; n++)
             {
-                if (gInbox.Rows[n].Selected)
+                if (gInbox.Rows[n].Selected && gInbox.Rows[n].Tag != null)
                 {
-                    pop3.DeleteMessage(n + 1);
+                    pop3.DeleteMessage((int)gInbox.Rows[n].Tag);
                 }
             }
             Gen.ClearGrid(gInbox);

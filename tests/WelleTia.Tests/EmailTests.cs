@@ -195,6 +195,7 @@ namespace WelleTia.Tests
             {
                 DataGridView g = Get<DataGridView>(f, "gInbox");
                 Get<ToolStripButton>(f, "tsReadEmailMessages").PerformClick();
+                g.Sort(g.Columns[0], System.ComponentModel.ListSortDirection.Descending);  // last message first, as a header click may do
                 List<string> subjects = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value.ToString()).ToList();
                 Assert.Equal(new[] { "Html " + mark, "Plain " + mark }, subjects.OrderBy(x => x));
                 int html = subjects.IndexOf("Html " + mark);
@@ -204,6 +205,7 @@ namespace WelleTia.Tests
                 Handle(f, "gInbox_Click");
                 Assert.Contains("<p>Hi<script>", g[5, html].Value.ToString());
                 Get<ToolStripButton>(f, "tsDeleteSelected").PerformClick();
+                Get<ToolStripButton>(f, "tsDeleteSelected").PerformClick();  // on the blank row left
                 Assert.Equal(1, left());
                 Get<ToolStripButton>(f, "tsReadEmailMessages").PerformClick();
                 Assert.Equal("Plain " + mark, g[3, 0].Value);
