@@ -384,9 +384,8 @@ namespace WelleTia
                             for (y = 0; y < xsep.Length; y++)
                             {
                                 string j = xsep[y];
-                                // The '\n' that Environment.NewLine leaves at the start of each
-                                // later part has to go before the file test, or the path never
-                                // matches.
+                                // The '\n' that "\r\n" leaves at the start of each later part has
+                                // to go before the file test, or the path never matches.
                                 j = j.Replace(jSep,"");
                                 if (!ncSystem.Gen.FileExists(j))
                                 {
@@ -404,9 +403,9 @@ namespace WelleTia
             {   if (gS.Rows[i].Selected)
                 {   x = gS[6, i].Value.ToString();
                     jTot = getFileSize(x);
-                    x = gS[6, i].ToolTipText;
-                    jTot = jTot + getFileSize(x);
-                    // The limit is 5 MB per account, counting the cell path plus the tooltip path.
+                    foreach (string t in gS[6, i].ToolTipText.Split('\r'))
+                        jTot = jTot + getFileSize(t.Replace(jSep, ""));
+                    // The limit is 5 MB per account, counting the cell path plus each tooltip path.
                     // Returning here leaves the grid unchanged.
                     if (jTot > 5)
                     {
@@ -430,7 +429,7 @@ namespace WelleTia
                     if (x != "")   //Check second attachments
                     {   if (x.IndexOf('\r') > 0)
                         {   
-                            // The tooltip joins extra paths with Environment.NewLine ("\r\n"), so
+                            // The tooltip joins extra paths with "\r\n", so
                             // a '\r' past position 0 means two or more extra files. Splitting on
                             // '\r' leaves a leading '\n' on every later part, which Substring(1)
                             // drops: "a.pdf\r\nb.pdf" becomes "a.pdf#*#b.pdf".
@@ -562,7 +561,7 @@ namespace WelleTia
                         else
                         {   string jTip = gS[6, i].ToolTipText;
                             if (jTip == "") gS[6, i].ToolTipText = ofd.FileName;
-                            else gS[6, i].ToolTipText = jTip + Environment.NewLine + ofd.FileName;
+                            else gS[6, i].ToolTipText = jTip + "\r\n" + ofd.FileName;
                         }
                     }
                 } // END FOR

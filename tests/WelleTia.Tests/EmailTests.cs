@@ -82,8 +82,16 @@ namespace WelleTia.Tests
         {
             Assert.True(File.Exists(MainForm.jCurrentDir + "BulkEmail.exe"), "BulkEmail.exe must sit beside WelleTia.exe");
             File.WriteAllText(MainForm.jMainDir + "Statement2.rpt", "");
-            string extra = dir + "/rules.pdf";
-            File.WriteAllText(extra, "rules");
+            string extra = dir + "/rules.pdf", fees = dir + "/fees.pdf";
+            File.WriteAllBytes(extra, new byte[2700000]);
+            File.WriteAllBytes(fees, new byte[2700000]);
+            Queue<string> picks = new Queue<string>(new[] { extra, fees });
+            drive[typeof(CommonDialog).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")] = d =>
+            {
+                object o = Get<object>(d, "owner");
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(o)).Text = picks.Dequeue();
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(o)).PerformClick();
+            };
             Exec("Insert into PItems (FID, PDate, Amount) values (1, '2026-01-01', 150.5)");
             Exec("Update Families set fNote = 'Prefers email, no SMS' where ID = 1");
             ShowFamilies();
@@ -97,7 +105,12 @@ namespace WelleTia.Tests
                 g.Rows[0].Selected = true;
                 Get<CheckBox>(f, "chkAttach").Checked = true;
                 Get<Button>(f, "btnAttachStatements").PerformClick();
-                g[6, 0].ToolTipText = extra;  // as "Attach file" leaves a second file
+                Get<Button>(f, "btnAttachFile").PerformClick();
+                Get<Button>(f, "btnAttachFile").PerformClick();
+                Get<Button>(f, "btnSendEmail").PerformClick();
+                Assert.Contains("Remove file: Attachments larger than 5MB for account: 1", shown);
+                File.WriteAllText(extra, "rules");
+                File.WriteAllText(fees, "fees");
                 Get<Button>(f, "btnSendEmail").PerformClick();
                 Assert.Contains("Check the balances", captions);
                 Get<CheckBox>(f, "hkShowArrears").Checked = true;
@@ -125,6 +138,7 @@ namespace WelleTia.Tests
             Assert.Contains("Dear Mum, you owe R 150.50 on ABC00001.", eml);
             Assert.Contains("1_Lee_" + DateTime.Today.ToString("yyyyMMdd") + ".pdf", eml);
             Assert.Contains("rules.pdf", eml);
+            Assert.Contains("fees.pdf", eml);
         }
 
         [Fact]
