@@ -356,14 +356,14 @@ namespace WelleTia
                 {
                     response.cost = 0;
                     dynamic dynObj = JsonConvert.DeserializeObject(resp.Content);
-                    response.messages = resp.StatusDescription;
+                    MessageBox.Show("errors: " + resp.StatusDescription, "ERROR");
                     lResult = "0";
                 }
             }
             catch (Exception ex)
             {
                 response.cost = 0;
-                response.messages = ex.Message;
+                MessageBox.Show("errors: " + ex.Message, "ERROR");
             }
 
             return lResult;

@@ -193,12 +193,18 @@ namespace WelleTia.Tests
         [Fact]
         public void Send_to_one_family_sends_and_logs_the_message()
         {
-            Token();
             var f = new frmSMS("7", "pwd", "082 555 1234", "Jones", "", "", "");
             f.Show();
             Get<TextBox>(f, "txtMessage").Text = "School closes early";
+            string url = System.Configuration.ConfigurationManager.AppSettings["SMSGateway"];
+            Setting("SMSGateway", "no gateway");
+            Get<Button>(f, "btnSend").PerformClick();  // the client throws
+            Setting("SMSGateway", url);
+            Get<Button>(f, "btnSend").PerformClick();  // no token yet: refused
+            Token();
             Get<Button>(f, "btnSend").PerformClick();
-            Assert.Equal(new[] { "COMPLETED" }, captions);
+            Assert.Equal(new[] { "ERROR: errors: Invalid URI: The format of the URI could not be determined.", "Error: Nothing sent",
+                "ERROR: errors: Unauthorized", "Error: Nothing sent", "COMPLETED: SMS sent successfully. Credits: 1" }, shown);
             Assert.Equal(new[] { "7 0825551234 School closes early" }, Sent());
             Assert.Equal(new[] { "7 0825551234 School closes early" }, Logs(""));
             Assert.Equal(499, Balance());
