@@ -707,7 +707,7 @@ namespace WelleTia
 
         private void hkShowArrears_CheckedChanged(object sender, EventArgs e)
         {
-            if (hkShowArrears.Checked)
+            if (hkShowArrears.Checked && gS.RowCount > 0)
             {   string Ids, fid, Amt;
                 Ids = "";
                 float jAmt;

@@ -229,8 +229,8 @@ namespace WelleTia
                 gS[6, i].Value = "0.00";
             }
 
-            // Strips the leading comma from ",12,40" to give "12,40". Needs at least one grid row:
-            // with none, jGet is empty and Substring(1) throws.
+            // Strips the leading comma from ",12,40" to give "12,40". No grid rows: nothing to read.
+            if (jGet == "") return;
             jGet = jGet.Substring(1);
 
             MySQL = "Select fid, sum(amount) as jamt from pitems where fid IN (" + jGet + ") group by fid";
@@ -341,14 +341,14 @@ namespace WelleTia
 
         /// <summary>
         /// Fills every row's message from the template. Balances are fetched first only when the
-        /// template has *balance* and row 0's Result is empty. Assumes at least one grid row.
+        /// template has *balance* and row 0's Result is empty.
         /// </summary>
         private void btnReloadSMSMessage_Click(object sender, EventArgs e)
         {
             // Replace all placeholders in message
             string sTxt, jS;
 
-            if (txtMessage.Text.IndexOf("*balance*") >= 0)
+            if (txtMessage.Text.IndexOf("*balance*") >= 0 && gS.RowCount > 0)
             {
                 if (gS[9, 0].Value == null) if (gS[9, 0].Value == null) if (gS[9, 0].Value == null) gS[9, 0].Value = "";
                 if (gS[9, 0].Value.ToString() == "")

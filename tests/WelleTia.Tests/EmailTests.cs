@@ -144,6 +144,7 @@ namespace WelleTia.Tests
         [Fact]
         public void EmailManagement_TemplateSaved()
         {
+            Dialog<frmEMails>(() => Handle(m, "tsEmailManagement_Click"), f => Get<CheckBox>(f, "hkShowArrears").Checked = true);  // no families listed
             ShowFamilies();
             Dialog<frmEMails>(() => Handle(m, "tsEmailManagement_Click"), f =>
             {

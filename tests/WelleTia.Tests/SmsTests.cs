@@ -269,6 +269,10 @@ namespace WelleTia.Tests
             }
             Application.DoEvents();
             Assert.Equal("0", Get<Label>(f, "lblSMSCredits").Text);
+            Get<ToolStripButton>(f, "btnMessages").PerformClick();  // and no families: nothing throws
+            Get<TextBox>(f, "txtMessage").Text = "*balance*";
+            Get<Button>(f, "btnReloadSMSMessage").PerformClick();
+            Get<ToolStripButton>(f, "btnUploadBalances").PerformClick();
             f.Close();
         }
 
