@@ -735,9 +735,10 @@ namespace WelleTia
           j_dr = DB.DBView(MySQL);
           if (j_dr.Read())
           {
-            // This updates the currently selected grid row, which is assumed to be the row for
-            // sID.
-            Int32 idx = gFamilies.SelectedCells[0].RowIndex;
+            // This updates the grid row whose ID (column 0) is sID, and none when that family is
+            // not listed.
+            Int32 idx = gFamilies.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells[0].Value) == sID);
+            if (idx < 0) return;
             gFamilies[1, idx].Value = j_dr["FName"].ToString();
             gFamilies[2, idx].Value = j_dr["fAddress"].ToString();
             gFamilies[3, idx].Value = j_dr["RP1_Other"].ToString();

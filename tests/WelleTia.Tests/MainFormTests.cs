@@ -163,6 +163,10 @@ namespace WelleTia.Tests
             Assert.Equal(new[] { "3", "1", "0" }, Col(f, "gClasses", 3));
             Select(f, "gClasses", 1);
             Assert.Equal(new[] { "Smith Tim" }, Col(f, "gClassChildren", 2));
+            fill.Enqueue(d => { d.Controls["txtNote"].Text = "new"; Raise(d.Controls["btnSubmit"], "OnClick"); });
+            System.Drawing.Rectangle r = Get<DataGridView>(f, "gClassChildren").GetCellDisplayRectangle(2, 0, false);
+            Raise(Get<DataGridView>(f, "gClassChildren"), "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, r.X + 1, r.Y + 1, 0));
+            Assert.Equal(new[] { "", "new" }, Col(f, "gFamilies", 6));
             Click(f, "btnClassDelete");
             Select(f, "gClasses", 2);
             Click(f, "btnClassDelete");
