@@ -171,6 +171,8 @@ namespace WelleTia
             {
                 nochildren++;
                 FillChildren("Select * from children inner join families on families.id = children.fid where fid = " + sFID + " order by birthday", gChildren);
+                loadChildrenProfiles();
+                ShowAllChildren();
                 FillClassesGrid("Select * from classes order by CIND");  // classes add
             }
         }
@@ -425,8 +427,9 @@ namespace WelleTia
             else
             {
                 sCID = gFamilies[0, gFamilies.SelectedCells[0].RowIndex].Value.ToString();
-                FillChildren("Select * from children inner join families on families.id = children.fid where fid = " + sCID + " order by csname, cname", gChildrenAll);
+                ShowAllChildren();
                 FillChildren("Select * from children inner join families on families.id = children.fid where fid = " + sCID + " order by birthday", gChildren);
+                loadChildrenProfiles();
                 FillClassesGrid("Select * from classes order by CIND");  // classes CID datagrid upate for decrement
             }
         }

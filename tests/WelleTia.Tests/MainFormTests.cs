@@ -146,6 +146,12 @@ namespace WelleTia.Tests
             Assert.Equal(new[] { "DELETE CHILD: Sure to delete: Smith Tim" }, shown);
             Assert.Equal("0", Value("Select count(*) as v from Children where CName = 'Tim'"));
             Assert.Equal(new[] { "Smith Tom" }, Col(f, "gChildren", 2));
+            Assert.Equal(new[] { "[R500] Fees" }, Col(f, "gChildren", 12));
+            Assert.Equal(new[] { "Jones Kim", "Smith Tom" }, Col(f, "gChildrenAll", 2));
+            fill.Enqueue(d => { d.Controls["txtCName"].Text = "Lily"; Raise(d.Controls["btnSubmit"], "OnClick"); });
+            Click(f, "tsChildAdd");
+            Assert.Equal(new[] { "Jones Kim", "Smith Lily", "Smith Tom" }, Col(f, "gChildrenAll", 2));
+            Assert.Equal("[R500] Fees", Col(f, "gChildren", 12).Max());
             answers.Enqueue("2020-13-01");
             views.SelectedIndex = 2;
             Assert.Equal("Invalid Day", captions.Last());
