@@ -567,6 +567,7 @@ namespace WelleTia
             MySQL = "select * from families where FAdmin";
             fSQL = "({Families.FAdmin})";
             sFLT = "Admin records in the system";
+            tsFamiliesHeading.Text = sFLT;
             Fill_Families(MySQL);
             eSQL = MySQL;
         }
@@ -630,6 +631,7 @@ namespace WelleTia
             Fill_Families(MySQL);
             fSQL = "(NOT {Families.fAdmin}) and ({Families.FName} like \"" + lChar + "*\")";
             sFLT = "Families with surname starting with '" + lChar + "'";
+            tsFamiliesHeading.Text = sFLT;
             eSQL = MySQL;
         }
 

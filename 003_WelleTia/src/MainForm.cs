@@ -690,6 +690,7 @@ namespace WelleTia
         if (fLastNewInserted == "Cancel") return;
         MySQL = "Select * from Families where ID = " + fLastNewInserted;
         sFLT = "Last new family added";
+        tsFamiliesHeading.Text = sFLT;
         Fill_Families(MySQL);
       }
     }

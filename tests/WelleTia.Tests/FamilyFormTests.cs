@@ -66,6 +66,7 @@ namespace WelleTia.Tests
             var g = Get<DataGridView>(m, "gFamilies");
             Assert.Equal(1, g.RowCount);
             Assert.Equal("Newman", g[1, 0].Value);
+            Assert.Equal("Last new family added", Get<ToolStripLabel>(m, "tsFamiliesHeading").Text);
             string id = g[0, 0].Value.ToString();
             Assert.Equal("Ann", Value("Select RP1 as v from Families where ID = ?", Gen.StrInt(id)));
 

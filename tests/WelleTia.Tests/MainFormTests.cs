@@ -83,8 +83,10 @@ namespace WelleTia.Tests
             Assert.Equal(new[] { "Jones", "Smith" }, Col(f, "gFamilies", 1));
             Click(f, "tsJ");
             Assert.Equal(new[] { "Jones" }, Col(f, "gFamilies", 1));
+            Assert.Equal("Families with surname starting with 'J'", Get<ToolStripLabel>(f, "tsFamiliesHeading").Text);
             Click(f, "tsShowAdminRecords");
             Assert.Equal(new[] { "Office" }, Col(f, "gFamilies", 1));
+            Assert.Equal("Admin records in the system", Get<ToolStripLabel>(f, "tsFamiliesHeading").Text);
             Assert.Empty(shown);
         }
 
