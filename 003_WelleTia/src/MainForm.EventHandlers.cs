@@ -42,6 +42,7 @@ namespace WelleTia
             MySQL = "Select distinct(Families.ID), Families.FName, Families.fAddress, Families.RP1_Other, Families.RP1_Cell, Families.RP1, Families.RP2, Families.fNote, Families.RP1_email, Families.RP2_Cell, Families.fPWD, Families.fPDF from Families inner join Children on Children.FID = Families.ID where not Families.FAdmin and Children.Class = '" + tsClass.Text.Replace("'", "''") + "'";
             fSQL = "{Children.Class} = '" + tsClass.Text + "'";
             sFLT = "Families with children in " + tsClass.Text;
+            if (tsClass.Text == "All Classes") MySQL = GetSQL();
             tsFamiliesHeading.Text = sFLT;
             Fill_Families(MySQL);
             eSQL = MySQL;

@@ -81,6 +81,9 @@ namespace WelleTia.Tests
             Assert.Equal(new[] { "Smith" }, Col(f, "gFamilies", 1));
             Get<ToolStripComboBox>(f, "tsClass").SelectedItem = "Ducks";
             Assert.Equal(new[] { "Jones", "Smith" }, Col(f, "gFamilies", 1));
+            Get<ToolStripComboBox>(f, "tsClass").SelectedItem = "All Classes";
+            Assert.Equal(new[] { "Jones", "Smith" }, Col(f, "gFamilies", 1));
+            Assert.Equal("All Families but no Admin records", Get<ToolStripLabel>(f, "tsFamiliesHeading").Text);
             Click(f, "tsJ");
             Assert.Equal(new[] { "Jones" }, Col(f, "gFamilies", 1));
             Assert.Equal("Families with surname starting with 'J'", Get<ToolStripLabel>(f, "tsFamiliesHeading").Text);
