@@ -507,7 +507,7 @@ namespace WelleTia
         {
             string sChild = jInput("Child name:", "SEARCH CHILD", "");
             if (sChild == "") return;
-            MySQL = "Select Families.ID, Families.FName, Families.FAddress, Families.RP1_Other, Families.RP1_Cell, Families.RP1, Families.RP2, Families.fNote, Families.RP1_eMail, Families.RP2_Cell, Families.fPWD, Children.CName from Families inner join Children on Children.FID = Families.ID where Children.CName like '%" + sChild.Replace("'", "''") + "%'";
+            MySQL = "Select distinct Families.ID, Families.FName, Families.FAddress, Families.RP1_Other, Families.RP1_Cell, Families.RP1, Families.RP2, Families.fNote, Families.RP1_eMail, Families.RP2_Cell, Families.fPWD from Families inner join Children on Children.FID = Families.ID where Children.CName like '%" + sChild.Replace("'", "''") + "%'";
             Fill_Families(MySQL);
         }
 

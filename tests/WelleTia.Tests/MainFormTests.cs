@@ -71,7 +71,7 @@ namespace WelleTia.Tests
             answers.Enqueue("2, 3, x");
             Click(f, "btnSearchMultipleAccounts");
             Assert.Equal(new[] { "Jones" }, Col(f, "gFamilies", 1));
-            answers.Enqueue("Ti");
+            answers.Enqueue("T");
             Click(f, "btnChildName");
             Assert.Equal(new[] { "Smith" }, Col(f, "gFamilies", 1));
             Assert.Equal("pw1", Col(f, "gFamilies", 13)[0]);
