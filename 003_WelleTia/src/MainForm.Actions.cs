@@ -138,10 +138,9 @@ namespace WelleTia
                 if (gFamilies.RowCount == 1)
                 {
                     for (rCell = 0; rCell < gFamilies.ColumnCount; rCell++) gFamilies[rCell, 0].Value = "";
+                    Gen.ClearGrid(gChildren);
                 }
                 else gFamilies.Rows.RemoveAt(rCell);
-
-                Gen.ClearGrid(gChildren);
             }
         }
 

@@ -115,6 +115,7 @@ namespace WelleTia.Tests
             Assert.Equal("1,3", Value("Select group_concat(ID) as v from Families"));
             Assert.Equal("F/D", Value("Select logaction as v from userlogs where accno = 2"));
             Assert.Equal(new[] { "Smith" }, Col(f, "gFamilies", 1));
+            Assert.Equal(new[] { "Smith Tim", "Smith Tom" }, Col(f, "gChildren", 2));
             Click(f, "btnOpenInExcel");
             Assert.Contains("Smith", File.ReadAllText(Gen.LastExport));
         }
