@@ -316,7 +316,7 @@ namespace WelleTia
             {
                 if (!(gFamilies.SelectedRows.Count < 1))
                 {
-                   string s = gFamilies.SelectedRows[0].Cells[0].Value.ToString();
+                   string s = Convert.ToString(gFamilies.SelectedRows[0].Cells[0].Value);
                    if (s == "") return;
                    FillChildren("Select * from children inner join families on families.id = children.fid where fid = " + s + " order by birthday", gChildren);
                    loadChildrenProfiles();

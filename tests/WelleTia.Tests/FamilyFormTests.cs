@@ -61,8 +61,12 @@ namespace WelleTia.Tests
         [Fact]
         public void Family_add_and_edit_refresh_the_family_grid()
         {
+            Exec("Delete from Families");
             Start();
+            m.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), m, typeof(MainForm).GetMethod("MainForm_Load", Any));
+            m.Show();
             Menu("mnuFamilyAdd", Set("btnSubmit", "txtFName", "Newman", "txtRP1", "Ann", "txtRP1Cell", "0831"));
+            Assert.Empty(shown);
             var g = Get<DataGridView>(m, "gFamilies");
             Assert.Equal(1, g.RowCount);
             Assert.Equal("Newman", g[1, 0].Value);
@@ -73,7 +77,7 @@ namespace WelleTia.Tests
             Menu("mnuFamilyEdit", f => { Assert.Equal("0831", f.Controls["txtRP1Cell"].Text); Set("btnSubmit", "txtRP1Cell", "0999", "txtNote", "#AFR#")(f); });
             Assert.Equal("0999", g[4, 0].Value);
             Assert.Equal("#AFR#", Value("Select fNote as v from Families where ID = ?", Gen.StrInt(id)));
-            Assert.Equal("2", Value("Select count(*) as v from Families"));
+            Assert.Equal("1", Value("Select count(*) as v from Families"));
         }
 
         [Fact]
