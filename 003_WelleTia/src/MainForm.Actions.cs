@@ -71,7 +71,7 @@ namespace WelleTia
                     // UPDATE CHILDREN GRIDS
                     if (Who == "Family")
                     {
-                        FillChildren("Select * from children inner join families on families.id = children.fid where cid = " + gClasses[0, gClasses.SelectedCells[0].RowIndex].Value.ToString() + " order by csname, cname", gClassChildren);
+                        if (gClasses.SelectedCells.Count > 0) FillChildren("Select * from children inner join families on families.id = children.fid where cid = " + gClasses[0, gClasses.SelectedCells[0].RowIndex].Value.ToString() + " order by csname, cname", gClassChildren);
                         FillChildren("Select * from children inner join families on families.id = children.fid where fadmin = false order by csname, cname", gChildrenAll);
                     }
                     if (Who == "Class")
@@ -82,7 +82,7 @@ namespace WelleTia
                     if (Who == "All")
                     {
                         FillChildren("Select * from children inner join families on families.id = children.fid where fid = " + gFamilies[0, gFamilies.SelectedCells[0].RowIndex].Value.ToString() + " order by birthday", gChildren);
-                        FillChildren("Select * from children inner join families on families.id = children.fid where cid = " + gClasses[0, gClasses.SelectedCells[0].RowIndex].Value.ToString() + " order by csname, cname", gClassChildren);
+                        if (gClasses.SelectedCells.Count > 0) FillChildren("Select * from children inner join families on families.id = children.fid where cid = " + gClasses[0, gClasses.SelectedCells[0].RowIndex].Value.ToString() + " order by csname, cname", gClassChildren);
                     }
                 }
             }

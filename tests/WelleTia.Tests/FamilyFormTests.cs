@@ -97,6 +97,12 @@ namespace WelleTia.Tests
             Assert.Equal("Girl", g[3, 0].Value);
             Assert.Equal("Allergic", g[11, 0].Value);
             Assert.Equal("Allergic", Value("Select cNote as v from Children where FID = 1"));
+            Exec("Delete from Classes");
+            Click(m, "btnReloadClasses");
+            Menu("tsChildEdit", Set("btnSubmit", "txtNote", "Calm"));
+            fill.Enqueue(Set("btnSubmit", "txtNote", "Quiet"));
+            Raise(Get<DataGridView>(m, "gChildrenAll"), "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 0));
+            Assert.Equal("Quiet", g[11, 0].Value);
         }
 
         [Fact]
