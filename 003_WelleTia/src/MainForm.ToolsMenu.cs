@@ -530,10 +530,11 @@ namespace WelleTia
                     else
                     {
                         xFamily[2, TCount - 1] = xFamily[2, TCount - 1].Substring(2, 4);
-                        // The birthday is rebuilt in the start date's year and checked again
-                        // against the full DateTime range. An invalid month or day, such as
+                        // The birthday is rebuilt in the start date's year (by way of the leap
+                        // year 2000, so 29 February is 28 February in other years) and checked
+                        // again against the full DateTime range. An invalid month or day, such as
                         // "1399", throws here, and the catch below blanks the whole family.
-                        xx = new DateTime(xYear, ncSystem.Gen.StrInt(xFamily[2, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[2, TCount - 1].Substring(2, 2)));
+                        xx = new DateTime(2000, ncSystem.Gen.StrInt(xFamily[2, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[2, TCount - 1].Substring(2, 2))).AddYears(xYear - 2000);
                         // The SQL matched the family when any one parent was in range. This check
                         // clears the MMdd of each parent who is outside it, so that parent gets no
                         // SMS.
@@ -550,7 +551,7 @@ namespace WelleTia
                     else
                     {
                         xFamily[5, TCount - 1] = xFamily[5, TCount - 1].Substring(2, 4);
-                        xx = new DateTime(xYear, ncSystem.Gen.StrInt(xFamily[5, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[5, TCount - 1].Substring(2, 2)));
+                        xx = new DateTime(2000, ncSystem.Gen.StrInt(xFamily[5, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[5, TCount - 1].Substring(2, 2))).AddYears(xYear - 2000);
                         if (xx < lDT1 || xx > lDT2) xFamily[5, TCount - 1] = "";
                         else xBirthdays = xBirthdays + " + " + xFamily[5, TCount - 1];
                     }
@@ -565,7 +566,7 @@ namespace WelleTia
                     else
                     {
                         xFamily[8, TCount - 1] = xFamily[8, TCount - 1].Substring(2, 4);
-                        xx = new DateTime(xYear, ncSystem.Gen.StrInt(xFamily[8, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[8, TCount - 1].Substring(2, 2)));
+                        xx = new DateTime(2000, ncSystem.Gen.StrInt(xFamily[8, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[8, TCount - 1].Substring(2, 2))).AddYears(xYear - 2000);
                         if (xx < lDT1 || xx > lDT2) xFamily[8, TCount - 1] = "";
                         else xBirthdays = xBirthdays + " + " + xFamily[8, TCount - 1];
                     }
