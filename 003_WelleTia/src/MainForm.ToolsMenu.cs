@@ -491,15 +491,16 @@ namespace WelleTia
 
             // Both bounds are compared as MMdd text against characters 3-6 of each ID number. A
             // range that wraps past 31 December, such as 1228 to 0103, has SD greater than ED, so
-            // the query matches nothing.
+            // it takes the days on both sides of the new year: MMdd >= SD or MMdd <= ED.
             string SD = lDT1.ToString("MMdd");
             string ED = lDT2.ToString("MMdd");
+            string AO = string.CompareOrdinal(SD, ED) > 0 ? "or" : "and";
 
             // ************************* GET DATA
             MySQL = "select ID, RP1, RP1_ID, RP1_Cell, RP2, RP2_ID, RP2_Cell, RP3, RP3_ID, RP3_Cell, FName, RP1_Email from families where " +
-                    "(((mid(rp1_id, 3, 4) >= '" + SD + "') and (mid(rp1_id, 3, 4) <= '" + ED + "')) " +
-                    "or ((mid(rp2_id, 3, 4) >= '" + SD + "') and (mid(rp2_id, 3, 4) <= '" + ED + "')) " +
-                    "or ((mid(rp3_id, 3, 4) >= '" + SD + "') and (mid(rp3_id, 3, 4) <= '" + ED + "')))";
+                    "(((mid(rp1_id, 3, 4) >= '" + SD + "') " + AO + " (mid(rp1_id, 3, 4) <= '" + ED + "')) " +
+                    "or ((mid(rp2_id, 3, 4) >= '" + SD + "') " + AO + " (mid(rp2_id, 3, 4) <= '" + ED + "')) " +
+                    "or ((mid(rp3_id, 3, 4) >= '" + SD + "') " + AO + " (mid(rp3_id, 3, 4) <= '" + ED + "')))";
             if (j_dr != null) j_dr.Close();
             j_dr = ncSystem.DB.DBView(MySQL);
 
@@ -531,10 +532,12 @@ namespace WelleTia
                     {
                         xFamily[2, TCount - 1] = xFamily[2, TCount - 1].Substring(2, 4);
                         // The birthday is rebuilt in the start date's year (by way of the leap
-                        // year 2000, so 29 February is 28 February in other years) and checked
-                        // again against the full DateTime range. An invalid month or day, such as
-                        // "1399", throws here, and the catch below blanks the whole family.
+                        // year 2000, so 29 February is 28 February in other years), or in the next
+                        // year when it falls before the start, and checked again against the full
+                        // DateTime range. An invalid month or day, such as "1399", throws here, and
+                        // the catch below blanks the whole family.
                         xx = new DateTime(2000, ncSystem.Gen.StrInt(xFamily[2, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[2, TCount - 1].Substring(2, 2))).AddYears(xYear - 2000);
+                        if (xx < lDT1) xx = xx.AddYears(1);
                         // The SQL matched the family when any one parent was in range. This check
                         // clears the MMdd of each parent who is outside it, so that parent gets no
                         // SMS.
@@ -552,6 +555,7 @@ namespace WelleTia
                     {
                         xFamily[5, TCount - 1] = xFamily[5, TCount - 1].Substring(2, 4);
                         xx = new DateTime(2000, ncSystem.Gen.StrInt(xFamily[5, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[5, TCount - 1].Substring(2, 2))).AddYears(xYear - 2000);
+                        if (xx < lDT1) xx = xx.AddYears(1);
                         if (xx < lDT1 || xx > lDT2) xFamily[5, TCount - 1] = "";
                         else xBirthdays = xBirthdays + " + " + xFamily[5, TCount - 1];
                     }
@@ -567,6 +571,7 @@ namespace WelleTia
                     {
                         xFamily[8, TCount - 1] = xFamily[8, TCount - 1].Substring(2, 4);
                         xx = new DateTime(2000, ncSystem.Gen.StrInt(xFamily[8, TCount - 1].Substring(0, 2)), ncSystem.Gen.StrInt(xFamily[8, TCount - 1].Substring(2, 2))).AddYears(xYear - 2000);
+                        if (xx < lDT1) xx = xx.AddYears(1);
                         if (xx < lDT1 || xx > lDT2) xFamily[8, TCount - 1] = "";
                         else xBirthdays = xBirthdays + " + " + xFamily[8, TCount - 1];
                     }

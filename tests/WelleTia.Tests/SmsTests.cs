@@ -232,10 +232,13 @@ namespace WelleTia.Tests
             answer = "01 Dec 2025";
             Call(m, "allInThisMonthToolStripMenuItem_Click");
             Assert.Equal(new[] { "Ann", "Ann,Ben", "Ann,Ben,Cal", "Ann,Ben,Cal,Dee", "Fay" }, names);
-            Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell, RP2, RP2_ID, RP2_Cell) values (7, 'Adams', 'Anna', '8002295000081', '0821110007', 'Piet', '7903015000081', '0821110008')");
+            Exec("Insert into Families (ID, FName, RP1, RP1_ID, RP1_Cell, RP2, RP2_ID, RP2_Cell) values (7, 'Adams', 'Anna', '8002295000081', '0821110007', 'Piet', '7903015000081', '0821110008'),"
+                + " (8, 'Kok', 'Gus', '8512315000081', '0821110009', 'Hal', '8601035000081', '0821110010')");
             answer = "25 Feb 2027";
             Call(m, "next7DaysToolStripMenuItem_Click");
-            Assert.Equal(new[] { "Anna,Piet" }, names.Skip(5));
+            answer = "29 Dec 2026";
+            Call(m, "next7DaysToolStripMenuItem_Click");
+            Assert.Equal(new[] { "Anna,Piet", "Gus,Hal" }, names.Skip(5));
 
             answer = "10 Jun 2025";
             sms = f => SendAll(f, "Happy birthday *name*");
