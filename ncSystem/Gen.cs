@@ -25,7 +25,8 @@ namespace ncSystem
         public static decimal StrDecimal(this string s)
         {
             if (string.IsNullOrEmpty(s)) return 0;
-            s = s.Trim().Replace(" ", "").Replace("\u00a0", "").Replace(",", "");
+            s = s.Trim().Replace(" ", "").Replace("\u00a0", "");
+            s = (s.Contains(".") ? s : s.Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, ".")).Replace(",", "");
             decimal d;
             return decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : 0;
         }

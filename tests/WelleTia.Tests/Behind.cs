@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -36,6 +37,7 @@ namespace WelleTia.Tests
         protected readonly Queue<Action<Form>> fill = new Queue<Action<Form>>();  // as drive, for the next program forms in turn
         protected Exception error;
         readonly string home = Environment.CurrentDirectory;
+        readonly CultureInfo culture = CultureInfo.CurrentCulture;
         readonly Dictionary<string, string> oldSettings = new Dictionary<string, string>();
         readonly List<MainForm> mains = new List<MainForm>();
         readonly HashSet<Form> seen = new HashSet<Form>();
@@ -63,6 +65,7 @@ namespace WelleTia.Tests
             foreach (var s in Start) s.Key.SetValue(null, s.Value is Array ? ((Array)s.Value).Clone() : s.Value is settings ? new settings() : s.Value);
             foreach (var s in oldSettings.ToList()) Setting(s.Key, s.Value);
             Environment.CurrentDirectory = home;
+            CultureInfo.CurrentCulture = culture;
             Directory.Delete(dir, true);
             if (error != null) throw new Exception(error.Message, error);
         }
@@ -117,6 +120,12 @@ namespace WelleTia.Tests
             MainForm.xUser = "admin";
             MainForm.xPref = "WT";
             MainForm.xSchoolName = "Sunny School";
+        }
+
+        // The thread's culture for the test's steps, e.g. "en-ZA": South African settings with a decimal comma.
+        protected static void Culture(string name)
+        {
+            CultureInfo.CurrentCulture = new CultureInfo(name);
         }
 
         // The report placeholders beside the program, copied into the data folder.

@@ -126,7 +126,9 @@ namespace WelleTia.Tests
             Exec("Insert into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) values (1, '2024-01-01', 500, 'Due', -1, 'Fees', 0, 'Fees')");
             Start();
             Menu("mnuFamilyPayment", f => { Assert.Equal("500.00", f.Controls["lblBalance"].Text); Set("btnSubmit", "txtAmount", "150", "cMethod", "EFT")(f); });
+            Culture("en-ZA");
             Menu("csPayment", Set("btnSubmit", "txtAmount", "50"));
+            Assert.Equal("-150|-50", Value("Select group_concat(amnt_new, '|') as v from userlogs"));
             Assert.Equal(new[] { "SUCCESS", "SUCCESS" }, captions);
             Assert.Equal("-150|EFT|1", Value("Select Amount || '|' || Method || '|' || RNo as v from PItems where Method = 'EFT'"));
             Assert.Equal("-50|Cash|2", Value("Select Amount || '|' || Method || '|' || RNo as v from PItems where Method = 'Cash'"));
