@@ -106,7 +106,7 @@ namespace WelleTia
                     // 'Due', unpaid, and the comment "PDesc (CName)".
                     mySQL = "INSERT into PITEMS (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values("
                         + j_dr["FID"].ToString() + ", #" + ds + "#, "
-                        + j_dr["Tariff"].ToString() + ", 'Due', -1, '" + ncSystem.Gen.jRepIC(j_dr["PDesc"].ToString()) + " (" + ncSystem.Gen.jRepIC(j_dr["CName"].ToString()) + ")', False, '" + ncSystem.Gen.jRepIC(j_dr["Cat"].ToString()) + "')";
+                        + Convert.ToString(j_dr["Tariff"], CultureInfo.InvariantCulture) + ", 'Due', -1, '" + ncSystem.Gen.jRepIC(j_dr["PDesc"].ToString()) + " (" + ncSystem.Gen.jRepIC(j_dr["CName"].ToString()) + ")', False, '" + ncSystem.Gen.jRepIC(j_dr["Cat"].ToString()) + "')";
                     // A non-empty result from DBExec is treated as an error text. The row is
                     // logged and the loop goes on, so one failed insert does not stop the run.
                     mySQL = ncSystem.DB.DBExec(mySQL);
@@ -218,7 +218,7 @@ namespace WelleTia
                     // "note (child name)".
                     mySQL = "INSERT into PITEMS (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values("
                         + j_dr["ID"].ToString() + ", #" + ds + "#, "
-                        + ncSystem.Gen.StrDecimal(txtAmount.Text).ToString() + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(txtAdHoc.Text) + " (" + ncSystem.Gen.jRepIC(j_dr["CName"].ToString()) + ")', False, '" + ncSystem.Gen.jRepIC(cCategories.Text) + "')";
+                        + ncSystem.Gen.StrDecimal(txtAmount.Text).ToString(CultureInfo.InvariantCulture) + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(txtAdHoc.Text) + " (" + ncSystem.Gen.jRepIC(j_dr["CName"].ToString()) + ")', False, '" + ncSystem.Gen.jRepIC(cCategories.Text) + "')";
                     mySQL = ncSystem.DB.DBExec(mySQL);
                     if (mySQL != "") lAdHoc.Items.Add("Error on " + j_dr["fName"].ToString() + " " + j_dr["CName"].ToString() + " = " + mySQL);
                     Application.DoEvents();
@@ -291,7 +291,7 @@ namespace WelleTia
                     lMonthly.Items.Add(new ncSystem.itemData(ds1 + s, ncSystem.Gen.StrInt(j_dr["FID"].ToString()), j_dr["ID"].ToString()));
                     mySQL = "INSERT into PITEMS (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values("
                         + j_dr["FID"].ToString() + ", #" + ds + "#, "
-                        + j_dr["Tariff"].ToString() + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(j_dr["PDesc"].ToString()) + "', False, 'Monthly')";
+                        + Convert.ToString(j_dr["Tariff"], CultureInfo.InvariantCulture) + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(j_dr["PDesc"].ToString()) + "', False, 'Monthly')";
                     lblMonthly.Text = "Profiles in this run: " + c.ToString() + "    {Month total = R" + fu.ToString("#,###0.00") + "}";
                 }
             }
@@ -517,12 +517,10 @@ namespace WelleTia
                     // Every grid row is counted and inserted, zero balances included. Failures are
                     // reported in the Status column, not by stopping the loop.
                     c++;
-                    // Balance cells hold text formatted "#,###0.00", so group separators (comma or
-                    // non-breaking space) are removed before the value goes into the SQL. For
-                    // example, "12,345.60" becomes "12345.60".
-                    a1 = gFamilies[2, i].Value.ToString();
-                    a1 = a1.Replace("\u00A0", "");
-                    a1 = a1.Replace(",", "");
+                    // Balance cells hold text formatted "#,###0.00" in the current culture, so it is
+                    // read back with StrDecimal and goes into the SQL in the invariant culture. For
+                    // example, "12 345,60" becomes "12345.60".
+                    a1 = ncSystem.Gen.StrDecimal(gFamilies[2, i].Value.ToString()).ToString(CultureInfo.InvariantCulture);
                     mySQL = "INSERT into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values("
                          + gFamilies[0, i].Value.ToString() + ", #" + dpRollOver.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "#, "
                          + a1 + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(cCat.Text) + ": " + ncSystem.Gen.jRepIC(s) + "', False, '" + ncSystem.Gen.jRepIC(cCat.Text) + "')";
@@ -574,7 +572,7 @@ namespace WelleTia
                     {
                         mySQL = "INSERT into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values("
                              + gFamilies[0, i].Value.ToString() + ", #" + dpRollOver.Value.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) + "#, "
-                             + newA.ToString() + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(gFamilies.Columns[j].Name) + ": " + ncSystem.Gen.jRepIC(s) + "', False, '" + ncSystem.Gen.jRepIC(gFamilies.Columns[j].Name) + "')";
+                             + newA.ToString(CultureInfo.InvariantCulture) + ", 'Due', 0, '" + ncSystem.Gen.jRepIC(gFamilies.Columns[j].Name) + ": " + ncSystem.Gen.jRepIC(s) + "', False, '" + ncSystem.Gen.jRepIC(gFamilies.Columns[j].Name) + "')";
                         mySQL = ncSystem.DB.DBExec(mySQL);
 
                         // The Status cell builds up one line per category, each followed by the

@@ -214,11 +214,13 @@ namespace WelleTia.Tests
         public void Monthly_run_posts_each_profile_of_the_non_admin_children()
         {
             SeedFamilies();
+            Exec("Update Profiles set Tariff = 123456.78 where ID = 1");
             Open(new frmMonthly());
             C<DateTimePicker>("dpMonthly").Value = new DateTime(2026, 3, 1);
             Click("btnPreviewMonthlyStatements");
+            Culture("en-ZA");
             Click("btnRunMonthlyStatements");
-            Assert.Equal("1:150:-1:Fees (Ann):School", Items("1"));
+            Assert.Equal("1:123456.78:-1:Fees (Ann):School", Items("1"));
             Assert.Equal("S-run", Value("Select logaction as v from userlogs"));
         }
 
@@ -233,6 +235,7 @@ namespace WelleTia.Tests
             Click("btnAdHoc");
             Assert.Equal(new[] { "Invalid amount" }, captions);
             Assert.Equal("", Items("1"));
+            Culture("en-ZA");
             C<TextBox>("txtAmount").Text = "12.5";
             Click("btnAdHoc");
             Assert.Equal("1:12.5:0:Trip (Ann):Transport|1:12.5:0:Trip (Ben):Transport", Items("1"));
@@ -246,13 +249,19 @@ namespace WelleTia.Tests
                 "(1, '2026-01-01', 1500, 'Due', -1, 'a', 0, 'School'), (1, '2026-02-01', -250.5, 'Cash', 7, 'b', 0, 'Transport'), " +
                 "(2, '2026-01-01', 40, 'Due', 0, 'c', 0, 'School')");
             Open(new frmMonthly());
+            Culture("en-ZA");
             Click("btnCalcBalance");
             C<RadioButton>("radTotals").Checked = true;
             C<ComboBox>("cCat").SelectedIndex = 0;
             Click("btnRollOver");
             Assert.True(File.Exists(dir + "/WelleTia_" + DateTime.Today.ToString("yyyyMMdd") + ".BAK"));
             string desc = "Balance BF Balans OB - " + DateTime.Today.Year;
-            Assert.Equal("1:1249.5:0:School: " + desc + ":School|2:40:0:School: " + desc + ":School", Items("1"));
+            string kept = "1:1249.5:0:School: " + desc + ":School|2:40:0:School: " + desc + ":School";
+            Assert.Equal(kept, Items("1"));
+            C<RadioButton>("radCategories").Checked = true;
+            Click("btnCalcBalance");
+            Click("btnRollOver");
+            Assert.Equal(kept, Items("1"));
         }
 
         [Fact]
