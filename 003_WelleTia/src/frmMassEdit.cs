@@ -340,7 +340,7 @@ namespace WelleTia
             string lAmt = this.txtAmount.Text;
             // Normalises the amount to two decimals, for example "150" becomes "150.00". The same
             // text is used in the SQL and the log.
-            lAmt = Gen.StrFloat(lAmt).ToString("0.00");
+            lAmt = Gen.StrFloat(lAmt).ToString("0.00", CultureInfo.InvariantCulture);
 
             DialogResult dr =
                 MessageBox.Show(
@@ -571,7 +571,7 @@ namespace WelleTia
                         lProfileDesc = j_dr["pDesc"].ToString();
                         sCat = j_dr["Cat"].ToString();
 
-                        this.mySQL = "INSERT into PITEMS (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values(" + lacc + ", #" + lD + "#, " + lT.ToString("0.00") +
+                        this.mySQL = "INSERT into PITEMS (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) Values(" + lacc + ", #" + lD + "#, " + lT.ToString("0.00", CultureInfo.InvariantCulture) +
                                      ", 'Due', -1, '" + (lProfileDesc + " (" + lDsc + ")").Replace("'", "''") + "', False, '" + sCat.Replace("'", "''") + "')";
                         this.mySQL = DB.DBExec(this.mySQL);
                         if (this.mySQL != "")

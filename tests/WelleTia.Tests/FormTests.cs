@@ -172,6 +172,7 @@ namespace WelleTia.Tests
         {
             SeedFamilies();
             Exec("Insert into Classes (ID, CName, Teacher, cInd) values (3, 'Red', 'Kim', 1)");
+            Culture("en-ZA");
             Open(new frmMassEdit());
             var g = C<DataGridView>("gChildren");
             Assert.Equal(2, g.RowCount);
