@@ -294,7 +294,7 @@ namespace WelleTia
                         decimal lRetail = ncSystem.Gen.StrDecimal(gItems[3, i].Value.ToString());
                         lTotalCredit += lOrderQty * lRetail;
                         //                                                                                          0              1      2       3      4     5           6           7
-                        MySQL = "Insert into m_out(OID,PNum,sDesc,QTY,Cost,Retail,sCat,mDate, cnID) values(" + lCID.ToString() + ", '" + SqlText(gItems[0, i].Value.ToString()) + "', '" + SqlText(gItems[1, i].Value.ToString()) + "', " + lOrderQty.ToString() + ", " + gItems[6, i].Value.ToString() + ", " + gItems[3, i].Value.ToString() + ", '" + SqlText(gItems[7, i].Value.ToString()) + "', #" + lDate + "#, " + (-lCID).ToString() + ")";
+                        MySQL = "Insert into m_out(OID,PNum,sDesc,QTY,Cost,Retail,sCat,mDate, cnID) values(" + lCID.ToString() + ", '" + SqlText(gItems[0, i].Value.ToString()) + "', '" + SqlText(gItems[1, i].Value.ToString()) + "', " + lOrderQty.ToString() + ", " + ncSystem.Gen.StrDecimal(gItems[6, i].Value.ToString()).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + lRetail.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", '" + SqlText(gItems[7, i].Value.ToString()) + "', #" + lDate + "#, " + (-lCID).ToString() + ")";
                         MySQL = ncSystem.DB.DBExec(MySQL);
                         if (MySQL != "")
                         {
@@ -351,7 +351,7 @@ namespace WelleTia
                 if (lReason.Length > 75)
                     lReason = lReason.Substring(0, 75);
 
-                MySQL = "INSERT into PItems (FID, pDate, Amount, Method, RNo, Comment, Paid, Cat) Values (" + lblFID.Text + ", #" + lDate + "#, " + lTotalCredit.ToString("0.00") + ", 'CN', 0, '" + SqlText(lReason) + "', False, '" + SqlText(lblCat.Text) + "')";
+                MySQL = "INSERT into PItems (FID, pDate, Amount, Method, RNo, Comment, Paid, Cat) Values (" + lblFID.Text + ", #" + lDate + "#, " + lTotalCredit.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + ", 'CN', 0, '" + SqlText(lReason) + "', False, '" + SqlText(lblCat.Text) + "')";
                 MySQL = ncSystem.DB.DBExec(MySQL);
                 if (MySQL != "")
                 {

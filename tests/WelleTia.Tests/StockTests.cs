@@ -132,6 +132,7 @@ namespace WelleTia.Tests
                 Call(c, "txtOID_KeyPress", c, new KeyPressEventArgs((char)13));
                 Click(c, "btnSubmit");
             };
+            Culture("en-ZA");
             Click(f, "btnCreditNote");
             Exec("Insert into Stock (PNUM, sDesc, Stock, Cost, Retail, sCat) values ('P3', 'Diary (free)', 10, 0, 0, 'Uniform')");
             Fill(Get<DataGridView>(f, "gLines"), "P3", "1");
