@@ -733,7 +733,7 @@ namespace WelleTia
                     for (int jRow = 0; jRow < gS.RowCount; jRow++)
                         if (fid == gS[0, jRow].Value.ToString())
                         {
-                            gS[12, jRow].Value = jAmt.ToString("0.00");
+                            gS[12, jRow].Value = jAmt.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                         }
 
 

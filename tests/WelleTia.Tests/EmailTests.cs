@@ -113,6 +113,7 @@ namespace WelleTia.Tests
                 File.WriteAllText(fees, "fees");
                 Get<Button>(f, "btnSendEmail").PerformClick();
                 Assert.Contains("Check the balances", captions);
+                Culture("en-ZA");
                 Get<CheckBox>(f, "hkShowArrears").Checked = true;
                 Get<Button>(f, "btnSendEmail").PerformClick();
             });
