@@ -227,7 +227,7 @@ namespace WelleTia
                     // The opening balance is the sum of every item dated before the first day of
                     // the chosen month. It is passed to the report as rStart, and the report then
                     // shows only that month's items.
-                    string S = "Select sum(amount) as jsum from pitems where fid = " + xFID + " and pdate < #" + dStart.ToString("dd MMM yyyy") + "#";   // Before current month
+                    string S = "Select sum(amount) as jsum from pitems where fid = " + xFID + " and pdate < #" + dStart.ToString("dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";   // Before current month
                     if (j_dr != null) j_dr.Close();
                     j_dr = DB.DBView(S);
                     decimal jStarting = 0;

@@ -171,6 +171,13 @@ namespace WelleTia.Tests
             frmReporting a = Reporting("Financials Summary (Admin)");
             a.Show();
             Assert.True(Get<Panel>(a, "pDate").Visible);
+            Exec("Insert into PItems (FID, PDate, Amount, Cat) values (1, '2025-03-01', 123456.78, 'Books')");
+            Culture("st-ZA");
+            answers.Enqueue("1");
+            f = Reporting("Statement Per Month");
+            Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 6, 1);
+            Click(f, "btnPreviewStatements");
+            Assert.Contains("  rStart = 123456", listings.Last());
         }
 
         // Prints to the default printer (servers/cups.sh: CUPS with cups-pdf, files in ~/PDF).
