@@ -121,6 +121,7 @@ namespace WelleTia
             if (j_dr != null) j_dr.Close();
             j_dr = DB.DBView(S);
             gCounts.ColumnCount = 3;
+            gCounts.Rows.Clear();
             gCounts.GridColor = Color.Blue;
             gCounts.Columns[0].Name = "Category";
             gCounts.Columns[0].Width = 150;

@@ -172,6 +172,12 @@ namespace WelleTia.Tests
             a.Show();
             Assert.True(Get<Panel>(a, "pDate").Visible);
             Exec("Insert into PItems (FID, PDate, Amount, Cat) values (1, '2025-03-01', 123456.78, 'Books')");
+            f = Reporting("Financials Summary (Counts)");
+            Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 3, 1);
+            Click(f, "btnPreviewStatements");
+            Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 4, 1);
+            Click(f, "btnPreviewStatements");
+            Assert.Equal(0, Get<DataGridView>(f, "gCounts").RowCount);
             Culture("st-ZA");
             answers.Enqueue("1");
             f = Reporting("Statement Per Month");
