@@ -710,7 +710,7 @@ namespace WelleTia
             if (hkShowArrears.Checked && gS.RowCount > 0)
             {   string Ids, fid, Amt;
                 Ids = "";
-                float jAmt;
+                decimal jAmt;
 
                 for (int jRow = 0; jRow < gS.RowCount; jRow++)
                 {
@@ -728,7 +728,7 @@ namespace WelleTia
                 {
                     fid = dr["fid"].ToString();
                     Amt = dr["jamt"].ToString();
-                    jAmt = Amt.StrFloat();
+                    jAmt = Amt.StrDecimal();
                     // The fid is matched as text against column 0.
                     for (int jRow = 0; jRow < gS.RowCount; jRow++)
                         if (fid == gS[0, jRow].Value.ToString())

@@ -272,14 +272,14 @@ namespace WelleTia
             j_dr = ncSystem.DB.DBView(mySQL);
             lMonthly.Items.Clear();
             string s, ds1;
-            float ft;
-            float fu = (float)0;
+            decimal ft;
+            decimal fu = 0;
             try
             {
                 while (j_dr.Read())
                 {
                     c++;
-                    ft = ncSystem.Gen.StrFloat(j_dr["Tariff"].ToString());
+                    ft = ncSystem.Gen.StrDecimal(j_dr["Tariff"].ToString());
                     fu += ft;
                     s = j_dr["fName"].ToString() + " (" + j_dr["CName"].ToString() + ")";
                     ds1 = j_dr["pdesc"].ToString();

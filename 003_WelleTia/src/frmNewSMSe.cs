@@ -221,7 +221,7 @@ namespace WelleTia
             string jGet = "";
 
             string jID, jBal;
-            float fBal;
+            decimal fBal;
 
             for (int i = 0; i < gS.RowCount; i++)
             {
@@ -240,7 +240,7 @@ namespace WelleTia
             {
                 jID = j_dr["fid"].ToString();
                 jBal = j_dr["jamt"].ToString();
-                fBal = ncSystem.Gen.StrFloat(jBal);
+                fBal = ncSystem.Gen.StrDecimal(jBal);
                 for (int j = 0; j < gS.RowCount; j++)
                 {
                     // No break here, because one fid can own two grid rows (main and second cell),

@@ -231,8 +231,8 @@ namespace WelleTia
             int intResult;
             int Q = -1;
 
-            float dblResult;
-            float gTOT = 0;
+            decimal dblResult;
+            decimal gTOT = 0;
 
             if (gReceipts.RowCount > 0) ncSystem.Gen.ClearGrid(gReceipts);
 
@@ -266,7 +266,7 @@ namespace WelleTia
                 gReceipts[6, Q].Value = j_dr["PItems.Comment"].ToString();
                 gReceipts[7, Q].Value = j_dr["Fname"].ToString() + " (" + j_dr["Families.ID"].ToString() + ")";
 
-                dblResult = ncSystem.Gen.StrFloat(j_dr["Amount"].ToString());
+                dblResult = ncSystem.Gen.StrDecimal(j_dr["Amount"].ToString());
                 // For example 1234.5 shows as "1,234.50". The selection total later parses this
                 // text back.
                 gReceipts[8, Q].Value = dblResult.ToString("#,###0.00");

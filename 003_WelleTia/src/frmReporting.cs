@@ -138,7 +138,7 @@ namespace WelleTia
 
 
             int i = -1;
-            float ftemp;
+            decimal ftemp;
             while (j_dr.Read())
             {
                 i++;
@@ -147,7 +147,7 @@ namespace WelleTia
                 gCounts.RowCount = i + 1;
                 gCounts[0, i].Value = j_dr["jCategory"].ToString() ;
                 gCounts[1, i].Value = j_dr["jCount"].ToString();
-                ftemp = Gen.StrFloat(j_dr["jTotal"].ToString());
+                ftemp = Gen.StrDecimal(j_dr["jTotal"].ToString());
                 // Format example: 1234.5 becomes "1,234.50".
                 gCounts[2, i].Value = ftemp.ToString("#,###0.00");
                 gCounts.Rows[i].HeaderCell.Value = (i + 1).ToString();

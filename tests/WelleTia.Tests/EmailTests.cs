@@ -92,7 +92,7 @@ namespace WelleTia.Tests
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(o)).Text = picks.Dequeue();
                 ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(o)).PerformClick();
             };
-            Exec("Insert into PItems (FID, PDate, Amount) values (1, '2026-01-01', 150.5)");
+            Exec("Insert into PItems (FID, PDate, Amount) values (1, '2026-01-01', 123456.78)");
             Exec("Update Families set fNote = 'Prefers email, no SMS' where ID = 1");
             ShowFamilies();
             answer = "March statement";
@@ -136,7 +136,7 @@ namespace WelleTia.Tests
             }
             Assert.NotNull(eml);
             Assert.Contains("To: mum@example.com", eml);
-            Assert.Contains("Dear Mum, you owe R 150.50 on ABC00001.", eml);
+            Assert.Contains("Dear Mum, you owe R 123,456.78 on ABC00001.", eml);
             Assert.Contains("1_Lee_" + DateTime.Today.ToString("yyyyMMdd") + ".pdf", eml);
             Assert.Contains("rules.pdf", eml);
             Assert.Contains("fees.pdf", eml);

@@ -219,6 +219,7 @@ namespace WelleTia.Tests
             Open(new frmMonthly());
             C<DateTimePicker>("dpMonthly").Value = new DateTime(2026, 3, 1);
             Click("btnPreviewMonthlyStatements");
+            Assert.EndsWith("{Month total = R123,456.78}", C<Label>("lblMonthly").Text);
             Culture("en-ZA");
             Click("btnRunMonthlyStatements");
             Assert.Equal("1:123456.78:-1:Fees (Ann):School", Items("1"));

@@ -175,6 +175,7 @@ namespace WelleTia.Tests
             f = Reporting("Financials Summary (Counts)");
             Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 3, 1);
             Click(f, "btnPreviewStatements");
+            Assert.Equal("123,456.78", Get<DataGridView>(f, "gCounts")[2, 0].Value);
             Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 4, 1);
             Click(f, "btnPreviewStatements");
             Assert.Equal(0, Get<DataGridView>(f, "gCounts").RowCount);
@@ -215,9 +216,11 @@ namespace WelleTia.Tests
         [Fact]
         public void Receipts_list_filter_and_print()
         {
+            Exec("Update PItems set Amount = -123456.78 where RNo = 101");
             frmReceipts f = Receipts();
             DataGridView g = Get<DataGridView>(f, "gReceipts");
             Assert.Equal(2, g.RowCount);
+            Assert.Equal("-123,506.78", Get<Label>(f, "lblTotal").Text);
             Assert.Equal("Ann, ", g[9, 0].Value);
             Get<ComboBox>(f, "cPay").SelectedItem = "EFT";
             Get<CheckBox>(f, "chkPay").Checked = true;

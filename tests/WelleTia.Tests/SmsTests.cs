@@ -160,7 +160,7 @@ namespace WelleTia.Tests
         [Fact]
         public void Management_sends_the_chosen_families_their_text_and_logs_it()
         {
-            Exec("Insert into pitems (fid, amount) values (1, 250)");
+            Exec("Insert into pitems (fid, amount) values (1, 123456.78)");
             Exec("Insert into pitems (fid, amount) values (2, 100)");
             Exec("Insert into pitems (fid, amount) values (3, -40)");
             string[,] fam = {
@@ -182,7 +182,7 @@ namespace WelleTia.Tests
             Get<ToolStripButton>(f, "btnSendMessages").PerformClick();
             f.Close();
             Assert.Equal(new[] { "CONFIRM NOM", "COMPLETED" }, captions);
-            var expected = new[] { "1 0821110001 Ann ABC00001: ARREARS R 250.00", "2 0821110002 Piet ABC00002: AGTERSTALLIG R 100.00", "2 0831110009 Sanet ABC00002: AGTERSTALLIG R 100.00" };
+            var expected = new[] { "1 0821110001 Ann ABC00001: ARREARS R 123456.78", "2 0821110002 Piet ABC00002: AGTERSTALLIG R 100.00", "2 0831110009 Sanet ABC00002: AGTERSTALLIG R 100.00" };
             Assert.Equal(expected, Sent());
             Assert.Equal(expected, Logs(""));
             Assert.Equal(497, Balance());
