@@ -141,7 +141,7 @@ namespace WelleTia
             gSummary.Columns[3].Name = "Payments";
             gSummary.Columns[4].Name = "Running";
             for (int i = 0; i <= 4; i++)
-                if (ncSystem.Gen.StrInt(MainForm.jLocal[i + 160]) > 0) gSummary.Columns[i].Width = ncSystem.Gen.StrInt(MainForm.jLocal[i + 160]);
+                if (ncSystem.Gen.StrInt(MainForm.jLocal[i + 320]) > 0) gSummary.Columns[i].Width = ncSystem.Gen.StrInt(MainForm.jLocal[i + 320]);
 
         }
 
@@ -152,7 +152,7 @@ namespace WelleTia
 
         private void frmCatSummary_FormClosing(object sender, FormClosingEventArgs e)
         {
-            for (int i = 0; i <= 4; i++) MainForm.jLocal[i + 160] = gSummary.Columns[i].Width.ToString();
+            for (int i = 0; i <= 4; i++) MainForm.jLocal[i + 320] = gSummary.Columns[i].Width.ToString();
             System.IO.File.WriteAllLines(MainForm.jDAT, MainForm.jLocal);
         }
 

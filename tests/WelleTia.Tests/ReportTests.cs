@@ -164,9 +164,12 @@ namespace WelleTia.Tests
             Listed(Assert.Single(listings), "financereport.rpt", "school = Sunny School", 1);
             Assert.Contains("1 | 1 | 100.00 | Debit | Ann (Class: Red) | Mum |  | Lee", listings[0]);
             int rows = -1;
+            MainForm.jLocal[160] = "Soms";
+            MainForm.jLocal[320] = "70";
             drive[typeof(frmCatSummary)] = s => rows = Get<DataGridView>(s, "gSummary").RowCount;
             Click(Reporting("Financials Summary (Categories Yr)"), "btnPreviewStatements");
             Assert.True(rows > 0);
+            Assert.Equal(new[] { "Soms", "70" }, new[] { MainForm.jLocal[160], MainForm.jLocal[320] });
             Assert.Empty(shown);
             frmReporting a = Reporting("Financials Summary (Admin)");
             a.Show();
