@@ -279,17 +279,17 @@ namespace WelleTia
                         // Pick List always excludes admin families, whatever the Include ADMIN box
                         // shows.
                         sql = "(month({PItems.Pdate}) = " + dpStatement.Value.Month + ") and (year({PItems.Pdate}) = " + dpStatement.Value.Year + ") and ({PItems.RNo} > 0) AND NOT {Families.fAdmin}";
-                        rTitle = cCat.Text + " Income Summary" + Environment.NewLine + "For the month: " + dpStatement.Value.ToString("MMM yyyy");
+                        rTitle = (chkShowAllCategories.Checked ? "All categories" : cCat.Text) + " Income Summary" + Environment.NewLine + "For the month: " + dpStatement.Value.ToString("MMM yyyy");
                     }
                     if (radYear.Checked)
                     {
                         sql = "(year({PItems.Pdate}) = " + dpStatement.Value.Year + ") and ({PItems.RNo} > 0) AND NOT {Families.fAdmin}";
-                        rTitle = cCat.Text + " List Income Summary" + Environment.NewLine + "For the year: " + dpStatement.Value.Year.ToString();
+                        rTitle = (chkShowAllCategories.Checked ? "All categories" : cCat.Text) + " List Income Summary" + Environment.NewLine + "For the year: " + dpStatement.Value.Year.ToString();
                     }
                     if (radPeriod.Checked)
                     {
                         sql = "({PItems.Pdate} >= DateTime(" + dpFrom.Value.ToString("yyyy,MM,dd") + ")) and ({PItems.Pdate} <= DateTime(" + dpTo.Value.ToString("yyyy,MM,dd") + ")) and ({PItems.RNo} > 0) AND NOT {Families.fAdmin}";
-                        rTitle = cCat.Text + " List Income Summary" + Environment.NewLine + "For the period: " + dpFrom.Value.ToString("dd MMM yyyy") + " to " + dpTo.Value.ToString("dd MMM yyyy");
+                        rTitle = (chkShowAllCategories.Checked ? "All categories" : cCat.Text) + " List Income Summary" + Environment.NewLine + "For the period: " + dpFrom.Value.ToString("dd MMM yyyy") + " to " + dpTo.Value.ToString("dd MMM yyyy");
                     }
                     xRName = "PickList";
                     // Single quotes are doubled so the category name stays inside the Crystal

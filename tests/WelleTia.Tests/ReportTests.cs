@@ -174,6 +174,14 @@ namespace WelleTia.Tests
             frmReporting a = Reporting("Financials Summary (Admin)");
             a.Show();
             Assert.True(Get<Panel>(a, "pDate").Visible);
+            f = Reporting("Pick List");
+            Get<CheckBox>(f, "chkShowAllCategories").Checked = true;
+            foreach (string r in new[] { "radMonth", "radYear", "radPeriod" })
+            {
+                Get<RadioButton>(f, r).Checked = true;
+                Click(f, "btnPreviewStatements");
+                Assert.Contains("  rTitle = All categories", listings.Last());
+            }
             Exec("Insert into PItems (FID, PDate, Amount, Cat) values (1, '2025-03-01', 123456.78, 'Books')");
             f = Reporting("Financials Summary (Counts)");
             Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 3, 1);
