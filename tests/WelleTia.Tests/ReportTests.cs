@@ -182,6 +182,13 @@ namespace WelleTia.Tests
                 Click(f, "btnPreviewStatements");
                 Assert.Contains("  rTitle = All categories", listings.Last());
             }
+            Exec("Update Families set fNote = 'O''Neil' where ID = 1");
+            answers.Enqueue("O'Neil");
+            answers.Enqueue("Dated today");
+            f = Reporting("Financials Summary (Cat/Family)");
+            Get<ComboBox>(f, "cCat").SelectedItem = "Fees";
+            Click(f, "btnPreviewStatements");
+            Listed(listings.Last(), "Summary.rpt", null, 2);
             Exec("Insert into PItems (FID, PDate, Amount, Cat) values (1, '2025-03-01', 123456.78, 'Books')");
             f = Reporting("Financials Summary (Counts)");
             Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 3, 1);
