@@ -456,6 +456,8 @@ namespace BulkEmail
             {
                 Cursor = Cursors.Default;
                 myTimer.Enabled = false;
+                myCounter.Enabled = false;
+                btnSendBulkEmail.Enabled = true;
                 pSendEmail.Visible = false;
                 return;
             }

@@ -182,6 +182,7 @@ namespace BulkEmail.Tests
                 frmBulkEmail f = new frmBulkEmail();
                 f.Show();
                 Call(f, "btnSendBulkEmail_Click");
+                Button send = (Button)Get(f, "btnSendBulkEmail");
                 Call(f, "myTimer_Tick");   // the first e-mail
                 Assert.Equal(new[] { "sent", "" }, Column(f, 7));
                 Assert.Equal("Log SAVED", Column(f, 8)[0]);
@@ -191,14 +192,13 @@ namespace BulkEmail.Tests
 
                 Call(f, "btnStopEmail_Click");
                 Assert.False(((Panel)Get(f, "pSendEmail")).Visible);
+                Assert.True(send.Enabled);
+                Assert.False(((System.Windows.Forms.Timer)Get(f, "myCounter")).Enabled);
                 Call(f, "myTimer_Tick");   // a tick after the stop sends nothing
                 Assert.Single(Received(subject));
 
-                // Go on with the rest: drop the sent row, and (the send button stays off after a
-                // stop) save the subject once to turn it on again.
+                // Go on with the rest: drop the sent row and send again.
                 Call(f, "btnRemoveSuccessRecipients_Click");
-                Call(f, "btnViewSubjects_Click");
-                Call(f, "btnSave_Click");
                 Call(f, "btnSendBulkEmail_Click");
                 Call(f, "myTimer_Tick");
                 Assert.Equal(new[] { "sent" }, Column(f, 7));
