@@ -640,7 +640,8 @@ namespace BulkEmail
                 sFields[4] = txtEng.Text;
             }
 
-            btnSendBulkEmail.Enabled = true;
+            // The grid is off only during a run, so an edit saved mid-run leaves sending off.
+            btnSendBulkEmail.Enabled = gS.Enabled;
             pViews.Visible = false;
         }
 

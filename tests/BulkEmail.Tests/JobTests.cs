@@ -183,6 +183,9 @@ namespace BulkEmail.Tests
                 f.Show();
                 Call(f, "btnSendBulkEmail_Click");
                 Button send = (Button)Get(f, "btnSendBulkEmail");
+                Call(f, "btnViewSubjects_Click");   // a subject saved mid-run leaves sending off
+                Call(f, "btnSave_Click");
+                Assert.False(send.Enabled);
                 Call(f, "myTimer_Tick");   // the first e-mail
                 Assert.Equal(new[] { "sent", "" }, Column(f, 7));
                 Assert.Equal("Log SAVED", Column(f, 8)[0]);
