@@ -98,7 +98,7 @@ namespace WelleTia
                 if (((ncSystem.itemData)lCats.Items[i])._item.ToUpper() == txtCategory.Text.ToUpper())
                 {
                     lid = ((ncSystem.itemData)lCats.Items[i])._itemString;
-                    if (lid != lblCID.Text) { MessageBox.Show(txtCategory.Text + " exists", "Doublicate data not allowed"); return; }
+                    if (lblCategory.Text == "New Category" || lid != lblCID.Text) { MessageBox.Show(txtCategory.Text + " exists", "Doublicate data not allowed"); return; }
                 }
             if (lblCategory.Text == "New Category")
             {

@@ -283,6 +283,14 @@ namespace WelleTia.Tests
             C<TextBox>("txtCategory").Text = "Bus";
             Click("btnSubmit");
             Assert.Equal("Bus,School", Value("Select group_concat(Cat) as v from (select Cat from Categories order by Cat)"));
+            Click("btnNew");
+            list.SelectedIndex = 0;
+            reply = DialogResult.No;
+            Click("btnDelete");
+            reply = DialogResult.Yes;
+            Click("btnSubmit");
+            Assert.Equal("Bus,School", Value("Select group_concat(Cat) as v from (select Cat from Categories order by Cat)"));
+            Assert.Equal("Doublicate data not allowed: Bus exists", shown.Last());
             list.SelectedIndex = 0;
             Click("btnEdit");
             Click("btnDelete");
