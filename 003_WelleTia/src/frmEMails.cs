@@ -231,6 +231,7 @@ namespace WelleTia
         {
             int xCol = e.ColumnIndex;
             int xRow = e.RowIndex;
+            if (xRow < 0) return;
             
             if (xCol == 0)
             {

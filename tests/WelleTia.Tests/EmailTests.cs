@@ -151,6 +151,7 @@ namespace WelleTia.Tests
             {
                 Get<TextBox>(f, "txtESubject").Text = "Fees " + mark;
                 Get<TextBox>(f, "txtEMessage").Text = "Pay *balance*";
+                Call(f, "gS_CellMouseDoubleClick", Get<DataGridView>(f, "gS"), new DataGridViewCellMouseEventArgs(0, -1, 3, 3, new MouseEventArgs(MouseButtons.Left, 2, 3, 3, 0)));  // the header: nothing happens
                 Get<ToolStripButton>(f, "Save2").PerformClick();
                 Get<ToolStripButton>(f, "Load1").PerformClick();
                 Get<ToolStripButton>(f, "Load2").PerformClick();
