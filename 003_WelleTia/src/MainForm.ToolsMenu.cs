@@ -164,9 +164,8 @@ namespace WelleTia
                 tCount++;
                 famID = ncSystem.Gen.StrInt(j_dr["ID"].ToString());
                 string tRep = famID.ToString("00000");
-                // Commas are replaced with dots so each value stays in a single CSV column. fNote
-                // is not cleaned this way.
-                string jRes = "HB," + tRep + "," + j_dr["FName"].ToString().Replace(",", ".") + "," + j_dr["RP1"].ToString().Replace(",", ".") + "," + j_dr["RP1_Cell"].ToString().Replace(",", ".") + "," + j_dr["RP2"].ToString().Replace(",", ".") + "," + j_dr["RP1_Cell"].ToString().Replace(",", ".") + "," + j_dr["MedAidScheme"].ToString().Replace(",", ".") + "," + j_dr["MedAidNo"].ToString().Replace(",", ".") + "," + j_dr["fNote"].ToString() + ",";
+                // Commas are replaced with dots so each value stays in a single CSV column.
+                string jRes = "HB," + tRep + "," + j_dr["FName"].ToString().Replace(",", ".") + "," + j_dr["RP1"].ToString().Replace(",", ".") + "," + j_dr["RP1_Cell"].ToString().Replace(",", ".") + "," + j_dr["RP2"].ToString().Replace(",", ".") + "," + j_dr["RP2_Cell"].ToString().Replace(",", ".") + "," + j_dr["MedAidScheme"].ToString().Replace(",", ".") + "," + j_dr["MedAidNo"].ToString().Replace(",", ".") + "," + j_dr["fNote"].ToString().Replace(",", ".") + ",";
                 xData[tCount] = jRes;
             }
             #endregion add family

@@ -284,6 +284,12 @@ namespace WelleTia.Tests
             File.WriteAllLines("c:/galvolio/temp/email errors.txt", new[] { "jo@y" });
             Click(f, "listEmailErrorstxtFamiliesToolStripMenuItem1");
             Assert.Equal(new[] { "Jones" }, Col(f, "gFamilies", 1));
+            // Export DB to CSV (a handler no menu item carries): a family line of HB.csv.
+            Exec("Update Families set fNote = 'pays late, by EFT' where ID = 1");
+            Handle(f, "exportDBToCSVToolStripMenuItem_Click");
+            string[] hb = File.ReadAllLines(MainForm.tempFolder + "HB.csv").Single(l => l.StartsWith("HB,00001,")).Split(',');
+            Assert.Equal("Sam 083 222", hb[5] + " " + hb[6]);
+            Assert.Equal("pays late. by EFT|Smith|Tom", string.Join("|", hb.Skip(9).Take(3)));
         }
 
         [Fact]
