@@ -637,7 +637,7 @@ namespace WelleTia
             bool lCk;
             int jK;
             int lc;
-            float aVal;
+            decimal aVal;
             this.Cursor = Cursors.WaitCursor;
             mySQL = "Select * from Families order by fName, ID";
             if (j_dr != null) j_dr.Close();
@@ -679,9 +679,9 @@ namespace WelleTia
                 if (j_dr != null) j_dr.Close();
                 j_dr = ncSystem.DB.DBView(mySQL);
                 if (j_dr.Read())
-                    aVal = ncSystem.Gen.StrFloat(j_dr["jamount"].ToString());
+                    aVal = ncSystem.Gen.StrDecimal(j_dr["jamount"].ToString());
                 else
-                    aVal = (float)0;
+                    aVal = 0;
                 gFamilies[2, i].Value = aVal.ToString("#,###0.00");
             }
 
@@ -694,9 +694,9 @@ namespace WelleTia
                     if (j_dr != null) j_dr.Close();
                     j_dr = ncSystem.DB.DBView(mySQL);
                     if (j_dr.Read())
-                        aVal = ncSystem.Gen.StrFloat(j_dr["jamount"].ToString());
+                        aVal = ncSystem.Gen.StrDecimal(j_dr["jamount"].ToString());
                     else
-                        aVal = (float)0;
+                        aVal = 0;
                     gFamilies[j, i].Value = aVal.ToString("#,###0.00");
                 }
             }

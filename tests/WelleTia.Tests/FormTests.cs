@@ -249,16 +249,17 @@ namespace WelleTia.Tests
             SeedFamilies();
             Exec("Insert into PItems (FID, PDate, Amount, Method, RNo, Comment, Paid, Cat) values " +
                 "(1, '2026-01-01', 1500, 'Due', -1, 'a', 0, 'School'), (1, '2026-02-01', -250.5, 'Cash', 7, 'b', 0, 'Transport'), " +
-                "(2, '2026-01-01', 40, 'Due', 0, 'c', 0, 'School')");
+                "(2, '2026-01-01', 123456.78, 'Due', 0, 'c', 0, 'School')");
             Open(new frmMonthly());
             Culture("en-ZA");
             Click("btnCalcBalance");
+            Assert.Equal("123\u00a0456,78", C<DataGridView>("gFamilies")[2, 1].Value);   // Office, en-ZA for 123,456.78
             C<RadioButton>("radTotals").Checked = true;
             C<ComboBox>("cCat").SelectedIndex = 0;
             Click("btnRollOver");
             Assert.True(File.Exists(dir + "/WelleTia_" + DateTime.Today.ToString("yyyyMMdd") + ".BAK"));
             string desc = "Balance BF Balans OB - " + DateTime.Today.Year;
-            string kept = "1:1249.5:0:School: " + desc + ":School|2:40:0:School: " + desc + ":School";
+            string kept = "1:1249.5:0:School: " + desc + ":School|2:123456.78:0:School: " + desc + ":School";
             Assert.Equal(kept, Items("1"));
             C<RadioButton>("radCategories").Checked = true;
             Click("btnCalcBalance");
