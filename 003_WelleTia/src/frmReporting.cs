@@ -659,7 +659,7 @@ namespace WelleTia
             iFamilies = maxrow;
 
             // Calculate family balances
-            float jSum;
+            decimal jSum;
             try
             {
                 for (i = 0; i < maxrow; i++)
@@ -668,7 +668,7 @@ namespace WelleTia
                     sql = "Select sum(amount) as jsum from PItems where FID = " + fStatus[i, 0];
                     if (j_dr != null) j_dr.Close();
                     j_dr = DB.DBView(sql);
-                    if (j_dr.Read()) jSum = Gen.StrFloat(j_dr["jsum"].ToString());
+                    if (j_dr.Read()) jSum = Gen.StrDecimal(j_dr["jsum"].ToString());
                     fStatus[i, 1] = jSum.ToString("0.00");
                     // Status thresholds: a sum of -5.00 gives "Credit", 12.50 gives "Debit", and
                     // 0.005 gives "Clean", because anything up to 0.01 counts as settled. The
@@ -676,7 +676,7 @@ namespace WelleTia
                     // compare F2 against.
                     if (jSum < 0) fStatus[i, 2] = "Credit";
                     else
-                        if (jSum > 0.01) fStatus[i, 2] = "Debit";
+                        if (jSum > 0.01m) fStatus[i, 2] = "Debit";
                         else fStatus[i, 2] = "Clean";
                 }
             }

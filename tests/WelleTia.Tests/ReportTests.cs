@@ -191,6 +191,7 @@ namespace WelleTia.Tests
             Listed(listings.Last(), "Summary.rpt", null, 2);
             Exec("Insert into PItems (FID, PDate, Amount, Cat) values (1, '2025-03-01', 123456.78, 'Books')");
             f = Reporting("Financials Summary (Counts)");
+            Assert.Equal("123556.78", Value("Select F1 as v from Families where ID = 1"));   // Lee's 100 and 123,456.78
             Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 3, 1);
             Click(f, "btnPreviewStatements");
             Assert.Equal("123,456.78", Get<DataGridView>(f, "gCounts")[2, 0].Value);
