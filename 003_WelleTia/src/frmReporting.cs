@@ -33,8 +33,8 @@ namespace WelleTia
         int iFamilies = 0;
         /// <summary>
         /// Cached per-family results, indexed by load order. Columns: 0 family ID, 1 balance, 2
-        /// Credit/Debit/Clean, 3 oldest child and class, 4 rp1, 5 rp1_cell, 6 fname. Fixed at 1500
-        /// rows.
+        /// Credit/Debit/Clean, 3 oldest child and class, 4 rp1, 5 rp1_cell, 6 fname. LoadFamilies
+        /// sizes it to the number of families.
         /// </summary>
         string[,] fStatus = new string[1500, 7];
 
@@ -635,6 +635,10 @@ namespace WelleTia
                 return;
             }
 
+            sql = "Select count(*) as jcount from families";
+            if (j_dr != null) j_dr.Close();
+            j_dr = DB.DBView(sql);
+            if (j_dr.Read()) fStatus = new string[Gen.StrInt(j_dr["jcount"].ToString()), 7];
             sql = "Select families.id as myID, fname, rp1, rp1_cell from families";
             if (j_dr != null) j_dr.Close();
             j_dr = DB.DBView(sql);

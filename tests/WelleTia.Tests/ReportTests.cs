@@ -204,6 +204,10 @@ namespace WelleTia.Tests
             Get<DateTimePicker>(f, "dpStatement").Value = new DateTime(2025, 6, 1);
             Click(f, "btnPreviewStatements");
             Assert.Contains("  rStart = 123456", listings.Last());
+            Exec("Insert into Families (ID, FName) values " + string.Join(", ", Enumerable.Range(11, 1501).Select(i => "(" + i + ", 'F" + i + "')")));
+            Exec("Insert into PItems (FID, PDate, Amount, Cat) values (1511, '2025-03-01', 20, 'Books')");
+            Reporting("Class List");    // 1504 families
+            Assert.Equal("Debit", Value("Select F2 as v from Families where ID = 1511"));
         }
 
         // Prints to the default printer (servers/cups.sh: CUPS with cups-pdf, files in ~/PDF).
