@@ -74,13 +74,13 @@ namespace WelleTia
             // Start Excel.
             oExcel = new Microsoft.Office.Interop.Excel.Application();
 
-            // Open the selected file and sheet.
-            oWorkbook = oExcel.Workbooks.Open(txtFN.Text, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing);
-            oSheet = (Microsoft.Office.Interop.Excel.Worksheet)oWorkbook.Worksheets[txtSheet.Text];
-            lblImportStatus.Text = "Open file...";
-            lblImportStatus.Visible = true;
             try
             {
+                // Open the selected file and sheet.
+                oWorkbook = oExcel.Workbooks.Open(txtFN.Text, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing);
+                oSheet = (Microsoft.Office.Interop.Excel.Worksheet)oWorkbook.Worksheets[txtSheet.Text];
+                lblImportStatus.Text = "Open file...";
+                lblImportStatus.Visible = true;
                 while (!fin)
                 {
                     row++;

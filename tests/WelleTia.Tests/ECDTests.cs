@@ -129,6 +129,10 @@ namespace WelleTia.Tests
             Assert.Equal("4", Value("Select Scale as v from ECD where E1 = 'Fine'"));
             Assert.Equal("4.5", Value("Select Age as v from ECD where E1 = 'Fine'"));
             Assert.Equal("O'Neil hops", Value("Select E4 as v from ECD where E1 = 'Gross'"));
+            shown.Clear();
+            Get<TextBox>("txtSheet").Text = "Nope";
+            Click("btnImportExcelFile");
+            Assert.Equal(new[] { "ERROR: Invalid index: no sheet Nope", "FINISH: Imported: 0 records" }, shown);
         }
 
         [Fact]
