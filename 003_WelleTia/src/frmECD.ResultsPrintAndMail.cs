@@ -232,11 +232,11 @@ namespace WelleTia
                 }
             }
             DirectoryInfo tempDir = new DirectoryInfo(tmpFolder);
-            // Empty the temp folder so it holds only the PDFs made in this run. The check on line
-            // 236 stops the application if any file could not be deleted.
+            // Empty the temp folder so it holds only the PDFs made in this run. The check below
+            // stops the application if any file could not be deleted.
             foreach (FileInfo f in tempDir.GetFiles())
             {
-                f.Delete();
+                try { f.Delete(); } catch (IOException) { }
             }
             int r;
             // Clear the report-path cell of every row so that no path from an earlier run
