@@ -34,7 +34,7 @@ namespace WelleTia
         /// <summary>
         /// Cached per-family results, indexed by load order. Columns: 0 family ID, 1 balance, 2
         /// Credit/Debit/Clean, 3 oldest child and class, 4 rp1, 5 rp1_cell, 6 fname. LoadFamilies
-        /// sizes it to the number of families.
+        /// sizes it to the number of families, never below 1500 rows (SeekFamily reads 1000).
         /// </summary>
         string[,] fStatus = new string[1500, 7];
 
@@ -638,7 +638,7 @@ namespace WelleTia
             sql = "Select count(*) as jcount from families";
             if (j_dr != null) j_dr.Close();
             j_dr = DB.DBView(sql);
-            if (j_dr.Read()) fStatus = new string[Gen.StrInt(j_dr["jcount"].ToString()), 7];
+            if (j_dr.Read()) fStatus = new string[Math.Max(1500, Gen.StrInt(j_dr["jcount"].ToString())), 7];
             sql = "Select families.id as myID, fname, rp1, rp1_cell from families";
             if (j_dr != null) j_dr.Close();
             j_dr = DB.DBView(sql);
